@@ -1,0 +1,16 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Boss1Trigger : MonoBehaviour {
+	public Boss1Trigger() {
+	}
+	
+	/// <summary>
+	/// Boss one is stored as 9, continuing after stages four through eight.
+	/// </summary>
+	public virtual void OnMouseDown() {
+		bool active = true;
+		if (HackTarget.SA_flag0 == active)
+			HackTarget.clicked_AF = 9;
+	}
+}

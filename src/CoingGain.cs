@@ -1,0 +1,29 @@
+using System;
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+[System.Serializable]
+public class CoingGain : MonoBehaviour
+{
+    public float casdospina;
+
+    public virtual void Start()
+    {
+        UnityEngine.Object.DontDestroyOnLoad((UnityEngine.Object)((Component)((Component)(this)).transform)
+            .gameObject);
+    }
+
+    /// <summary>
+    /// Grants one coin after more than 240 seconds. Any time past the threshold is dropped when the
+    /// timer resets to 0.
+    /// </summary>
+    public virtual void Update()
+    {
+        casdospina += Time.smoothDeltaTime;
+        if (!(casdospina <= 240))
+        {
+            GameState.coin++;
+            casdospina = 0;
+        }
+    }
+}

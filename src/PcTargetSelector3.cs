@@ -1,0 +1,14 @@
+using UnityEngine;
+
+[System.Serializable]
+public class PcTargetSelector3 : MonoBehaviour {
+	/// <summary>
+	/// Same as selector 0, for index 3.
+	/// </summary>
+	public void OnMouseDown() {
+	var isTrue = true;
+		if(HackTarget.SA_flag0 == isTrue){
+		HackTarget.clicked_AF = 3;
+		}
+	}
+}

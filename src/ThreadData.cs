@@ -1,0 +1,17 @@
+using System;
+using Boo.Lang.Runtime;
+
+[System.Serializable]
+public class ThreadData
+{
+    public int end;
+    public int Index;
+    public int start;
+
+    public ThreadData(int start, int end, int i)
+    {
+        this.start = start;
+        this.end = end;
+        this.Index = i;
+    }
+}

@@ -1,0 +1,50 @@
+using UnityEngine;
+
+[System.Serializable]
+public class money : MonoBehaviour
+{
+    public virtual void Start()
+    {
+        UnityEngine.Object.DontDestroyOnLoad((UnityEngine.Object)((Component)((Component)(this)).transform).
+            gameObject);
+    }
+
+    public virtual void Update()
+    {
+        bool moneyChanceRoll = true;
+        // A value outside 5..100 is only clamped this frame. It is recomputed from infections on
+        // the next frame.
+        if (!(GameState.money_chance <= 100))
+        {
+            GameState.money_chance = 100;
+        }
+        else
+        {
+            if (!(GameState.money_chance >= 5))
+            {
+                GameState.money_chance = 5;
+            }
+            else
+            {
+                // Integer division, so 2500 infected gives 25.
+                GameState.money_chance = GameState.Num_Infected / 100;
+            }
+        }
+
+        if (!(Core.money_flag))
+        {
+            Core.money_timer += 1 * Time.deltaTime;
+            if (!(Core.money_timer <= 0.333f))
+            {
+                Core.money_flag = true;
+                Core.money_timer = 0;
+            }
+        }
+
+        // The flag has to be set by the 0.333 s timer before a roll can add money.
+        if (Core.money_flag == moneyChanceRoll && !(Functions.Rand(0, 150) > GameState.money_chance))
+        {
+            GameState.money++;
+        }
+    }
+}
