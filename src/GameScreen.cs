@@ -430,7 +430,7 @@ random = Random.Range(0,5000);
    // The welcome tip is shown only when no news is pending and the first screen flag is still 0.
    if(NewsPending == 0 && firstscreen == 0){
    hit = 1 ;
-   ip.tekstbar = "Welcome" ;
+   IpChanger.tekstbar = "Welcome" ;
    newspause ();   
    }
 }
@@ -526,7 +526,7 @@ if(lolus == 0 && GameState.money > 1000){
    hit = 1 ;
    lolus = 1 ;
    NewsPending = 0 ;
-   ip.tekstbar = "You are getting rich!" ;
+   IpChanger.tekstbar = "You are getting rich!" ;
    newspause () ;
    }
    
@@ -537,7 +537,7 @@ if(loluss == 0 && GameState.money > 5000){
    hit = 1 ;
    loluss = 1 ;
    NewsPending = 0 ;
-   ip.tekstbar = "Your money is getting through the roof!" ;
+   IpChanger.tekstbar = "Your money is getting through the roof!" ;
    newspause () ;
    }     
   // newsrandom is set outside this class. Values with no case (0, 11, 18 and up) change nothing
@@ -552,7 +552,7 @@ if(loluss == 0 && GameState.money > 5000){
                resize = (int)(Screen.width * 0.19f);
                 resizex = (int)(Screen.width * 0.13f);
                resizey = 0;
-               ip.tekstbar = "Your stats: Efficiency: " + GameState.Efficiency + " Spreadability: " + GameState.Spreadability + " Detectability: " + GameState.Detectability + " Traceability: " + GameState.Traceability;
+               IpChanger.tekstbar = "Your stats: Efficiency: " + GameState.Efficiency + " Spreadability: " + GameState.Spreadability + " Detectability: " + GameState.Detectability + " Traceability: " + GameState.Traceability;
                newspause ();    
                break;  
         case 2:
@@ -561,7 +561,7 @@ if(loluss == 0 && GameState.money > 5000){
                resizey = 0;
                hit = 1 ;
                NewsPending = 0 ;
-               ip.tekstbar = ("You have " + GameState.news_notread + " unread news");
+               IpChanger.tekstbar = ("You have " + GameState.news_notread + " unread news");
                newspause ();    
                break; 
         case 3:
@@ -570,7 +570,7 @@ if(loluss == 0 && GameState.money > 5000){
                resizey = 0;
                hit = 1 ;
                NewsPending = 0 ;
-               ip.tekstbar = ("By changing ip, you can decrease probability that FBI catches you");
+               IpChanger.tekstbar = ("By changing ip, you can decrease probability that FBI catches you");
                newspause ();    
                break; 
         case 4:
@@ -579,7 +579,7 @@ if(loluss == 0 && GameState.money > 5000){
                resizey = 0;
                hit = 1 ;
                NewsPending = 0 ;
-               ip.tekstbar = ("You have hacked total of " + GameState.boss_n_def + " high end targets");
+               IpChanger.tekstbar = ("You have hacked total of " + GameState.boss_n_def + " high end targets");
                newspause ();    
                break;
         case 5:
@@ -590,7 +590,7 @@ if(loluss == 0 && GameState.money > 5000){
                NewsPending = 0 ;
                // Num_Infected is cast to int, so the fractional part is dropped from the message.
                var ff = (int)GameState.Num_Infected;
-               ip.tekstbar = ("You have infected " + ff + " people!");
+               IpChanger.tekstbar = ("You have infected " + ff + " people!");
                newspause ();    
                break;                                   
         case 6:
@@ -599,7 +599,7 @@ if(loluss == 0 && GameState.money > 5000){
                resizey = 0;
                hit = 1 ;
                NewsPending = 0 ;
-               ip.tekstbar = ("The secret of getting ahead is getting started.");
+               IpChanger.tekstbar = ("The secret of getting ahead is getting started.");
                newspause ();    
                break; 
         case 7:
@@ -608,7 +608,7 @@ if(loluss == 0 && GameState.money > 5000){
                resizey = 0;
                hit = 1 ;
                NewsPending = 0 ;
-               ip.tekstbar = ("\"Some hacks are legal.\"Said no policeman ever \"");
+               IpChanger.tekstbar = ("\"Some hacks are legal.\"Said no policeman ever \"");
                newspause ();    
                break; 
         case 8:
@@ -617,7 +617,7 @@ if(loluss == 0 && GameState.money > 5000){
                resizey = 0;
                hit = 1 ;
                NewsPending = 0 ;
-               ip.tekstbar = ("All we have to decide is what to do with the time that is given us.");
+               IpChanger.tekstbar = ("All we have to decide is what to do with the time that is given us.");
                newspause ();    
                break; 
         case 9:
@@ -626,7 +626,7 @@ if(loluss == 0 && GameState.money > 5000){
                resizey = 0;
                hit = 1 ;
                NewsPending = 0 ;
-               ip.tekstbar = ("An eye for an eye only ends up making the whole world blind.");
+               IpChanger.tekstbar = ("An eye for an eye only ends up making the whole world blind.");
                newspause ();    
                break;
         case 10:
@@ -635,7 +635,7 @@ if(loluss == 0 && GameState.money > 5000){
                resizey = 0;
                hit = 1 ;
                NewsPending = 0 ;
-               ip.tekstbar = ("You currently have " + GameState.perksupgraded + " upgraded perks");
+               IpChanger.tekstbar = ("You currently have " + GameState.perksupgraded + " upgraded perks");
                newspause ();    
                break;               
 
@@ -646,7 +646,7 @@ if(loluss == 0 && GameState.money > 5000){
                hit = 1 ;
                NewsPending = 0 ;
                resizey = (int)(Screen.height * 0.1f);
-               ip.tekstbar = ("Think you got what it takes to hack some of the largest companies? One way to find out");
+               IpChanger.tekstbar = ("Think you got what it takes to hack some of the largest companies? One way to find out");
                newspause ();    
                break;  
         case 13:
@@ -655,7 +655,7 @@ if(loluss == 0 && GameState.money > 5000){
                resizey = (int)(Screen.height * 0.1f);
                hit = 1 ;
                NewsPending = 0 ;
-               ip.tekstbar = ("Forgot what certain stat means? Head to info screen and click info icon next to each stat.");
+               IpChanger.tekstbar = ("Forgot what certain stat means? Head to info screen and click info icon next to each stat.");
                newspause ();    
                break;
         // The text is replaced only when FBI is above 40, but newspause runs either way. At 40 or
@@ -667,7 +667,7 @@ if(loluss == 0 && GameState.money > 5000){
                resizey = (int)(Screen.height * 0.1f);
                hit = 1 ;
                NewsPending = 0 ;
-               ip.tekstbar = ("When your FBI percentage hits 100 you lose ! Lower it by changing your ip adress");
+               IpChanger.tekstbar = ("When your FBI percentage hits 100 you lose ! Lower it by changing your ip adress");
                }
                newspause ();    
                break;
@@ -678,7 +678,7 @@ if(loluss == 0 && GameState.money > 5000){
                resizey = (int)(Screen.height * 0.1f);
                hit = 1 ;
                NewsPending = 0 ;
-               ip.tekstbar = ("A wizard is never late, nor is he early, he arrives precisely when he means to.");
+               IpChanger.tekstbar = ("A wizard is never late, nor is he early, he arrives precisely when he means to.");
                newspause ();    
                break;
         case 15:
@@ -689,9 +689,9 @@ if(loluss == 0 && GameState.money > 5000){
                NewsPending = 0 ;
                // Picks singular or plural by the continent count.
                if(Core.num == 1){
-               ip.tekstbar = ("You have currently "+ Core.num + " unlocked continent"); 
+               IpChanger.tekstbar = ("You have currently "+ Core.num + " unlocked continent"); 
                }else{
-               ip.tekstbar = ("You have currently "+ Core.num + " unlocked continents");    
+               IpChanger.tekstbar = ("You have currently "+ Core.num + " unlocked continents");    
                }
                newspause ();    
                break;
@@ -703,9 +703,9 @@ if(loluss == 0 && GameState.money > 5000){
                NewsPending = 0 ;
                if(Core.num > 1){ 
                // Six continents in total. For example, Core.num = 2 reports 4 left.
-               ip.tekstbar = ("You are yet to unlock "+ (6 - Core.num) + " continents");
+               IpChanger.tekstbar = ("You are yet to unlock "+ (6 - Core.num) + " continents");
                }else{
-               ip.tekstbar = ("You are yet to unlock "+ (6 - Core.num) + " continent");     
+               IpChanger.tekstbar = ("You are yet to unlock "+ (6 - Core.num) + " continent");     
                }
                newspause ();    
                break;
@@ -747,7 +747,7 @@ if(cpufan.usage >= 100)
    resize = (int)(Screen.width * 0.19f);
    resizex = (int)(Screen.width * 0.13f);
    resizey = (int)(Screen.height * 0.1f);
-   ip.tekstbar = ("Your CPU usage is over 100 and you will be lossing 5$ every second. Go to hardware and lower it ASAP"); 
+   IpChanger.tekstbar = ("Your CPU usage is over 100 and you will be lossing 5$ every second. Go to hardware and lower it ASAP"); 
    newspause ();               
    }
  //loss of efficiency   
@@ -758,7 +758,7 @@ if(cpufan.usage >= 100)
    resize = (int)(Screen.width * 0.19f);
    resizex = (int)(Screen.width * 0.13f);
    resizey = (int)(Screen.height * 0.1f);
-   ip.tekstbar = ("Your CPU temp is over 150C. You will lose 1 efficiency every 2 seconds.Increase your cpu fan number!"); 
+   IpChanger.tekstbar = ("Your CPU temp is over 150C. You will lose 1 efficiency every 2 seconds.Increase your cpu fan number!"); 
    newspause ();               
    }    
   
@@ -808,7 +808,7 @@ if(cpufan.usage >= 100)
   // resizey let a long tip widen and drop the label.
   if(GameState.slikanews == 0 && GameState.slikaworld == 0 && GameState.slikadisplay == 0 && NewsPending == 0 ){    
   fontic.fontSize = (int)(Screen.width * 0.03f);
-  GUI.Label(new Rect( Screen.width * 0.27f - resizex, (Screen.height * 0 ) , Screen.width * 0.55f + resize, Screen.height * 0.12f + resizey), "" + ip.tekstbar , fontic);
+  GUI.Label(new Rect( Screen.width * 0.27f - resizex, (Screen.height * 0 ) , Screen.width * 0.55f + resize, Screen.height * 0.12f + resizey), "" + IpChanger.tekstbar , fontic);
 }  
       // The four stats are clamped into 0..100 on every call. Upgrades may push them outside that
       // range, and this pulls them back before saving.

@@ -610,7 +610,7 @@ public class HackingPanel : MonoBehaviour
 		GameState.loadingbar = 0;
 		if (GUI.Button(new Rect((float)Screen.width * 0.8f, (float)Screen.height - (float)Screen.height * 0.087f, (float)Screen.width * 0.066f, (float)Screen.height * 0.085f), this.b_back, this.b_back_style))
 		{
-			GameState.loadingbar1 = 1f;
+			GameState.loadingbar1 = 1;
 			// The scene load is delayed so loadingbar1 can take effect first.
 			this.StartCoroutine_Auto(this.wait());
 		}
