@@ -25,6 +25,37 @@ public static class Levels
             case 0:
                 new GameObject("MainMenu", typeof(AudioSource), typeof(MainMenu));
                 return true;
+            case 1:
+                new GameObject("GameScreen", typeof(AudioSource), typeof(GameScreen));
+                new GameObject("StatsScreen", typeof(StatsScreen));
+                new GameObject("ListSystem", typeof(ListSystem), typeof(flick));
+                new GameObject("IpChanger", typeof(IpChanger));
+                new GameObject("Tutorial", typeof(Tutorial));
+                new GameObject("cpufan", typeof(cpufan));
+                new GameObject("loadinbar", typeof(loadinbar));
+                new GameObject("coinsshow", typeof(coinsshow));
+                new GameObject("background", typeof(resizejs), typeof(somethingsomething));
+                new GameObject("continents", typeof(SpriteRenderer), typeof(continents));
+                new GameObject("samerica", typeof(nav_SAmerica));
+                new GameObject("namerica", typeof(nav_NAmerica));
+                new GameObject("af", typeof(nav_Africa));
+                new GameObject("australia", typeof(nav_Australia));
+                new GameObject("asia", typeof(nav_Asia));
+                new GameObject("europe", typeof(nav_EU));
+                return true;
+            case 2:
+                new GameObject("Char", typeof(Char));
+                return true;
+            case 6:
+                new GameObject("TehEnd", typeof(TehEnd));
+                return true;
+            case 8:
+                new GameObject("Hacking", typeof(Hacking));
+                new GameObject("Play", typeof(Play));
+                return true;
+            case 9:
+                new GameObject("firstinfo", typeof(firstinfo));
+                return true;
             default:
                 return false;
         }
