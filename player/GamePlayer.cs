@@ -21,8 +21,12 @@ public class GamePlayer
         Engine.LevelTable = Levels.Build;
         Engine.LevelNames["end"] = 6;
         Engine.AssetsFolder = FindAssets();
-        Engine.Build(Levels.Persistent);
-        Engine.LoadLevel(0);
+        // The persistent objects stand in the first scene with level 0; they keep themselves on Start.
+        Engine.Build(() =>
+        {
+            Levels.Persistent();
+            Levels.Build(0);
+        });
         Engine.Frame();
     }
 

@@ -493,6 +493,7 @@ if(cpufan.usage > 100)
   }
   else{
   CpuUsageLossStarted = 0;
+  CancelInvoke ("losemoney");
   }
  //efficiency loss
 if(cpufan.coreTemperature < 100)
@@ -513,6 +514,7 @@ if(cpufan.coreTemperature > 100)
   }
   else{
   CpuTempLossStarted = 0;
+  CancelInvoke ("loseeff");
   } 
 // Milestone tips and random tips run only while skuzu is 0.
 if(GameState.skuzu == 0)
@@ -2089,7 +2091,7 @@ if(GameState.numberofchar == 2)
       stats = 9;
       new_test = true;
       }
-      GUI.Label(new Rect(Screen.width * 0.569f, Screen.height / 1.22f, Screen.width * 0.3f, Screen.height * 0.3f), "" + 1780 * (GameState.perk8prog + 1), pisava5);
+      GUI.Label(new Rect(Screen.width * 0.569f, Screen.height / 1.22f, Screen.width * 0.3f, Screen.height * 0.3f), "" + 500 * (GameState.perk8prog + 1), pisava5);
       }
       if(GameState.perk3prog == 5){
       if(GameState.perk7prog == 0 && GUI.Button (new Rect(Screen.width * 0.5f, Screen.height / 5 , Screen.width * 0.2f , Screen.height * 0.2f), perk7) && !nomore7)

@@ -6,7 +6,6 @@ public class MainMenuTests
     [Fact]
     public void PlayNewGameAndInfoAskForTheirLevels()
     {
-        GameState.firstrun = 0;
         Play.Start().Do("click PLAY");
         Assert.Equal(new[] { 2 }, Engine.RequestedLevels);
         Play.Start().Do("click NEW GAME");
@@ -18,9 +17,9 @@ public class MainMenuTests
     [Fact]
     public void ContinueLoadsTheSavedNewsAndDotsAndGoesToTheIntro()
     {
-        GameState.firstrun = 1;
         GamePlayer player = Play.Start(() =>
         {
+            PlayerPrefs.SetInt("firstrun", 1);
             PlayerPrefsX.SetStringArray("news_list_txt", new[] { "", "Story|one\n1:2" });
             PlayerPrefsX.SetStringArray("news_list_titles", new[] { "", "Title" });
             PlayerPrefsX.SetIntArray("news_list_red", new[] { 0, 1 });

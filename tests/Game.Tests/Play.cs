@@ -1,5 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
+using System.Reflection.Emit;
 using UnityEngine;
 using Xunit;
 
@@ -15,9 +18,51 @@ public static class Play
     {
         PlayerPrefs.DeleteAll();
         if (prefs != null) prefs();
+        FreshStatics();
         Printed.Clear();
         Engine.Print = Printed.Add;
         return new GamePlayer(null, seed);
+    }
+
+    /// <summary>
+    /// The game's static fields as a new run of the program has them: zeroed, then their
+    /// initializers run again (GameState reads PlayerPrefs there).
+    /// </summary>
+    public static void FreshStatics()
+    {
+        foreach (Type type in typeof(GameState).Assembly.GetTypes())
+        {
+            foreach (FieldInfo field in type.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+            {
+                if (!field.IsLiteral && !field.IsInitOnly) field.SetValue(null, null);
+            }
+            if (type.TypeInitializer == null || type.ContainsGenericParameters) continue;
+            // ConstructorInfo.Invoke does not run a type initializer again; a call in IL does.
+            DynamicMethod rerun = new DynamicMethod("rerun", null, null, type.Module, true);
+            ILGenerator il = rerun.GetILGenerator();
+            il.Emit(OpCodes.Call, type.TypeInitializer);
+            il.Emit(OpCodes.Ret);
+            ((Action)rerun.CreateDelegate(typeof(Action)))();
+        }
+    }
+
+    /// <summary>The map of a game in progress (tutorial over), reached by CONTINUE and the intro's Play.</summary>
+    public static GamePlayer Map(Action prefs = null, int seed = 1)
+    {
+        GamePlayer player = Start(() =>
+        {
+            PlayerPrefs.SetInt("firstrun", 1);
+            PlayerPrefs.SetString("namekont", "SAmerica");
+            if (prefs != null) prefs();
+        }, seed);
+        return player.Do("click CONTINUE", "mouse Play", "wait 0.1");
+    }
+
+    /// <summary>The text of the first label that starts with the prefix.</summary>
+    public static string Label(string prefix)
+    {
+        GuiEntry entry = GUI.LastPass.FirstOrDefault(e => e.kind == "label" && e.text.StartsWith(prefix));
+        return entry == null ? null : entry.text;
     }
 
     /// <summary>Runs each command line in turn.</summary>
