@@ -100,4 +100,111 @@ public class MapScreenTests
         Assert.Equal(detectability + 1, GameState.Detectability);
         Assert.Equal(1, PlayerPrefs.GetInt("perk1prog"));
     }
+
+    [Fact]
+    public void BuyingWithTooLittleMoneyShowsTheNoteAndKeepsEverything()
+    {
+        GamePlayer player = Play.Map(() => PlayerPrefs.SetInt("money", 50));
+        player.Do("click [display]", "click [peerk]");
+        player.Run("click " + (GUI.LastPass.FindLastIndex(e => e.text == "Buy") + 1));
+        Assert.Equal(50, GameState.money);
+        Assert.Equal(0, GameState.perk1prog);
+        Assert.Contains(GUI.LastPass, e => e.text == "You dont have enough money to purchase this perk");
+    }
+
+    [Fact]
+    public void ALockedPerkOpensOnlyAfterItsPrerequisite()
+    {
+        GamePlayer player = Play.Map();
+        player.Do("click [display]", "click [locked]");
+        Assert.False(Play.Buttons().Contains("Buy"));
+        GameState.perk1prog = 5;
+        player.Do("wait 0.1", "click [perk2]");
+        Assert.Equal(3, player.Stats());
+        Assert.Contains("Buy", Play.Buttons());
+    }
+
+    [Fact]
+    public void DefensiveIpMaskEnablesChangeIpWhichLowersFbiThenCoolsDown()
+    {
+        GamePlayer player = Play.Map(() =>
+        {
+            PlayerPrefs.SetInt("money", 500);
+            PlayerPrefs.SetInt("FBI", 40);
+        });
+        player.Do("click [display]", "click Defensive", "click [dperk3]", "click Buy");
+        Assert.Equal(1, GameState.mask);
+        Assert.Equal(300, GameState.money);
+        player.Do("click [displayblue]", "wait 2");
+        int before = GameState.fbi;
+        player.Run("click Change ip");
+        Assert.InRange(GameState.fbi, before - 17, before - 9);
+        Assert.Equal(0, GameState.canchangeip);
+        Assert.StartsWith("IP adress: " + StatsScreen.IpPart1 + ".", Play.Label("IP adress"));
+        int fbi = GameState.fbi;
+        player.Run("click Change ip");
+        Assert.Equal(fbi, GameState.fbi);
+        Assert.Equal("You can change ip once every 30sec", IpChanger.tekstbar);
+    }
+
+    [Fact]
+    public void ChangeIpWithoutTheMaskOnlyShowsTheNoteFor7Seconds()
+    {
+        GamePlayer player = Play.Map(() => PlayerPrefs.SetInt("FBI", 40));
+        player.Run("click Change ip");
+        Assert.Equal(40, GameState.fbi);
+        Assert.Contains("dynamic ip", IpChanger.tekstbar + "");
+        player.Run("wait 7.5");
+        Assert.Equal("", IpChanger.tekstbar + "");
+    }
+
+    [Fact]
+    public void HardwareUpgradeLowersUsageAndEndsTheMoneyLoss()
+    {
+        GamePlayer player = Play.Map(() =>
+        {
+            PlayerPrefs.SetInt("money", 1000);
+            PlayerPrefs.SetInt("Spreadability", 55);
+            PlayerPrefs.SetInt("moneyreq", 1);
+        });
+        player.Run("wait 2");
+        Assert.True(cpufan.usage > 100);
+        Assert.True(GameState.money < 1000);
+        player.Do("click [display]", "click Hardware", "click +");
+        Assert.Equal(2, GameState.moneyreq);
+        Assert.True(cpufan.usage < 100);
+        int money = GameState.money;
+        player.Run("wait 3");
+        Assert.True(GameState.money >= money);
+        player.Run("click -");
+        Assert.Equal(1, GameState.moneyreq);
+        Assert.InRange(GameState.money, money + 241, money + 243);
+    }
+
+    [Fact]
+    public void TutorialNextStepsThroughTheTextsAndSkipEndsIt()
+    {
+        GamePlayer player = Play.Start(() => PlayerPrefs.SetString("namekont", "SAmerica"));
+        player.Do("click PLAY", "click [hero1]", "mouse Play", "wait 0.1");
+        Assert.Equal(1, Application.loadedLevel);
+        Assert.NotNull(Play.Label("Welcome to tutorial"));
+        player.Run("click Next");
+        Assert.Equal(1, GameState.scena);
+        Assert.Equal(100, GameScreen.NewsButtonWidth);
+        player.Do("click Next", "click Next", "click Next", "click Next", "click Next");
+        Assert.Equal(6, GameState.scena);
+        Assert.DoesNotContain("Next", Play.Buttons());
+        GameState.scena = 2;
+        player.Run("wait 0.1");
+        player.Run("click Skip");
+        Assert.Equal(1, GameState.firstrun);
+        Assert.Null(Play.Label("Tutorial"));
+    }
+
+    [Fact]
+    public void CoinLabelShowsTheCoins()
+    {
+        Play.Map(() => PlayerPrefs.SetInt("coins", 3));
+        Assert.Equal("Coins remaining:3", Play.Label("Coins"));
+    }
 }

@@ -58,6 +58,12 @@ public static class Play
         return player.Do("click CONTINUE", "mouse Play", "wait 0.1");
     }
 
+    /// <summary>GameScreen's selected perk.</summary>
+    public static int Stats(this GamePlayer player)
+    {
+        return GameObject.Find("GameScreen").GetComponent<GameScreen>().stats;
+    }
+
     /// <summary>The text of the first label that starts with the prefix.</summary>
     public static string Label(string prefix)
     {
