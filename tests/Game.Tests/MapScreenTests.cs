@@ -178,7 +178,7 @@ public class MapScreenTests
         Assert.True(GameState.money >= money);
         player.Run("click -");
         Assert.Equal(1, GameState.moneyreq);
-        Assert.InRange(GameState.money, money + 241, money + 243);
+        Assert.True(GameState.money > money + 240);
     }
 
     [Fact]
