@@ -65,7 +65,7 @@ public class GamePlayer
                 Click(rest);
                 break;
             case "mouse":
-                if (!Engine.MouseClick(rest)) Engine.Print("no active object " + rest);
+                if (!Engine.MouseClick(rest)) Engine.Print("no active object " + rest + " on screen");
                 Engine.Frame();
                 break;
             case "drag":

@@ -36,6 +36,10 @@ public static class Levels
                 new GameObject("coinsshow", typeof(coinsshow));
                 new GameObject("background", typeof(resizejs), typeof(somethingsomething));
                 new GameObject("continents", typeof(SpriteRenderer), typeof(continents));
+                new GameObject("Core", typeof(Core));
+                new GameObject("Spawn_Events", typeof(Spawn_Events));
+                new GameObject("event", typeof(OnClick_Events));
+                new GameObject("money_bag_event", typeof(moneybag));
                 new GameObject("samerica", typeof(nav_SAmerica));
                 new GameObject("namerica", typeof(nav_NAmerica));
                 new GameObject("af", typeof(nav_Africa));

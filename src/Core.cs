@@ -37,7 +37,7 @@ public class Core : MonoBehaviour
 	public double inf_timer = 201;
 	/// <summary>
 	/// The dot name lists are static, so they outlive this component and are shared by every Core
-	/// instance. Start pushes onto them without clearing first.
+	/// instance. Start clears them before it pushes the restored dots.
 	/// </summary>
 	public static UnityScript.Lang.Array SA_dot_names = new UnityScript.Lang.Array();
 	public static UnityScript.Lang.Array NA_dot_names = new UnityScript.Lang.Array();
@@ -107,6 +107,12 @@ public class Core : MonoBehaviour
 		GameState.testingcont = 0;
 		Application.targetFrameRate = GameState.FPS;
 		green = new Color(1.0f, 0.0f, 0.0f, 1f);
+		SA_dot_names = new UnityScript.Lang.Array();
+		NA_dot_names = new UnityScript.Lang.Array();
+		AF_dot_names = new UnityScript.Lang.Array();
+		AU_dot_names = new UnityScript.Lang.Array();
+		AS_dot_names = new UnityScript.Lang.Array();
+		EU_dot_names = new UnityScript.Lang.Array();
 		{
 			int _g = 0;
 			// The loop runs over the x array's length and reads y at the same index. The x and y

@@ -969,7 +969,7 @@ public class OnClick_Events : MonoBehaviour {
 				if (GUI.Button(new Rect(Screen.width*0.18f, Screen.height*0.72f, Screen.width*0.2f, Screen.height*0.08f), "Back", btn_choice)) {
 						// Setting new_event to false hides the popup and lets the next click pick
 						// a new event.
-						state = "empty";
+						state = "end";
 						new_event = false;
 						
 						// randomhelp, set to 1 on click, returns to 0 one second after closing

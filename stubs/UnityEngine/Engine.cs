@@ -161,23 +161,29 @@ namespace UnityEngine
                 && !(component is Behaviour && !((Behaviour)component).enabled);
         }
 
-        /// <summary>OnMouseDown then OnMouseUp on an active object's components, as a click on it.</summary>
+        /// <summary>OnMouseDown then OnMouseUp on an active object on screen, as a click on it.</summary>
         public static bool MouseClick(string objectName)
         {
             GameObject go = GameObject.Find(objectName);
-            if (go == null) return false;
+            if (go == null || !OnScreen(go)) return false;
             Input.mousePosition = WorldToScreen(go.transform.position);
             foreach (Component component in go.components.ToArray()) Send(component, "OnMouseDown");
             foreach (Component component in go.components.ToArray()) Send(component, "OnMouseUp");
             return true;
         }
 
-        /// <summary>The active objects whose components take mouse clicks.</summary>
+        /// <summary>The active objects on screen whose components take mouse clicks.</summary>
         public static IEnumerable<string> Clickable()
         {
-            return objects.Where(go => go.active && go.components.Any(c =>
+            return objects.Where(go => go.active && OnScreen(go) && go.components.Any(c =>
                 FindMessage(c.GetType(), "OnMouseDown") != null || FindMessage(c.GetType(), "OnMouseUp") != null))
                 .Select(go => go.name);
+        }
+
+        private static bool OnScreen(GameObject go)
+        {
+            Vector3 point = WorldToScreen(go.transform.position);
+            return point.x >= 0 && point.x <= Screen.width && point.y >= 0 && point.y <= Screen.height;
         }
 
         /// <summary>The main camera's view: orthographic size 5 over the 1280 x 720 screen.</summary>
@@ -262,9 +268,23 @@ namespace UnityEngine
             return null;
         }
 
+        /// <summary>An image file assets/&lt;name&gt;.* as a Texture2D (origin bottom left), or null.</summary>
         private static Texture2D LoadTexture(string name)
         {
-            return null;
+            if (AssetsFolder == null || !Directory.Exists(AssetsFolder)) return null;
+            string path = Directory.GetFiles(AssetsFolder, name + ".*").FirstOrDefault();
+            if (path == null) return null;
+            StbImageSharp.ImageResult image = StbImageSharp.ImageResult.FromMemory(File.ReadAllBytes(path), StbImageSharp.ColorComponents.RedGreenBlueAlpha);
+            Texture2D texture = new Texture2D(image.Width, image.Height) { name = name };
+            for (int y = 0; y < image.Height; y++)
+            {
+                for (int x = 0; x < image.Width; x++)
+                {
+                    int at = ((image.Height - 1 - y) * image.Width + x) * 4;
+                    texture.SetPixel(x, y, new Color(image.Data[at] / 255f, image.Data[at + 1] / 255f, image.Data[at + 2] / 255f, image.Data[at + 3] / 255f));
+                }
+            }
+            return texture;
         }
     }
 }

@@ -58,6 +58,17 @@ public static class Play
         return player.Do("click CONTINUE", "mouse Play", "wait 0.1");
     }
 
+    /// <summary>Waits a frame at a time until the condition holds; false if it never does in time.</summary>
+    public static bool WaitFor(this GamePlayer player, Func<bool> condition, float seconds)
+    {
+        for (float waited = 0; !condition(); waited += Engine.FrameTime)
+        {
+            if (waited > seconds) return false;
+            Engine.Frame();
+        }
+        return true;
+    }
+
     /// <summary>GameScreen's selected perk.</summary>
     public static int Stats(this GamePlayer player)
     {
