@@ -114,6 +114,7 @@ public class TehEnd : MonoBehaviour
 			GameState.dperk6prog = 0;
 			GameState.dperk7prog = 0;
 			GameState.dperk8prog = 0;
+			GameState.win = false;
 			PlayerPrefsX.SetBool("infected_0_bol", value: false);
 			PlayerPrefsX.SetBool("infected_1_bol", value: false);
 			PlayerPrefsX.SetBool("infected_2_bol", value: false);

@@ -206,6 +206,23 @@ public class Char : MonoBehaviour  {
 				GameState. dperk6prog = 0;
 				GameState. dperk7prog = 0; 
 				GameState. dperk8prog = 0; 
+				GameState. win = false;
+				// MainMenu loaded these from the last save; Core.Start restores dots from them.
+				GameState. news = new string[0];
+				GameState. news_tittle = new string[0];
+				GameState. news_red = new int[0];
+				GameState. SAmericaInf_x = new float[0];
+				GameState. SAmericaInf_y = new float[0];
+				GameState. NAmericaInf_x = new float[0];
+				GameState. NAmericaInf_y = new float[0];
+				GameState. AfricaInf_x = new float[0];
+				GameState. AfricaInf_y = new float[0];
+				GameState. AustraliaInf_x = new float[0];
+				GameState. AustraliaInf_y = new float[0];
+				GameState. AsiaInf_x = new float[0];
+				GameState. AsiaInf_y = new float[0];
+				GameState. EUInf_x = new float[0];
+				GameState. EUInf_y = new float[0];
 				PlayerPrefsX.SetBool("infected_0_bol",false);
 				PlayerPrefsX.SetBool("infected_1_bol",false);
 				PlayerPrefsX.SetBool("infected_2_bol",false);

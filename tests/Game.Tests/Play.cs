@@ -24,6 +24,16 @@ public static class Play
         return new GamePlayer(null, seed);
     }
 
+    /// <summary>A new run of the program with its PlayerPrefs in a file, as Main starts it.</summary>
+    public static GamePlayer Run(string prefsFile, int seed = 1)
+    {
+        PlayerPrefs.ReadFile(prefsFile);
+        FreshStatics();
+        Printed.Clear();
+        Engine.Print = Printed.Add;
+        return new GamePlayer(prefsFile, seed);
+    }
+
     /// <summary>
     /// The game's static fields as a new run of the program has them: zeroed, then their
     /// initializers run again (GameState reads PlayerPrefs there).
