@@ -104,14 +104,17 @@ public class GamePlayer
         Engine.Print("objects that take clicks: " + string.Join(", ", Engine.Clickable()));
     }
 
-    /// <summary>Presses a button of the last pass, by number or text, then runs two frames.</summary>
+    /// <summary>
+    /// Presses a button of the last pass, by number or by text (the largest with that text, as a
+    /// person clicks what they see), then runs two frames.
+    /// </summary>
     private static void Click(string which)
     {
         int number;
         GuiEntry button = int.TryParse(which, out number) && number >= 1 && number <= GUI.LastPass.Count
             ? GUI.LastPass[number - 1]
-            : GUI.LastPass.FirstOrDefault(e => e.kind == "button" && e.text == which)
-                ?? GUI.LastPass.FirstOrDefault(e => e.kind == "button" && string.Equals(e.text, which, StringComparison.OrdinalIgnoreCase));
+            : GUI.LastPass.Where(e => e.kind == "button" && string.Equals(e.text, which, StringComparison.OrdinalIgnoreCase))
+                .OrderByDescending(e => e.rect.width * e.rect.height).FirstOrDefault();
         if (button == null || button.kind != "button")
         {
             Engine.Print("no button " + which);

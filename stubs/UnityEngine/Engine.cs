@@ -86,7 +86,7 @@ namespace UnityEngine
                 }
             });
             if (known) Application.loadedLevel = level;
-            else Print("level " + level + " is not in the level table yet");
+            Print(known ? "level " + level + " loaded" : "level " + level + " is not in the level table yet");
             return known;
         }
 

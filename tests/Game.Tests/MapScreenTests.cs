@@ -93,7 +93,7 @@ public class MapScreenTests
         float efficiency = GameState.Efficiency, detectability = GameState.Detectability;
         player.Do("click [display]", "click Offensive", "click [peerk]");
         Assert.Contains("70", Play.Label("70"));
-        player.Run("click " + (GUI.LastPass.FindLastIndex(e => e.text == "Buy") + 1));
+        player.Run("click Buy");
         Assert.Equal(130, GameState.money);
         Assert.Equal(1, GameState.perk1prog);
         Assert.Equal(efficiency + 1, GameState.Efficiency);
@@ -106,7 +106,7 @@ public class MapScreenTests
     {
         GamePlayer player = Play.Map(() => PlayerPrefs.SetInt("money", 50));
         player.Do("click [display]", "click [peerk]");
-        player.Run("click " + (GUI.LastPass.FindLastIndex(e => e.text == "Buy") + 1));
+        player.Run("click Buy");
         Assert.Equal(50, GameState.money);
         Assert.Equal(0, GameState.perk1prog);
         Assert.Contains(GUI.LastPass, e => e.text == "You dont have enough money to purchase this perk");
