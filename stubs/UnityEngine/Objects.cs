@@ -172,10 +172,7 @@ namespace UnityEngine
         public Sprite sprite;
     }
 
-    public class TextMesh : Component
-    {
-        public string text = string.Empty;
-    }
+    public class TextMesh : Component { }
 
     /// <summary>A sound device stand-in: it keeps its state and counts one-shots; no sound is made.</summary>
     public class AudioSource : Behaviour
@@ -247,19 +244,15 @@ namespace UnityEngine
 
     public class AudioClip : Object { }
 
-    public class Font : Object { }
-
     public class GUIStyleState
     {
         public Color textColor = Color.black;
-        public Texture2D background;
     }
 
     public class GUIStyle
     {
         public GUIStyleState normal = new GUIStyleState();
         public int fontSize;
-        public Font font;
     }
 
     public class GUISkin : Object { }
