@@ -3,7 +3,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Reflection;
 
 namespace UnityEngine
 {
@@ -35,12 +34,6 @@ namespace UnityEngine
                 copy.Attach(clone);
             }
             return original is Component ? (Object)copy.GetComponent(original.GetType()) : copy;
-        }
-
-        public static Object Instantiate(Object original)
-        {
-            GameObject source = original is Component ? ((Component)original).gameObject : (GameObject)original;
-            return Instantiate(original, source.transform.position, Quaternion.identity);
         }
 
         /// <summary>Destroys a GameObject with its components, or one component. Null is a no-op.</summary>
@@ -101,8 +94,6 @@ namespace UnityEngine
             Attach(component);
             return component;
         }
-
-        public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
 
         internal void Attach(Component component)
         {

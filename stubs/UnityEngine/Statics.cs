@@ -78,10 +78,6 @@ namespace UnityEngine
 
         public static void Box(Rect position, string text, GUIStyle style) { Record("box", position, text); }
 
-        public static void Box(Rect position, Texture image) { Record("box", position, "[" + NameOf(image) + "]"); }
-
-        public static void Box(Rect position, Texture image, GUIStyle style) { Record("box", position, "[" + NameOf(image) + "]"); }
-
         public static bool Button(Rect position, string text) { return Press(position, text); }
 
         public static bool Button(Rect position, string text, GUIStyle style) { return Press(position, text); }
@@ -219,17 +215,11 @@ namespace UnityEngine
     {
         private static Dictionary<string, object> values = new Dictionary<string, object>();
 
-        public static int GetInt(string key) { return GetInt(key, 0); }
+        public static int GetInt(string key) { return Get(key, 0); }
 
-        public static int GetInt(string key, int defaultValue) { return Get(key, defaultValue); }
+        public static float GetFloat(string key) { return Get(key, 0f); }
 
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
-
-        public static float GetFloat(string key, float defaultValue) { return Get(key, defaultValue); }
-
-        public static string GetString(string key) { return GetString(key, string.Empty); }
-
-        public static string GetString(string key, string defaultValue) { return Get(key, defaultValue); }
+        public static string GetString(string key) { return Get(key, string.Empty); }
 
         private static T Get<T>(string key, T defaultValue)
         {
@@ -248,8 +238,6 @@ namespace UnityEngine
         public static void DeleteKey(string key) { values.Remove(key); }
 
         public static void DeleteAll() { values.Clear(); }
-
-        public static void Save() { }
 
         /// <summary>Reads the file that WriteFile wrote; a missing file leaves no keys.</summary>
         public static void ReadFile(string path)
