@@ -26,19 +26,14 @@ namespace UnityEngine
         public static Color backgroundColor = Color.white;
         public static int depth;
         public static GUISkin skin;
-        internal static Matrix pivot;
+        internal static float rotation;
+        internal static Vector2 pivot;
         private static List<GuiEntry> pass = new List<GuiEntry>();
         private static Vector2? click;
         private static string typed;
 
         /// <summary>What the last complete pass drew.</summary>
         public static List<GuiEntry> LastPass = new List<GuiEntry>();
-
-        internal struct Matrix
-        {
-            internal float angle;
-            internal Vector2 point;
-        }
 
         internal static void Reset()
         {
@@ -128,7 +123,8 @@ namespace UnityEngine
         /// <summary>Kept as a value: nothing is drawn, and clicks are not rotated.</summary>
         public static void RotateAroundPivot(float angle, Vector2 pivotPoint)
         {
-            GUI.pivot = new GUI.Matrix { angle = GUI.pivot.angle + angle, point = pivotPoint };
+            GUI.rotation += angle;
+            GUI.pivot = pivotPoint;
         }
     }
 

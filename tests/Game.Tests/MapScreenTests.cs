@@ -92,7 +92,7 @@ public class MapScreenTests
         GamePlayer player = Play.Map(() => PlayerPrefs.SetInt("money", 200));
         float efficiency = GameState.Efficiency, detectability = GameState.Detectability;
         player.Do("click [display]", "click Offensive", "click [peerk]");
-        Assert.Contains("70", Play.Label("70"));
+        Assert.Equal("70", Play.Label("70"));
         player.Run("click Buy");
         Assert.Equal(130, GameState.money);
         Assert.Equal(1, GameState.perk1prog);

@@ -96,7 +96,7 @@ public class MapSimulationTests
         player.Run("wait 1");
         Assert.Equal(0, GameState.randomhelp);
         player.Run("wait 7");
-        Assert.Null(GameObject.Find("event") == null ? null : Engine.Clickable().FirstOrDefault(n => n == "event"));
+        Assert.DoesNotContain("event", Engine.Clickable());
     }
 
     [Fact]
