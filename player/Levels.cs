@@ -50,6 +50,18 @@ public static class Levels
             case 2:
                 new GameObject("Char", typeof(Char));
                 return true;
+            case 3:
+                Hacking(typeof(HackingAttackPanel), "PcTarget0", typeof(TargetSelector0), "PcTarget1", typeof(TargetSelector1),
+                    "PcTarget2", typeof(TargetSelector2), "PcTarget3", typeof(ClickHandler3), "PcTarget4", typeof(ClickHandler4),
+                    "PcTarget5", typeof(ClickHandler5), "PcTarget6", typeof(ClickHandler6), "PcTarget7", typeof(ClickHandler7),
+                    "PcTarget8", typeof(ClickHandler8), "BossTarget", typeof(ClickHandler9));
+                return true;
+            case 5:
+                Hacking(typeof(HackTarget), "PcTarget0", typeof(PcTargetSelector0), "PcTarget1", typeof(PcTargetSelector1),
+                    "PcTarget2", typeof(PcTargetSelector2), "PcTarget3", typeof(PcTargetSelector3), "PcTarget4", typeof(Stage4Trigger),
+                    "PcTarget5", typeof(Stage5Trigger), "PcTarget6", typeof(Stage6Trigger), "PcTarget7", typeof(Stage7Trigger),
+                    "PcTarget8", typeof(Stage8Trigger), "BossTarget", typeof(Boss1Trigger));
+                return true;
             case 6:
                 new GameObject("TehEnd", typeof(TehEnd));
                 return true;
@@ -60,8 +72,30 @@ public static class Levels
             case 9:
                 new GameObject("firstinfo", typeof(firstinfo));
                 return true;
+            case 11:
+                Hacking(typeof(HackingPanel), "PcSlot0", typeof(ClickIndex0), "PcSlot1", typeof(ClickIndex1),
+                    "PcSlot2", typeof(ClickIndex2), "PcSlot3", typeof(ClickIndex3), "PcSlot4", typeof(ClickIndex4),
+                    "PcSlot5", typeof(ClickIndex5), "PcSlot6", typeof(ClickIndex6), "PcSlot7", typeof(ClickIndex7),
+                    "PcSlot8", typeof(ClickIndex8), "boss", typeof(BossClickHandler));
+                return true;
             default:
                 return false;
         }
+    }
+
+    /// <summary>
+    /// A hacking screen: its panel, then each target (name, click handler) with a SpriteRenderer, laid
+    /// out in two rows on the left half of the view, the selection marker and the loading spinner.
+    /// </summary>
+    private static void Hacking(Type screen, params object[] targets)
+    {
+        new GameObject(screen.Name, screen);
+        for (int i = 0; i < targets.Length / 2; i++)
+        {
+            GameObject target = new GameObject((string)targets[2 * i], typeof(SpriteRenderer), (Type)targets[2 * i + 1]);
+            target.transform.position = new Vector3(-8 + i / 2 * 1.2f, i % 2 == 0 ? 1.5f : -1.5f, 0);
+        }
+        new GameObject("selected", typeof(SpriteRenderer));
+        new GameObject("loadinbar", typeof(loadinbar));
     }
 }

@@ -551,9 +551,8 @@ public class HackTarget : MonoBehaviour
 							HackProgress += 0.01f * Time.deltaTime / 0.1f;
 						}
 						// hack_txt_n steps through GameState.hack_txt_array at 20 entries per
-						// second and wraps after passing 101, so the array must hold at least 103
-						// entries for the cast index to stay in range.
-						if (!(hack_txt_n <= 101))
+						// second and wraps to 0 before it would pass the last entry.
+						if (!(hack_txt_n + 20 * Time.deltaTime < GameState.hack_txt_array.Length))
 						{
 							hack_txt_n = 0;
 						}

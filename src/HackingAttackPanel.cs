@@ -351,9 +351,9 @@ public class HackingAttackPanel : MonoBehaviour {
             // 0.01 / 0.1 = 0.1 per second, about 10 s.
             if (clicked_AU == 9) HackProgress += 0.02f * Time.deltaTime;
             else HackProgress += 0.01f * Time.deltaTime / 0.1f;
-            // The counter climbs 20 per second and wraps to 0 once it passes 101.
-            // GameState.hack_txt_array must have an entry for every integer index this reaches.
-            if (!(hack_txt_n <= 101)) hack_txt_n = 0;
+            // The counter climbs 20 per second and wraps to 0 before it would pass the last entry
+            // of GameState.hack_txt_array.
+            if (!(hack_txt_n + 20 * Time.deltaTime < GameState.hack_txt_array.Length)) hack_txt_n = 0;
             else hack_txt_n += 20 * Time.deltaTime;
             hack_txt = GameState.hack_txt_array[((int)hack_txt_n)];
         }

@@ -421,9 +421,9 @@ public class HackingPanel : MonoBehaviour
 			{
 				HackingPanel.HackProgress += 0.01f * Time.deltaTime / 0.1f;
 			}
-			// The scrolling text index grows by 20 per second and wraps to 0 after passing 101.
-			// GameState.hack_txt_array must hold every index this counter reaches.
-			if (this.hack_txt_n > 101f)
+			// The scrolling text index grows by 20 per second and wraps to 0 before it would pass the
+			// last entry of GameState.hack_txt_array.
+			if (this.hack_txt_n + 20f * Time.deltaTime >= (float)GameState.hack_txt_array.Length)
 			{
 				this.hack_txt_n = 0f;
 			}

@@ -68,6 +68,24 @@ public static class Play
         return player.Do("click CONTINUE", "mouse Play", "wait 0.1");
     }
 
+    /// <summary>A continent's hacking screen, opened from the map of a game that has reached kontinent.</summary>
+    public static GamePlayer Hacking(string continent, string kontinent, int efficiency, int seed = 1)
+    {
+        GamePlayer player = Map(() =>
+        {
+            PlayerPrefs.SetString("namekont", kontinent);
+            PlayerPrefs.SetInt("Efficiency", efficiency);
+        }, seed);
+        return player.Do("mouse " + continent, "wait 1.1");
+    }
+
+    /// <summary>Picks the target, starts the attack and waits for the result box.</summary>
+    public static void Attack(this GamePlayer player, string target)
+    {
+        player.Do("mouse " + target, "click Start the attack");
+        Assert.True(player.WaitFor(() => Buttons().Contains("Ok"), 60));
+    }
+
     /// <summary>Waits a frame at a time until the condition holds; false if it never does in time.</summary>
     public static bool WaitFor(this GamePlayer player, Func<bool> condition, float seconds)
     {
