@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using UnityEngine;
 
 /// <summary>
@@ -51,16 +52,18 @@ public static class Levels
                 new GameObject("Char", typeof(Char));
                 return true;
             case 3:
-                Hacking(typeof(HackingAttackPanel), "PcTarget0", typeof(TargetSelector0), "PcTarget1", typeof(TargetSelector1),
-                    "PcTarget2", typeof(TargetSelector2), "PcTarget3", typeof(ClickHandler3), "PcTarget4", typeof(ClickHandler4),
-                    "PcTarget5", typeof(ClickHandler5), "PcTarget6", typeof(ClickHandler6), "PcTarget7", typeof(ClickHandler7),
-                    "PcTarget8", typeof(ClickHandler8), "BossTarget", typeof(ClickHandler9));
+                Hacking(typeof(HackingAttackPanel), Names("PcTarget", 9, "BossTarget"), typeof(TargetSelector0), typeof(TargetSelector1),
+                    typeof(TargetSelector2), typeof(ClickHandler3), typeof(ClickHandler4), typeof(ClickHandler5), typeof(ClickHandler6),
+                    typeof(ClickHandler7), typeof(ClickHandler8), typeof(ClickHandler9));
+                return true;
+            case 4:
+                GameObject[] targets = Hacking(typeof(AttackScreen), Names("PcTarget", 10, "BossTarget1", "BossTarget2"), typeof(TargetClickHandler));
+                for (int slot = 0; slot < targets.Length; slot++) targets[slot].GetComponent<TargetClickHandler>().slot = slot;
                 return true;
             case 5:
-                Hacking(typeof(HackTarget), "PcTarget0", typeof(PcTargetSelector0), "PcTarget1", typeof(PcTargetSelector1),
-                    "PcTarget2", typeof(PcTargetSelector2), "PcTarget3", typeof(PcTargetSelector3), "PcTarget4", typeof(Stage4Trigger),
-                    "PcTarget5", typeof(Stage5Trigger), "PcTarget6", typeof(Stage6Trigger), "PcTarget7", typeof(Stage7Trigger),
-                    "PcTarget8", typeof(Stage8Trigger), "BossTarget", typeof(Boss1Trigger));
+                Hacking(typeof(HackTarget), Names("PcTarget", 9, "BossTarget"), typeof(PcTargetSelector0), typeof(PcTargetSelector1),
+                    typeof(PcTargetSelector2), typeof(PcTargetSelector3), typeof(Stage4Trigger), typeof(Stage5Trigger), typeof(Stage6Trigger),
+                    typeof(Stage7Trigger), typeof(Stage8Trigger), typeof(Boss1Trigger));
                 return true;
             case 6:
                 new GameObject("TehEnd", typeof(TehEnd));
@@ -72,11 +75,18 @@ public static class Levels
             case 9:
                 new GameObject("firstinfo", typeof(firstinfo));
                 return true;
+            case 7:
+                GameObject[] pcs = Hacking(typeof(HackMinigame), Names("Pc", 11, "Boss1", "Boss2"), typeof(PcClickHandler));
+                for (int slot = 0; slot < pcs.Length; slot++) pcs[slot].GetComponent<PcClickHandler>().slot = slot;
+                return true;
+            case 10:
+                GameObject[] nodes = Hacking(typeof(HackingMinigame), Names("PcNode", 12, "BossNode1", "BossNode2", "BossNode3"), typeof(NodeClickHandler));
+                for (int slot = 0; slot < nodes.Length; slot++) nodes[slot].GetComponent<NodeClickHandler>().slot = slot;
+                return true;
             case 11:
-                Hacking(typeof(HackingPanel), "PcSlot0", typeof(ClickIndex0), "PcSlot1", typeof(ClickIndex1),
-                    "PcSlot2", typeof(ClickIndex2), "PcSlot3", typeof(ClickIndex3), "PcSlot4", typeof(ClickIndex4),
-                    "PcSlot5", typeof(ClickIndex5), "PcSlot6", typeof(ClickIndex6), "PcSlot7", typeof(ClickIndex7),
-                    "PcSlot8", typeof(ClickIndex8), "boss", typeof(BossClickHandler));
+                Hacking(typeof(HackingPanel), Names("PcSlot", 9, "boss"), typeof(ClickIndex0), typeof(ClickIndex1), typeof(ClickIndex2),
+                    typeof(ClickIndex3), typeof(ClickIndex4), typeof(ClickIndex5), typeof(ClickIndex6), typeof(ClickIndex7),
+                    typeof(ClickIndex8), typeof(BossClickHandler));
                 return true;
             default:
                 return false;
@@ -84,18 +94,27 @@ public static class Levels
     }
 
     /// <summary>
-    /// A hacking screen: its panel, then each target (name, click handler) with a SpriteRenderer, laid
-    /// out in two rows on the left half of the view, the selection marker and the loading spinner.
+    /// A hacking screen: its panel, then each target with a SpriteRenderer and its click handler (the
+    /// last handler serves the rest), laid out in two rows on the left half of the view, the
+    /// selection marker and the loading spinner.
     /// </summary>
-    private static void Hacking(Type screen, params object[] targets)
+    private static GameObject[] Hacking(Type screen, string[] names, params Type[] handlers)
     {
         new GameObject(screen.Name, screen);
-        for (int i = 0; i < targets.Length / 2; i++)
+        GameObject[] targets = new GameObject[names.Length];
+        for (int i = 0; i < names.Length; i++)
         {
-            GameObject target = new GameObject((string)targets[2 * i], typeof(SpriteRenderer), (Type)targets[2 * i + 1]);
-            target.transform.position = new Vector3(-8 + i / 2 * 1.2f, i % 2 == 0 ? 1.5f : -1.5f, 0);
+            targets[i] = new GameObject(names[i], typeof(SpriteRenderer), handlers[Math.Min(i, handlers.Length - 1)]);
+            targets[i].transform.position = new Vector3(-8 + i / 2 * 1.2f, i % 2 == 0 ? 1.5f : -1.5f, 0);
         }
         new GameObject("selected", typeof(SpriteRenderer));
         new GameObject("loadinbar", typeof(loadinbar));
+        return targets;
+    }
+
+    /// <summary>prefix0 .. prefix(count - 1), then the bosses.</summary>
+    private static string[] Names(string prefix, int count, params string[] bosses)
+    {
+        return Enumerable.Range(0, count).Select(i => prefix + i).Concat(bosses).ToArray();
     }
 }

@@ -469,9 +469,9 @@ public class AttackScreen : MonoBehaviour {
 			else {
 				HackProgress += (((0.01f * Time.deltaTime) / 0.1f));
 			}
-			// The counter rises at 20 per second and wraps once it passes 101. As a result,
-			// hack_txt_array is indexed up to about 101, and it needs at least that many entries.
-			if (hack_txt_n > 101){
+			// The counter rises at 20 per second and wraps to 0 before it would pass the last entry
+			// of hack_txt_array.
+			if (hack_txt_n + 20 * Time.deltaTime >= GameState.hack_txt_array.Length){
 				hack_txt_n = 0;
 			}
 			else {

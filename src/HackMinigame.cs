@@ -558,10 +558,9 @@ public class HackMinigame : MonoBehaviour
 				// in about 10 seconds after the start delay.
 				HackProgress += 0.01f * Time.deltaTime / 0.1f;
 			}
-			// The scrolling text index cycles from 0 up to just past 101 and then wraps.
-			// GameState.hack_txt_array must therefore hold at least 102 entries, or the cast index
-			// overflows it.
-			if (!(hack_txt_n <= 101f))
+			// The scrolling text index cycles from 0 and wraps before it would pass the last entry
+			// of GameState.hack_txt_array.
+			if (!(hack_txt_n + 20f * Time.deltaTime < GameState.hack_txt_array.Length))
 			{
 				hack_txt_n = 0f;
 			}

@@ -689,9 +689,8 @@ public class HackingMinigame : MonoBehaviour {
 				HackProgress += .01f * Time.deltaTime/.1f;
 			
 			// The counter moves about 20 steps per second. It is cast to an int and used to pick a
-			// line from GameState.hack_txt_array, so that array must hold an entry for every value
-			// the counter can reach.
-			if(hack_txt_n <= 101)
+			// line from GameState.hack_txt_array, and wraps to 0 before it would pass the last entry.
+			if(hack_txt_n + 20 * Time.deltaTime < GameState.hack_txt_array.Length)
 				hack_txt_n += 20 * Time.deltaTime;
 			else
 				hack_txt_n = 0;

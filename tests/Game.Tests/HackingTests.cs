@@ -9,6 +9,9 @@ public class HackingTests
     [InlineData("samerica", "SAmerica", 11, "PcSlot3", "Local Library", "SA_inf", 3, 7)]
     [InlineData("af", "Africa", 5, "PcTarget4", "African Travel inc", "AF_inf", 4, 7)]
     [InlineData("australia", "Australia", 3, "PcTarget2", "University", "AU_inf", 2, 0)]
+    [InlineData("namerica", "NAmerica", 10, "PcNode3", "Online Store", "NA_inf", 3, 7)]
+    [InlineData("asia", "Asia", 4, "PcTarget1", "Bank", "AS_inf", 1, 7)]
+    [InlineData("europe", "EU", 7, "Pc2", "Airport system", "EU_inf", 2, 7)]
     public void PickAttackSucceedSavedAndRewarded(string continent, string kontinent, int level, string target, string name, string key, int slot, int fbi)
     {
         GamePlayer player = Play.Hacking(continent, kontinent, 200);
@@ -42,28 +45,53 @@ public class HackingTests
         Assert.Equal(0, GameState.bosslevel);
     }
 
-    [Fact]
-    public void AClickDuringAnAttackIsIgnored()
+    [Theory]
+    [InlineData("af", "Africa", "PcTarget4", "PcTarget2")]
+    [InlineData("namerica", "NAmerica", "PcNode4", "BossNode2")]
+    [InlineData("asia", "Asia", "PcTarget4", "BossTarget1")]
+    [InlineData("europe", "EU", "Pc4", "Boss2")]
+    public void AClickDuringAnAttackIsIgnored(string continent, string kontinent, string target, string other)
     {
-        GamePlayer player = Play.Hacking("af", "Africa", 60);
-        player.Do("mouse PcTarget4", "click Start the attack", "wait 1", "mouse PcTarget2");
-        Assert.Equal(4, HackTarget.clicked_AF);
-        player.Run("mouse PcTarget2");
-        Assert.Equal(4, HackTarget.clicked_AF);
+        GamePlayer player = Play.Hacking(continent, kontinent, 200);
+        player.Do("mouse " + target, "click Start the attack", "wait 1", "mouse " + other, "wait 4", "mouse " + other);
+        Assert.Equal(GameObject.Find(target).transform.position, GameObject.Find("selected").transform.position);
+        Assert.Equal(0.23f, GameObject.Find(target).transform.localScale.x);
     }
 
     [Theory]
     [InlineData("samerica", "SAmerica", "boss", "NAmerica")]
+    [InlineData("namerica", "NAmerica", "BossNode1 BossNode2 BossNode3", "Africa")]
     [InlineData("af", "Africa", "BossTarget", "Australia")]
     [InlineData("australia", "Australia", "BossTarget", "Asia")]
-    public void BeatingTheBossUnlocksTheNextContinentThroughALongLog(string continent, string kontinent, string boss, string next)
+    [InlineData("asia", "Asia", "BossTarget1 BossTarget2", "EU")]
+    public void BeatingTheBossesUnlocksTheNextContinentThroughALongLog(string continent, string kontinent, string bosses, string next)
     {
         GamePlayer player = Play.Hacking(continent, kontinent, 200);
-        player.Attack(boss);
-        player.Run("click Ok");
+        foreach (string boss in bosses.Split(' '))
+        {
+            Assert.NotEqual(next, GameState.kontinent);
+            player.Attack(boss);
+            player.Run("click Ok");
+        }
+        player.Run("wait 0.1");
         Assert.Equal(next, GameState.kontinent);
         Assert.True(GameState.bosslevel > 0);
         Assert.Empty(Engine.Errors);
+    }
+
+    [Fact]
+    public void BeatingBothEuBossesWinsAndTheMapEndsOnTheWinScreen()
+    {
+        GamePlayer player = Play.Hacking("europe", "EU", 500);
+        player.Attack("Boss1");
+        player.Run("click Ok");
+        Assert.False(GameState.win);
+        player.Attack("Boss2");
+        player.Do("click Ok", "click [b_back]", "wait 1.1");
+        Assert.True(GameState.win);
+        Assert.Equal(6, Application.loadedLevel);
+        player.Run("wait 0.1");
+        Assert.NotNull(Play.Label("Congratulations!"));
     }
 
     [Fact]

@@ -68,8 +68,11 @@ public static class Play
         return player.Do("click CONTINUE", "mouse Play", "wait 0.1");
     }
 
-    /// <summary>A continent's hacking screen, opened from the map of a game that has reached kontinent.</summary>
-    public static GamePlayer Hacking(string continent, string kontinent, int efficiency, int seed = 1)
+    /// <summary>
+    /// A continent's hacking screen, opened from the map of a game that has reached kontinent; the
+    /// tests rely on seed 3's rolls.
+    /// </summary>
+    public static GamePlayer Hacking(string continent, string kontinent, int efficiency, int seed = 3)
     {
         GamePlayer player = Map(() =>
         {
