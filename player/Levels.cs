@@ -68,16 +68,16 @@ public static class Levels
             case 6:
                 new GameObject("TehEnd", typeof(TehEnd));
                 return true;
+            case 7:
+                GameObject[] pcs = Hacking(typeof(HackMinigame), Names("Pc", 11, "Boss1", "Boss2"), typeof(PcClickHandler));
+                for (int slot = 0; slot < pcs.Length; slot++) pcs[slot].GetComponent<PcClickHandler>().slot = slot;
+                return true;
             case 8:
                 new GameObject("Hacking", typeof(Hacking));
                 new GameObject("Play", typeof(Play));
                 return true;
             case 9:
                 new GameObject("firstinfo", typeof(firstinfo));
-                return true;
-            case 7:
-                GameObject[] pcs = Hacking(typeof(HackMinigame), Names("Pc", 11, "Boss1", "Boss2"), typeof(PcClickHandler));
-                for (int slot = 0; slot < pcs.Length; slot++) pcs[slot].GetComponent<PcClickHandler>().slot = slot;
                 return true;
             case 10:
                 GameObject[] nodes = Hacking(typeof(HackingMinigame), Names("PcNode", 12, "BossNode1", "BossNode2", "BossNode3"), typeof(NodeClickHandler));
