@@ -294,7 +294,7 @@ public class CharacterSelectScreen : UnityEngine.MonoBehaviour
 				PlayerPrefsX.SetIntArray("NA_inf", northAmericaInfected);
 				PlayerPrefsX.SetIntArray("AF_inf", africaInfected);
 				PlayerPrefsX.SetIntArray("AU_inf", australiaInfected);
-				PlayerPrefsX.SetIntArray("SA_inf", otherInfected);
+				PlayerPrefsX.SetIntArray("AS_inf", otherInfected);
 				PlayerPrefsX.SetIntArray("EU_inf", europeInfected);
 				// Scene index 1 in the build settings is loaded only after every GameState field
 				// and PlayerPrefs key above has been reset, so the next scene starts from these

@@ -10,18 +10,18 @@ public class Hacking : MonoBehaviour {
 	/// <summary>
 	/// Random.Range with ints excludes the max, so each octet is 0 to 254.
 	/// </summary>
-	public int random1 = Random.Range(0,255);
-	public int random2 = Random.Range(0,255);
-	public int random3 = Random.Range(0,255);
-	public int random4 = Random.Range(0,255);
-	public int random5 = Random.Range(0,255);
-	public int random6 = Random.Range(0,255);
-	public int random7 = Random.Range(0,255);
-	public int random8 = Random.Range(0,255);
-	public int random9 = Random.Range(0,255);
-	public int random10 = Random.Range(0,255);
-	public int random11 = Random.Range(0,255);
-	public int random12 = Random.Range(0,255);
+	public int random1;
+	public int random2;
+	public int random3;
+	public int random4;
+	public int random5;
+	public int random6;
+	public int random7;
+	public int random8;
+	public int random9;
+	public int random10;
+	public int random11;
+	public int random12;
 	
 	public string text;
 	
@@ -32,7 +32,19 @@ public class Hacking : MonoBehaviour {
 	/// <summary>
 	/// Builds the full script once, so the random addresses stay fixed for this instance.
 	/// </summary>
-	public Hacking () {
+	void Awake () {
+	random1 = Random.Range(0,255);
+	random2 = Random.Range(0,255);
+	random3 = Random.Range(0,255);
+	random4 = Random.Range(0,255);
+	random5 = Random.Range(0,255);
+	random6 = Random.Range(0,255);
+	random7 = Random.Range(0,255);
+	random8 = Random.Range(0,255);
+	random9 = Random.Range(0,255);
+	random10 = Random.Range(0,255);
+	random11 = Random.Range(0,255);
+	random12 = Random.Range(0,255);
 	// random9 to random12 form one target address, reused in both the net view and Connecting
 	// lines.
 	text = "#mac_changer /m \"CA-FF-B2-7D-36-89\"\n\n"+"Current MAC: 56-4A-78-EF-16-6A              Current IP: "+random1+"."+random2+"."+random3+"."+random4+"\n"+

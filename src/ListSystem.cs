@@ -291,8 +291,8 @@ public class ListSystem : MonoBehaviour
   public virtual void misc_news_add()
   {
     bool flag = true;
-    // Compares with the last continent saved, so one story posts per continent change. It also
-    // fires on the first run, when nothing has been saved yet.
+    // Compares with the last continent saved, so one story posts per continent change. A new
+    // game saves SAmerica first, so none posts at its start.
     if (PlayerPrefs.GetString("new_continent") != GameState.kontinent) {
       this.resize_builtin_array_news();
       GameState.news[0] = GameState.news_events[11];

@@ -165,7 +165,7 @@ public class Char : MonoBehaviour  {
 			if(test==1)
 			{
 				
-				
+				PlayerPrefs.DeleteAll();
 				GameState.moneyreq = 1;
 				GameState.moneyreq1=1;
 				GameState.a=5000;
@@ -277,7 +277,6 @@ public class Char : MonoBehaviour  {
 				PlayerPrefsX.SetIntArray("EU_inf",security6);
 				GameState. money = 150;
 
-				PlayerPrefs.DeleteAll();
 				
 				// Loads scene index 8 once the reset has run.
 				Application.LoadLevel(8);

@@ -21,6 +21,7 @@ public class Tutorial : MonoBehaviour
 	/// 1920x1080 that gives 153x129.
 	/// </summary>
 	public virtual void Start () {
+	    GameScreen.DisplayButtonOffsetX = 0;
 	    GameScreen.DisplayButtonOffsetY = 0;
 		GameScreen.WorldButtonOffsetX = 0;
 	    GameScreen.WorldButtonOffsetY = 0;

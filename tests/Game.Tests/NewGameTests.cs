@@ -26,6 +26,7 @@ public class NewGameTests
         Assert.Equal("worm", Char.herostyle);
         Assert.Equal("SAmerica", GameState.kontinent);
         Assert.False(PlayerPrefs.HasKey("money"));
+        Assert.Equal(new int[12], PlayerPrefsX.GetIntArray("AS_inf", 1, 0));
         player.Do("mouse Play", "wait 0.1");
         Assert.Equal(1, Application.loadedLevel);
         Assert.Equal(5, GameState.Efficiency);
