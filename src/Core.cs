@@ -469,9 +469,9 @@ public class Core : MonoBehaviour
 				UnityEngine.Object.Destroy(GameObject.Find((System.String) d));
 				SA_num--;
 				SA_dot_names.splice(rand, 1);
-				// Swap-with-last removal. The last coordinate overwrites the removed slot and the
-				// array shrinks by one, so the order of the remaining points changes.
-				GameState.SAmericaInf_x[rand] = GameState.SAmericaInf_x[((int)(GameState.SAmericaInf_x.Length)) - 1];
+				// The coordinates after the removed slot move down one and the array shrinks by
+				// one, as splice does to the names, so names and coordinates keep their order.
+				System.Array.Copy(GameState.SAmericaInf_x, rand + 1, GameState.SAmericaInf_x, rand, GameState.SAmericaInf_x.Length - rand - 1);
 				{
 					float[] resized = GameState.SAmericaInf_x;
 					int newLength = resized.Length - 1;
@@ -479,7 +479,7 @@ public class Core : MonoBehaviour
 					GameState.SAmericaInf_x = resized;
 				};
 				PlayerPrefsX.SetFloatArray("PIKE0_x", GameState.SAmericaInf_x);
-				GameState.SAmericaInf_y[rand] = GameState.SAmericaInf_y[((int)(GameState.SAmericaInf_y.Length)) - 1];
+				System.Array.Copy(GameState.SAmericaInf_y, rand + 1, GameState.SAmericaInf_y, rand, GameState.SAmericaInf_y.Length - rand - 1);
 				{
 					float[] resized = GameState.SAmericaInf_y;
 					int newLength = resized.Length - 1;
@@ -498,7 +498,7 @@ public class Core : MonoBehaviour
 				UnityEngine.Object.Destroy(GameObject.Find((System.String) e));
 				NA_num--;
 				NA_dot_names.splice(rand, 1);
-				GameState.NAmericaInf_x[rand] = GameState.NAmericaInf_x[((int)(GameState.NAmericaInf_x.Length)) - 1];
+				System.Array.Copy(GameState.NAmericaInf_x, rand + 1, GameState.NAmericaInf_x, rand, GameState.NAmericaInf_x.Length - rand - 1);
 				{
 					float[] resized = GameState.NAmericaInf_x;
 					int newLength = resized.Length - 1;
@@ -506,7 +506,7 @@ public class Core : MonoBehaviour
 					GameState.NAmericaInf_x = resized;
 				};
 				PlayerPrefsX.SetFloatArray("PIKE1_x", GameState.NAmericaInf_x);
-				GameState.NAmericaInf_y[rand] = GameState.NAmericaInf_y[((int)(GameState.NAmericaInf_y.Length)) - 1];
+				System.Array.Copy(GameState.NAmericaInf_y, rand + 1, GameState.NAmericaInf_y, rand, GameState.NAmericaInf_y.Length - rand - 1);
 				{
 					float[] resized = GameState.NAmericaInf_y;
 					int newLength = resized.Length - 1;
@@ -524,7 +524,7 @@ public class Core : MonoBehaviour
 				UnityEngine.Object.Destroy(GameObject.Find((System.String) f));
 				AF_num--;
 				AF_dot_names.splice(rand, 1);
-				GameState.AfricaInf_x[rand] = GameState.AfricaInf_x[((int)(GameState.AfricaInf_x.Length)) - 1];
+				System.Array.Copy(GameState.AfricaInf_x, rand + 1, GameState.AfricaInf_x, rand, GameState.AfricaInf_x.Length - rand - 1);
 				{
 					float[] resized = GameState.AfricaInf_x;
 					int newLength = resized.Length - 1;
@@ -532,7 +532,7 @@ public class Core : MonoBehaviour
 					GameState.AfricaInf_x = resized;
 				};
 				PlayerPrefsX.SetFloatArray("PIKE2_x", GameState.AfricaInf_x);
-				GameState.AfricaInf_y[rand] = GameState.AfricaInf_y[((int)(GameState.AfricaInf_y.Length)) - 1];
+				System.Array.Copy(GameState.AfricaInf_y, rand + 1, GameState.AfricaInf_y, rand, GameState.AfricaInf_y.Length - rand - 1);
 				{
 					float[] resized = GameState.AfricaInf_y;
 					int newLength = resized.Length - 1;
@@ -550,7 +550,7 @@ public class Core : MonoBehaviour
 				UnityEngine.Object.Destroy(GameObject.Find((System.String) g));
 				AU_num--;
 				AU_dot_names.splice(rand, 1);
-				GameState.AustraliaInf_x[rand] = GameState.AustraliaInf_x[((int)(GameState.AustraliaInf_x.Length)) - 1];
+				System.Array.Copy(GameState.AustraliaInf_x, rand + 1, GameState.AustraliaInf_x, rand, GameState.AustraliaInf_x.Length - rand - 1);
 				{
 					float[] resized = GameState.AustraliaInf_x;
 					int newLength = resized.Length - 1;
@@ -558,7 +558,7 @@ public class Core : MonoBehaviour
 					GameState.AustraliaInf_x = resized;
 				};
 				PlayerPrefsX.SetFloatArray("PIKE3_x", GameState.AustraliaInf_x);
-				GameState.AustraliaInf_y[rand] = GameState.AustraliaInf_y[((int)(GameState.AustraliaInf_y.Length)) - 1];
+				System.Array.Copy(GameState.AustraliaInf_y, rand + 1, GameState.AustraliaInf_y, rand, GameState.AustraliaInf_y.Length - rand - 1);
 				{
 					float[] resized = GameState.AustraliaInf_y;
 					int newLength = resized.Length - 1;
@@ -576,7 +576,7 @@ public class Core : MonoBehaviour
 				UnityEngine.Object.Destroy(GameObject.Find((System.String) h));
 				AS_num--;
 				AS_dot_names.splice(rand, 1);
-				GameState.AsiaInf_x[rand] = GameState.AsiaInf_x[((int)(GameState.AsiaInf_x.Length)) - 1];
+				System.Array.Copy(GameState.AsiaInf_x, rand + 1, GameState.AsiaInf_x, rand, GameState.AsiaInf_x.Length - rand - 1);
 				{
 					float[] resized = GameState.AsiaInf_x;
 					int newLength = resized.Length - 1;
@@ -584,7 +584,7 @@ public class Core : MonoBehaviour
 					GameState.AsiaInf_x = resized;
 				};
 				PlayerPrefsX.SetFloatArray("PIKE4_x", GameState.AsiaInf_x);
-				GameState.AsiaInf_y[rand] = GameState.AsiaInf_y[((int)(GameState.AsiaInf_y.Length)) - 1];
+				System.Array.Copy(GameState.AsiaInf_y, rand + 1, GameState.AsiaInf_y, rand, GameState.AsiaInf_y.Length - rand - 1);
 				{
 					float[] resized = GameState.AsiaInf_y;
 					int newLength = resized.Length - 1;
@@ -602,7 +602,7 @@ public class Core : MonoBehaviour
 				UnityEngine.Object.Destroy(GameObject.Find((System.String) i));
 				EU_num--;
 				EU_dot_names.splice(rand, 1);
-				GameState.EUInf_x[rand] = GameState.EUInf_x[((int)(GameState.EUInf_x.Length)) - 1];
+				System.Array.Copy(GameState.EUInf_x, rand + 1, GameState.EUInf_x, rand, GameState.EUInf_x.Length - rand - 1);
 				{
 					float[] resized = GameState.EUInf_x;
 					int newLength = resized.Length - 1;
@@ -610,7 +610,7 @@ public class Core : MonoBehaviour
 					GameState.EUInf_x = resized;
 				};
 				PlayerPrefsX.SetFloatArray("PIKE5_x", GameState.EUInf_x);
-				GameState.EUInf_y[rand] = GameState.EUInf_y[((int)(GameState.EUInf_y.Length)) - 1];
+				System.Array.Copy(GameState.EUInf_y, rand + 1, GameState.EUInf_y, rand, GameState.EUInf_y.Length - rand - 1);
 				{
 					float[] resized = GameState.EUInf_y;
 					int newLength = resized.Length - 1;

@@ -350,10 +350,10 @@ public Texture transaction_trace_eraeser5 ;
 public int lolus = 0;
 public int fbinos;  
     /// <summary>
-    /// Screen size is read once, when the component is built. A later resize does not update
+    /// Screen size is read once, when the component wakes. A later resize does not update
     /// ScreenWidthValue, ScreenHeightValue, prirorio or pririlix.
     /// </summary>
-    public GameScreen () {
+    void Awake () {
         coinsus = 5 ;
         nkont = "SAmerica" ; 
         Spread = 1 ;
@@ -496,13 +496,13 @@ if(cpufan.usage > 100)
   CancelInvoke ("losemoney");
   }
  //efficiency loss
-if(cpufan.coreTemperature < 100)
+if(cpufan.coreTemperature < 150)
   {
   losingeff = 0;
   }      
-// A temperature of exactly 100 behaves like usage at 100: losingeff keeps its value and the start
+// A temperature of exactly 150 behaves like usage at 100: losingeff keeps its value and the start
 // flag is cleared.
-if(cpufan.coreTemperature > 100)
+if(cpufan.coreTemperature > 150)
   {
   losingeff = 1 ;  
   if(CpuTempLossStarted == 0)
@@ -1433,15 +1433,15 @@ if(GameState.numberofchar == 2)
       {
       playedclick = false;
       pisava5.fontSize = (int) (Screen.height * 0.043f);
-      if(GUI.Button (new Rect(Screen.width * 0.7f , Screen.height / 5 , Screen.width * 0.2f , Screen.height * 0.2f), perk9) && !nomore9)
+      if(GUI.Button (new Rect(Screen.width * 0.7f , Screen.height / 5 , Screen.width * 0.2f , Screen.height * 0.2f), perk9) && !nomore9 && GameState.perk6prog >= 2 && GameState.perk7prog >= 2 && GameState.perk8prog >= 2)
       {stats = 10;
       new_test = true;
       }
-      if(GUI.Button (new Rect(Screen.width * 0.7f , Screen.height / 2 , Screen.width * 0.2f , Screen.height * 0.2f), perk10) && !nomore10)
+      if(GUI.Button (new Rect(Screen.width * 0.7f , Screen.height / 2 , Screen.width * 0.2f , Screen.height * 0.2f), perk10) && !nomore10 && GameState.perk6prog >= 2 && GameState.perk7prog >= 2 && GameState.perk8prog >= 2)
       {stats = 11;
       new_test = true;
       }
-      if(GUI.Button (new Rect(Screen.width * 0.83f , Screen.height / 3 , Screen.width * 0.2f , Screen.height * 0.2f), perk12) && !nomore11)
+      if(GUI.Button (new Rect(Screen.width * 0.83f , Screen.height / 3 , Screen.width * 0.2f , Screen.height * 0.2f), perk12) && !nomore11 && GameState.perk9prog >= 4 && GameState.perk10prog >= 4)
       {stats = 12;
       new_test = true;
       }
@@ -2312,7 +2312,7 @@ switch(GameState.perk11prog)
                                        
                                        if(GameState.numberofchar == 1){
                                        if(stats == 1) { 
-                                                      if(GameState.perk1prog == 0)
+                                                      if(GameState.perk1prog == 0 && GameState.money >= 70 * (GameState.perk1prog+1))
                                                       {
                                                       GameState.perksupgraded ++ ;
                                                       }
@@ -2330,7 +2330,7 @@ switch(GameState.perk11prog)
                                        }  
                                        if(stats == 2)  
                                                       {
-                                                      if(GameState.perk2prog == 0)
+                                                      if(GameState.perk2prog == 0 && GameState.money >= 100 * (GameState.perk2prog+1))
                                                       {
                                                       GameState.perksupgraded ++ ;
                                                       }
@@ -2389,7 +2389,7 @@ switch(GameState.perk11prog)
                                                                        GameState.perk5prog++;}else{nobuy = 1;}
                                        if(stats == 9)
                                                {
-                                                      if(GameState.perk8prog == 0)
+                                                      if(GameState.perk8prog == 0 && GameState.money >= 500 * (GameState.perk8prog+1))
                                                       {
                                                       GameState.perksupgraded ++ ;
                                                       }
@@ -2404,7 +2404,7 @@ switch(GameState.perk11prog)
                                                                        GameState.perk8prog++;}else{nobuy = 1;}}                                                
                                        if(stats == 7)
                                       {
-                                                      if(GameState.perk7prog == 0)
+                                                      if(GameState.perk7prog == 0 && GameState.money >= 500 * (GameState.perk7prog+1))
                                                       {
                                                       GameState.perksupgraded ++ ;
                                                       }
@@ -2419,7 +2419,7 @@ switch(GameState.perk11prog)
                                                                        GameState.perk7prog++;}else{nobuy = 1;}}
                                        if(stats == 6)
                                       {
-                                                            if(GameState.perk6prog == 0)
+                                                            if(GameState.perk6prog == 0 && GameState.money >= 500 * (GameState.perk6prog+1))
                                                       {
                                                       GameState.perksupgraded ++ ;
                                                       }
@@ -2436,7 +2436,7 @@ switch(GameState.perk11prog)
                                                                        GameState.perk6prog++;}else{nobuy = 1;}}                                       
                                        if(stats == 10)
                                                {
-                                                      if(GameState.perk9prog == 0)
+                                                      if(GameState.perk9prog == 0 && GameState.money >= 650 * (GameState.perk9prog+1))
                                                       {
                                                       GameState.perksupgraded ++ ;
                                                       }
@@ -2451,7 +2451,7 @@ switch(GameState.perk11prog)
                                                                        GameState.perk9prog++;}else{nobuy = 1;}}
                                        if(stats == 11)
                                                {
-                                                      if(GameState.perk10prog == 0)
+                                                      if(GameState.perk10prog == 0 && GameState.money >= 750 * (GameState.perk10prog+1))
                                                       {
                                                       GameState.perksupgraded ++ ;
                                                       }
@@ -2466,7 +2466,7 @@ switch(GameState.perk11prog)
                                                                        GameState.perk10prog++;}else{nobuy = 1;}}
                                        if(stats == 12)
                                                       {
-                                                      if(GameState.perk11prog == 0)
+                                                      if(GameState.perk11prog == 0 && GameState.money >= 5000 * (GameState.perk11prog+1))
                                                       {
                                                       GameState.perksupgraded ++ ;
                                                       }
@@ -2539,7 +2539,7 @@ if(GUI.Button (new Rect(Screen.width * 0.153f, Screen.height / 1.3f , Screen.wid
        bought = false ;
        if(GameState.numberofchar == 1){
        if(dstats == 1){
-       if(GameState.dperk1prog == 0)
+       if(GameState.dperk1prog == 0 && GameState.money >= 300 * (GameState.dperk1prog+1))
        {
        GameState.perksupgraded ++ ;
        }
@@ -2556,7 +2556,7 @@ if(GUI.Button (new Rect(Screen.width * 0.153f, Screen.height / 1.3f , Screen.wid
       GameState.money = GameState.money - (300 * (GameState.dperk1prog+1));
       GameState.dperk1prog++;new_perk = true;}else{nobuy = 1;}}
 if(dstats == 2){
-if(GameState.dperk2prog == 0)
+if(GameState.dperk2prog == 0 && GameState.money >= 350 * (GameState.dperk2prog+1))
 {
 GameState.perksupgraded ++ ;
 }
@@ -2569,7 +2569,7 @@ GameState.perksupgraded ++ ;
       GameState.money = GameState.money - (350 * (GameState.dperk2prog+1));
       GameState.dperk2prog++;new_perk = true;}else{nobuy = 1;}}
 if(dstats == 3){
-if(GameState.dperk3prog == 0)
+if(GameState.dperk3prog == 0 && GameState.money >= 200 * (GameState.dperk3prog+1))
 {
 GameState.perksupgraded ++ ;
 }
@@ -2582,7 +2582,7 @@ if(GameState.money >= 200 * (GameState.dperk3prog+1)){
       GameState.mask++;
       new_perk = true;}else{nobuy = 1;}}                                                                                         
  if(dstats == 4){ 
- if(GameState.dperk4prog == 0)
+ if(GameState.dperk4prog == 0 && GameState.money >= 1400 * (GameState.dperk4prog+1))
  {
  GameState.perksupgraded ++ ;
  }
@@ -2598,7 +2598,7 @@ if(GameState.money >= 200 * (GameState.dperk3prog+1)){
       GameState.dperk4prog++;new_perk = true;}else{nobuy = 1;}}
       
 if(dstats == 5){
-if(GameState.dperk5prog == 0)
+if(GameState.dperk5prog == 0 && GameState.money >= 1421 * (GameState.dperk5prog+1))
 {
 GameState.perksupgraded ++ ;
 }
@@ -2615,7 +2615,7 @@ GameState.perksupgraded ++ ;
       else{nobuy = 1;}
      }
 if(dstats == 6){
-if(GameState.dperk6prog == 0)
+if(GameState.dperk6prog == 0 && GameState.money >= 2300 * (GameState.dperk6prog+1))
 {
 GameState.perksupgraded ++ ;
 }
@@ -2631,7 +2631,7 @@ GameState.perksupgraded ++ ;
       }else{nobuy = 1;}}
       
 if(dstats == 7){
-if(GameState.dperk7prog == 0)
+if(GameState.dperk7prog == 0 && GameState.money >= 4600 * (GameState.dperk7prog+1))
 {
 GameState.perksupgraded ++ ;
 }
@@ -2648,7 +2648,7 @@ if(GameState.money >= 4600 * (GameState.dperk7prog+1))
       new_perk = true;}else{nobuy = 1;}}
       
 if(dstats == 8){
-if(GameState.dperk8prog == 0)
+if(GameState.dperk8prog == 0 && GameState.money >= 4500 * (GameState.dperk8prog+1))
 {
 GameState.perksupgraded ++ ;
 }

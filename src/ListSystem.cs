@@ -119,8 +119,8 @@ public class ListSystem : MonoBehaviour
               GameState.news_red[num] = 1;
               PlayerPrefsX.SetIntArray("news_list_red", GameState.news_red);
             }
-            // news_selected indexes the arrays as they are now. If a new story is unshifted while
-            // the box is open, the same index points at a different story.
+            // news_selected indexes the arrays as they are now; a new story unshifted while the
+            // box is open moves it along.
             this.news_selected = num;
             ListSystem.news_box = true;
           }
@@ -452,6 +452,7 @@ public class ListSystem : MonoBehaviour
     newsList.unshift(string.Empty);
     titleList.unshift(string.Empty);
     readList.unshift(0);
+    ++this.news_selected;
     GameState.news = (string[])newsList.ToBuiltin(typeof (string));
     GameState.news_tittle = (string[])titleList.ToBuiltin(typeof (string));
     GameState.news_red = (int[])readList.ToBuiltin(typeof (int));

@@ -88,8 +88,8 @@ public class OnClick_Events : MonoBehaviour {
 				}
 				else { 
 					// A roll of 1..20 leads to the FBI outcome only while Traceability is above
-					// 40. Rolls above 60 are a scam costing 1000, and rolls of 21..60 are the
-					// successful purchase.
+					// 40, else it counts as a purchase. Rolls above 60 are a scam costing 1000,
+					// and rolls of 21..60 are the successful purchase.
 					rand = Random.Range(1,100);
 					if (rand <= 20) {
 						if (GameState.Traceability > 40) {
@@ -100,11 +100,11 @@ public class OnClick_Events : MonoBehaviour {
 							rand = 40;
 						}
 					}
-					else if (rand > 60) {
+					if (rand > 60) {
 						event_txt = "The whole thing was a scam! The hackers can't be tracked back and you end up losing 1000 $";
 						GameState.money -= 1000;
 					}
-					else {
+					else if (rand > 20) {
 						event_txt = "You have succesfully purchased information. From the information you can gather many new tricks and tips that you didn't know before. \n\nSpreadability +1 \nEfficiency +1 \nDetectability -2 \nTraceability -1 \nMoney -1000 $";
 						GameState.Spreadability += 1;
 						GameState.Efficiency += 1;
@@ -180,7 +180,7 @@ public class OnClick_Events : MonoBehaviour {
 			if (state == "yes") {
 				rand = Random.Range(1,100);
 				// Both branches cost 200. Only a roll above 50 adds Traceability +7.
-				if (rand < 50) {
+				if (rand <= 50) {
 					event_txt = "The guy that you have hired has cost you some money, but he gets the job done. \n\nMoney -200$";
 					GameState.money -= 200;
 				}
@@ -627,10 +627,10 @@ public class OnClick_Events : MonoBehaviour {
 					GameState.money += 750;
 					GameState.Traceability += 4;
 				}
-				else if (rand < 40 && rand > 20) {
+				else if (rand <= 40 && rand > 20) {
 					event_txt = "On your surprise they just ignore you. They probably get a lot of threats on daily basis. Who knew.";
 				}
-				else if (rand < 20) {
+				else if (rand <= 20) {
 					event_txt = "The FBI immediately gets involved. Suddenly this becomes very risky and dangerous so you stop blackmailing.\n\nTraceability +2";
 					GameState.Traceability += 2;
 				}
@@ -771,8 +771,8 @@ public class OnClick_Events : MonoBehaviour {
 							}
 						}
 						else {
-							// Losing places are 3..9, and the fee is still deducted.
-							rand = Random.Range(3,10);
+							// Losing places are 4..9, and the fee is still deducted.
+							rand = Random.Range(4,10);
 							event_txt = "You didn't place on the top 3 place. Better luck next time.  You reached the " + rand + "th place.\n\nMoney -100$";
 							GameState.money -= 100;
 						}

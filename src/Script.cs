@@ -430,15 +430,15 @@ public class GameState : MonoBehaviour
     [NonSerialized]
     public static string txt_NOTaward = string.Empty;
 
-    [NonSerialized]
-    public static float money_chance = Num_Infected / 70;
-
     /// <summary>
     /// Read with GetFloat, unlike the other counters. It must be saved with SetFloat, because
     /// PlayerPrefs keeps typed values and a key saved as an int would not be returned by GetFloat.
     /// </summary>
     [NonSerialized]
     public static float Num_Infected = PlayerPrefs.GetFloat("infectedall");
+
+    [NonSerialized]
+    public static float money_chance = Num_Infected / 70;
 
     /// <summary>
     /// 100,000,000 fits in an int, but multiplying it by anything above 21 overflows Int32.

@@ -12,8 +12,9 @@ public class money : MonoBehaviour
     public virtual void Update()
     {
         bool moneyChanceRoll = true;
-        // A value outside 5..100 is only clamped this frame. It is recomputed from infections on
-        // the next frame.
+        // Recomputed from infections each frame, then clamped to 5..100.
+        // For example, 2500 infected gives 25.
+        GameState.money_chance = GameState.Num_Infected / 100;
         if (!(GameState.money_chance <= 100))
         {
             GameState.money_chance = 100;
@@ -23,11 +24,6 @@ public class money : MonoBehaviour
             if (!(GameState.money_chance >= 5))
             {
                 GameState.money_chance = 5;
-            }
-            else
-            {
-                // Integer division, so 2500 infected gives 25.
-                GameState.money_chance = GameState.Num_Infected / 100;
             }
         }
 

@@ -118,6 +118,12 @@ public class MapScreenTests
         GamePlayer player = Play.Map();
         player.Do("click [display]", "click [locked]");
         Assert.False(Play.Buttons().Contains("Buy"));
+        player.Run("click [perk9]");
+        Assert.DoesNotContain("Buy", Play.Buttons());
+        GameState.perk6prog = GameState.perk7prog = GameState.perk8prog = 2;
+        player.Do("wait 0.1", "click [perk9]");
+        Assert.Equal(10, player.Stats());
+        player.Run("click Cancel");
         GameState.perk1prog = 5;
         player.Do("wait 0.1", "click [perk2]");
         Assert.Equal(3, player.Stats());
@@ -179,6 +185,14 @@ public class MapScreenTests
         player.Run("click -");
         Assert.Equal(1, GameState.moneyreq);
         Assert.True(GameState.money > money + 240);
+        GameState.Efficiency = 50;
+        GameState.Spreadability = 100;
+        player.Run("wait 4");
+        Assert.InRange(cpufan.coreTemperature, 101, 149);
+        Assert.Equal(50, GameState.Efficiency);
+        GameState.Spreadability = 130;
+        player.Run("wait 4");
+        Assert.True(GameState.Efficiency < 50);
     }
 
     [Fact]

@@ -42,9 +42,14 @@ public class MapSimulationTests
             PlayerPrefs.SetInt("Spreadability", 1);
             PlayerPrefs.SetInt("Detectability", 60);
             PlayerPrefs.SetFloat("infectedall", 50);
-            PlayerPrefsX.SetFloatArray("PIKE0_x", new float[] { 0, 0, 0, 0 });
-            PlayerPrefsX.SetFloatArray("PIKE0_y", new float[] { 0, 0, 0, 0 });
+            PlayerPrefsX.SetFloatArray("PIKE0_x", new float[] { 0, 1, 2, 3, 4, 5, 6 });
+            PlayerPrefsX.SetFloatArray("PIKE0_y", new float[] { 0, 1, 2, 3, 4, 5, 6 });
         });
+        Assert.True(player.WaitFor(() => GameState.SAmericaInf_x.Length < 4, 60));
+        for (int i = 0; i < GameState.SAmericaInf_x.Length; i++)
+        {
+            Assert.Equal(GameState.SAmericaInf_x[i], GameObject.Find((string)Core.SA_dot_names[i]).transform.position.x);
+        }
         player.Run("wait 60");
         Assert.True(GameState.SAmericaInf_x.Length < 4);
         Assert.Equal(GameState.SAmericaInf_x.Length, PlayerPrefsX.GetFloatArray("PIKE0_x").Length);
@@ -110,6 +115,24 @@ public class MapSimulationTests
         Assert.Equal(5, GameState.Spreadability);
         player.Do("click Back", "wait 1");
         Assert.Equal(5, GameState.Spreadability);
+    }
+
+    [Fact]
+    public void EveryAnswerToAChoiceEventHasAnOutcome()
+    {
+        GamePlayer player = Play.Map(() => PlayerPrefs.SetInt("Traceability", 20));
+        Assert.True(player.WaitFor(() => Spawn_Events.event_state == "spawned", 130));
+        Assert.True(Engine.MouseClick("event"));
+        OnClick_Events popup = GameObject.Find("event").GetComponent<OnClick_Events>();
+        popup.event_selector = 1;
+        for (int i = 0; i < 30; i++)
+        {
+            GameState.money = 5000;
+            popup.event_txt = GameState.events[1][0];
+            popup.state = "yes";
+            player.Run("wait 0.04");
+            Assert.NotEqual(GameState.events[1][0], popup.event_txt);
+        }
     }
 
     [Fact]
