@@ -172,6 +172,7 @@ public class MapScreenTests
             PlayerPrefs.SetInt("money", 1000);
             PlayerPrefs.SetInt("Spreadability", 55);
             PlayerPrefs.SetInt("moneyreq", 1);
+            PlayerPrefs.SetInt("moneyreq1", 1);
         });
         player.Run("wait 2");
         Assert.True(cpufan.usage > 100);
@@ -193,6 +194,11 @@ public class MapScreenTests
         GameState.Spreadability = 130;
         player.Run("wait 4");
         Assert.True(GameState.Efficiency < 50);
+        player.Run("click " + (GUI.LastPass.FindLastIndex(e => e.text == "+") + 1));
+        Assert.Equal(2, GameState.moneyreq1);
+        float efficiency = GameState.Efficiency;
+        player.Run("wait 4");
+        Assert.Equal(efficiency, GameState.Efficiency);
     }
 
     [Fact]
