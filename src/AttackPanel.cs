@@ -408,7 +408,7 @@ public class AttackPanel : MonoBehaviour
         if(SA_flag1 == false)
             timer += 1 * Time.deltaTime;
 
-        // The timer is never reset here, so later attacks skip the delay once it has elapsed once.
+        // Ok resets the timer, so every attack waits the delay.
         if(timer >= time)
             SA_flag1 = true;
 
@@ -466,7 +466,6 @@ public class AttackPanel : MonoBehaviour
             	{
 	                Functions.Give_Reward();
 	                result_txt = "You have successfully hacked your target. You have gained more experience and knowledge, but you have also brought attention to your doing."+"\n\n"+GameState.txt_award+"\n"+GameState.txt_NOTaward;
-	                GameState.boss_n_def++;
 	                PlayerPrefs.SetInt("bosses_defeated", GameState.boss_n_def);
             	}
             }
@@ -634,6 +633,7 @@ public class AttackPanel : MonoBehaviour
                     // Returns to the idle state so another target can be attacked. The targets
                     // already saved are kept.
                     HackProgress = 0;
+                    timer = 0;
                     SA_flag0 = true;
                     SA_flag1 = true;
                     b_txt = "Start the attack";

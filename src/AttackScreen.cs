@@ -498,8 +498,8 @@ public class AttackScreen : MonoBehaviour {
 			if (rand_chance <= _chance){
 				TargetInfiltrated[clicked_AS] = 1;
 				PlayerPrefsX.SetIntArray("AS_inf", TargetInfiltrated);
-				// Boss wins add 10 to GameState.fbi and ordinary wins add 7. Both kinds raise and
-				// save boss_n_def.
+				// Boss wins add 10 to GameState.fbi and ordinary wins add 7. Only boss wins raise
+				// boss_n_def.
 				if (clicked_AS >= 10){
 					Functions.Give_Reward();
 					HackingSound.playhack = 0;
@@ -512,7 +512,6 @@ public class AttackScreen : MonoBehaviour {
 					Functions.Give_Reward();
 					HackingSound.playhack = 0;
 					result_txt = ((((("You have successfully hacked your target. You have gained more experience and knowledge, but you have also brought attention to your doing. \n\n" + GameState.txt_award) + "\n") + GameState.txt_NOTaward) + "\nFBI chances +7%"));
-					GameState.boss_n_def++;
 					GameState.fbi += 7;
 					PlayerPrefs.SetInt("bosses_defeated", GameState.boss_n_def);
 				}
@@ -647,6 +646,7 @@ public class AttackScreen : MonoBehaviour {
 				// Returns the screen to idle so another target can be attacked. The values cleared
 				// here are the same ones the Update guards check.
 				HackProgress = 0;
+				timer = 0;
 				SA_flag0 = true;
 				SA_flag1 = true;
 				b_txt = "Start the attack";

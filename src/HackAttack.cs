@@ -554,7 +554,7 @@ public class HackAttack : MonoBehaviour
 				TargetInfiltrated[clicked_EU] = 1;
 				PlayerPrefsX.SetIntArray("AF_inf", TargetInfiltrated);
 				// Slots 11 and 12 are the two bosses; slots 0..10 are PCs. The branches differ
-				// only in the result text.
+				// in the result text and the boss count.
 				if (clicked_EU >= 11)
 				{
 					Functions.Give_Reward();
@@ -566,7 +566,6 @@ public class HackAttack : MonoBehaviour
 				{
 					Functions.Give_Reward();
 					result_txt = "You have successfully hacked your target. You have gained more experience and knowledge, but you have also brought attention to your doing.\n\n" + GameState.txt_award + "\n" + GameState.txt_NOTaward;
-					GameState.boss_n_def++;
 					PlayerPrefs.SetInt("bosses_defeated", GameState.boss_n_def);
 				}
 			}
@@ -624,7 +623,7 @@ public class HackAttack : MonoBehaviour
 		// chance. A larger divisor means a harder target.
 		ChanceDivisor = RuntimeServices.UnboxSingle(pcs_eff[clicked_EU]);
 		chance = GameState.Efficiency / ChanceDivisor;
-		if (TargetInfiltrated[clicked_EU] == 0)
+		if (TargetInfiltrated[clicked_EU] == 0 && ChanceDivisor != 0)
 		{
 			font2.fontSize = (int) (Screen.width * 0.022f);
 			// chance_indicator is read here before this call assigns it below, so the label shows
@@ -734,6 +733,7 @@ public class HackAttack : MonoBehaviour
 				// attacked. end must be cleared here, or Update keeps zeroing progress and the
 				// result box stays open.
 				HackProgress = 0;
+				timer = 0;
 				SA_flag0 = true;
 				SA_flag1 = true;
 				b_txt = "Start the attack";

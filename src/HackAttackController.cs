@@ -15,8 +15,8 @@ public class HackAttackController : MonoBehaviour {
 	public UnityScript.Lang.Array pcs_req = new int[] {-1,0,1,2,3,4,5,6,7,8};
 	public UnityScript.Lang.Array pcs_name = new string[] {"asdf","asdf","asdf","asdf","asdf","asdf","asdf","asdf","asdf","asdf"};
 	/// <summary>
-	/// Divisor in the success ratio. The last entry is 0, so for the boss the ratio divides by zero
-	/// and gives infinity or NaN under float rules.
+	/// Divisor in the success ratio. The last entry is 0: the boss shows its protection instead of
+	/// an attack.
 	/// </summary>
 	public UnityScript.Lang.Array PcEfficiencies = new int[] {21,22,23,24,25,26,27,28,29,0};
 	[System.NonSerialized]
@@ -366,7 +366,7 @@ public class HackAttackController : MonoBehaviour {
 		if(SA_flag1==false){
 			timer += 1*Time.deltaTime;
 		}
-		// timer is never reset here, so after the first attack the delay is already over.
+		// Ok resets timer, so every attack waits the delay.
 		if(timer >= time){
 			SA_flag1 = true;
 		}
@@ -404,15 +404,13 @@ public class HackAttackController : MonoBehaviour {
 					if(clicked_AF==9){
 						Functions.Give_Reward();
 						result_txt = "You have successfully infiltrated your target.\n\n"+GameState.txt_award+"\n"+GameState.txt_NOTaward;
-						// Both branches count the success toward bosses_defeated, not only the
-						// boss.
+						// Only the boss counts toward bosses_defeated.
 						GameState.boss_n_def += 1;
 		      			PlayerPrefs.SetInt("bosses_defeated",GameState.boss_n_def);
 					}
 					else{
 						Functions.Give_Reward();
 						result_txt = "You have successfully hacked your target. You have gained more experience and knowledge, but you have also brought attention to your doing.\n\n"+GameState.txt_award+"\n"+GameState.txt_NOTaward;
-						GameState.boss_n_def += 1;
 		      			PlayerPrefs.SetInt("bosses_defeated",GameState.boss_n_def);
 					}
 				}
@@ -451,7 +449,7 @@ public class HackAttackController : MonoBehaviour {
 		// once.
 		PcEfficiency = System.Convert.ToSingle(PcEfficiencies[clicked_AF]);
 		chance = GameState.Efficiency/PcEfficiency;
-		if(PcInfiltrated[clicked_AF]==0){
+		if(PcInfiltrated[clicked_AF]==0 && PcEfficiency!=0){
 			font2.fontSize = (int)(Screen.width*0.022f);
 			// This label draws before the branch below assigns the indicator, so it shows the
 			// value set on the previous pass.
@@ -538,6 +536,7 @@ public class HackAttackController : MonoBehaviour {
 					}
 					// Restores idle state for the next attack; the saved flags are kept.
 					HackProgress = 0;
+					timer = 0;
 					SA_flag0 = true;
 					SA_flag1 = true;
 					b_txt = "Start the attack";

@@ -534,8 +534,7 @@ public class HackMinigame : MonoBehaviour
 		{
 			timer += 1f * Time.deltaTime;
 		}
-		// Once the delay has passed, the timer is never reset in this class, so later attacks skip
-		// the delay and begin hacking at once.
+		// Ok resets the timer, so every attack waits the delay.
 		if (!((double)timer < (double)time))
 		{
 			SA_flag1 = true;
@@ -615,7 +614,6 @@ public class HackMinigame : MonoBehaviour
 					Functions.Give_Reward();
 					HackingSound.playhack = 0;
 					result_txt = "You have successfully hacked your target. You have gained more experience and knowledge, but you have also brought attention to your doing. \n\n" + GameState.txt_award + "\n" + GameState.txt_NOTaward + "\nFBI chances +7%";
-					GameState.boss_n_def++;
 					GameState.fbi += 7;
 					PlayerPrefs.SetInt("bosses_defeated", GameState.boss_n_def);
 				}
@@ -768,6 +766,7 @@ public class HackMinigame : MonoBehaviour
 				// Ok restores the idle state so the next target can be attacked. The delay timer
 				// keeps its value.
 				HackProgress = 0f;
+				timer = 0f;
 				SA_flag0 = true;
 				SA_flag1 = true;
 				b_txt = "Start the attack";

@@ -609,7 +609,6 @@ public class HackTarget : MonoBehaviour
 					Functions.Give_Reward();
 					HackingSound.playhack = 0;
 					result_txt = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You have successfully hacked your target. You have gained more experience and knowledge, but you have also brought attention to your doing. \n\n", GameState.txt_award), "\n"), GameState.txt_NOTaward), "\nFBI chances +7%");
-					GameState.boss_n_def += 1;
 					GameState.fbi += 7;
 					PlayerPrefs.SetInt("bosses_defeated", GameState.boss_n_def);
 				}
@@ -785,6 +784,7 @@ public class HackTarget : MonoBehaviour
 				// Putting every attack flag back to its start value lets the player pick another
 				// target and attack again.
 				HackProgress = 0;
+				timer = 0;
 				SA_flag0 = true;
 				SA_flag1 = true;
 				b_txt = "Start the attack";

@@ -339,8 +339,8 @@ public class HackingAttackPanel : MonoBehaviour {
         // The countdown only runs after the start button has cleared SA_flag1. It adds real
         // seconds, so with time = 3 the "initiating..." phase lasts about three seconds.
         if (!SA_flag1) timer += 1 * Time.deltaTime;
-        // Once timer reaches time, SA_flag1 turns true and progress may begin. timer is not reset
-        // anywhere in this class, so the wait applies only while it is still below time.
+        // Once timer reaches time, SA_flag1 turns true and progress may begin. Ok resets timer, so
+        // every attack waits.
         if (!(timer < time)) SA_flag1 = true;
         // Progress advances only when all four hold: the countdown is done, an attack was started
         // (SA_flag0 false), progress is not yet full, and no result is being shown.
@@ -383,8 +383,7 @@ public class HackingAttackPanel : MonoBehaviour {
                     Functions.Give_Reward();
                     HackingSound.playhack = 0;
                     result_txt = "You have successfully infiltrated your target.\n\n" + GameState.txt_award + "\n" + GameState.txt_NOTaward;
-                    // Both success branches raise the same counter and save it, so every
-                    // successful hack counts toward "bosses_defeated", not just slot 9.
+                    // Only slot 9 raises the counter saved under "bosses_defeated".
                     GameState.boss_n_def++;
                     PlayerPrefs.SetInt("bosses_defeated", GameState.boss_n_def);
                 }
@@ -392,7 +391,6 @@ public class HackingAttackPanel : MonoBehaviour {
                     Functions.Give_Reward();
                     HackingSound.playhack = 0;
                     result_txt = "You have successfully hacked your target. You have gained more experience and knowledge, but you have also brought attention to your doing.\n\n" + GameState.txt_award + "\n" + GameState.txt_NOTaward;
-                    GameState.boss_n_def++;
                     PlayerPrefs.SetInt("bosses_defeated", GameState.boss_n_def);
                 }
             }
@@ -531,6 +529,7 @@ public class HackingAttackPanel : MonoBehaviour {
                 // Everything is put back to the idle state: the start button shows again, the tier
                 // bar returns, and a new attack needs another click.
                 HackProgress = 0;
+                timer = 0;
                 SA_flag0 = true;
                 SA_flag1 = true;
                 b_txt = "Start the attack";

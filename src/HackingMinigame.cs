@@ -735,9 +735,7 @@ public class HackingMinigame : MonoBehaviour {
 					
 					GameState.fbi += 10;
 					GameState.boss_n_def += 1;
-					// Both the major and normal branches add one to boss_n_def and store it under
-					// "bosses_defeated", so that count includes every successful hack, not only
-					// the major ones.
+					// Only the major targets add one to boss_n_def, stored under "bosses_defeated".
 					PlayerPrefs.SetInt("bosses_defeated", GameState.boss_n_def);
 				}
 				else
@@ -746,7 +744,6 @@ public class HackingMinigame : MonoBehaviour {
 					
 					HackingSound.playhack = 0;
 					result_txt = "You have successfully hacked your target. You have gained more experience and knowledge, but you have also brought attention to your doing. " + "\n\n" + GameState.txt_award + "\n" + GameState.txt_NOTaward + "\nFBI chances +7%";
-					GameState.boss_n_def += 1;
 					
 					GameState.fbi += 7;
 					PlayerPrefs.SetInt("bosses_defeated", GameState.boss_n_def);
@@ -916,9 +913,10 @@ public class HackingMinigame : MonoBehaviour {
 					GameState.bosslevel = clicked_NA % 12 + 2;
 				
 				HackProgress = 0;
+				timer = 0;
 						
 				// Both flags return to true, and the button text resets, so the panel shows the
-				// odds again and the Start button works. timer is not reset here.
+				// odds again and the Start button works.
 				SA_flag0 = true;
 				SA_flag1 = true;
 						

@@ -545,7 +545,7 @@ public class HackingMinigame2 : MonoBehaviour
 
 				PlayerPrefsX.SetIntArray("AS_inf", InfectedFlags);
 				// Slots 10 and above are the bosses and get the boss wording. Both branches give
-				// the reward and increment "bosses_defeated".
+				// the reward; only the bosses increment "bosses_defeated".
 				if (clicked_AS >= 10)
 				{
 					Functions.Give_Reward();
@@ -558,7 +558,6 @@ public class HackingMinigame2 : MonoBehaviour
 				{
 					Functions.Give_Reward();
 					result_txt = ("You have successfully hacked your target. You have gained more experience and knowledge, but you have also brought attention to your doing." + "" + "\n" + "\n" + GameState.txt_award + "\n" + GameState.txt_NOTaward + "");
-					GameState.boss_n_def = GameState.boss_n_def + 1;
 					PlayerPrefs.SetInt("bosses_defeated", GameState.boss_n_def);
 				}
 			}
@@ -626,7 +625,7 @@ public class HackingMinigame2 : MonoBehaviour
 		// The chance is the player's efficiency divided by the target's. For example, 20 against a
 		// target of 40 gives 0.5, which falls in the "Medium" band.
 		chance = GameState.Efficiency / Efficiency;
-		if (InfectedFlags[clicked_AS] == 0)
+		if (InfectedFlags[clicked_AS] == 0 && Efficiency != 0)
 		{
 			font2.fontSize = (int)(Screen.width * 0.022f);
 			GUI.Label(new Rect(Screen.width * 0.62f, Screen.height * 0.35f, Screen.width * 0.1f, Screen.height * 0.2f), "Your chances of success are " + HackingPanel.chance_indicator, font2);
@@ -729,6 +728,7 @@ public class HackingMinigame2 : MonoBehaviour
 				// Resets all the attack state so the screen returns to the idle "Start the attack"
 				// panel.
 				HackProgress = 0;
+				timer = 0;
 
 				SA_flag0 = true;
 				SA_flag1 = true;

@@ -458,7 +458,7 @@ public class HackingPanel : MonoBehaviour
 				HackingPanel.PcInfiltrated[HackingPanel.clicked] = 1;
 				PlayerPrefsX.SetIntArray("SA_inf", HackingPanel.PcInfiltrated);
 				// The boss grants a bigger outcome: FBI +10, kontinent is set and the boss counter
-				// is saved. Ordinary targets add +7 and also raise boss_n_def.
+				// is saved. Ordinary targets add +7.
 				if (HackingPanel.clicked == 9)
 				{
 					Functions.Give_Reward();
@@ -474,7 +474,6 @@ public class HackingPanel : MonoBehaviour
 					Functions.Give_Reward();
 					HackingSound.playhack = 0;
 					this.result_txt = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You have successfully hacked your target. You have gained more experience and knowledge, but you have also brought attention to your doing.\n\n", GameState.txt_award), "\n"), GameState.txt_NOTaward), "\nFBI chances +7%");
-					GameState.boss_n_def++;
 					GameState.fbi += 7;
 					PlayerPrefs.SetInt("bosses_defeated", GameState.boss_n_def);
 				}
@@ -632,6 +631,7 @@ public class HackingPanel : MonoBehaviour
 				// Returns the screen to idle so another target can be attacked. end is cleared
 				// last.
 				HackingPanel.HackProgress = 0f;
+				this.timer = 0f;
 				HackingPanel.SA_flag0 = true;
 				this.SA_flag1 = true;
 				this.b_txt = "Start the attack";

@@ -24,7 +24,7 @@ public class HackingTests
         player.Attack(target);
         Assert.Equal(1, PlayerPrefsX.GetIntArray(key, 0, 10)[slot]);
         Assert.True(GameState.Efficiency + GameState.Spreadability > stats);
-        Assert.Equal(1, PlayerPrefs.GetInt("bosses_defeated"));
+        Assert.Equal(0, PlayerPrefs.GetInt("bosses_defeated"));
         Assert.Equal(fbi, GameState.fbi);
         Assert.True(Play.Drew("You have successfully hacked your target"));
         player.Run("click Ok");
@@ -75,6 +75,7 @@ public class HackingTests
         }
         player.Run("wait 0.1");
         Assert.Equal(next, GameState.kontinent);
+        Assert.Equal(bosses.Split(' ').Length, PlayerPrefs.GetInt("bosses_defeated"));
         Assert.True(GameState.bosslevel > 0);
         Assert.Empty(Engine.Errors);
     }
