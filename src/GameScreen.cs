@@ -2312,11 +2312,11 @@ switch(GameState.perk11prog)
                                        
                                        if(GameState.numberofchar == 1){
                                        if(stats == 1) { 
-                                                      if(GameState.perk1prog == 0 && GameState.money >= 70 * (GameState.perk1prog+1))
+                                                      if(GameState.money >= 70 * (GameState.perk1prog+1)){
+                                                      if(GameState.perk1prog == 0)
                                                       {
                                                       GameState.perksupgraded ++ ;
                                                       }
-                                                      if(GameState.money >= 70 * (GameState.perk1prog+1)){
                                                                                GameState.Traceability = GameState.Traceability + 0;
                                                                                GameState.Spreadability = GameState.Spreadability + 0 ;
                                                                                GameState.Detectability = GameState.Detectability + 1 + GameState.perk1prog ; 
@@ -2330,11 +2330,11 @@ switch(GameState.perk11prog)
                                        }  
                                        if(stats == 2)  
                                                       {
-                                                      if(GameState.perk2prog == 0 && GameState.money >= 100 * (GameState.perk2prog+1))
+                                      if(GameState.money >= 100 * (GameState.perk2prog+1)){ 
+                                                      if(GameState.perk2prog == 0)
                                                       {
                                                       GameState.perksupgraded ++ ;
                                                       }
-                                      if(GameState.money >= 100 * (GameState.perk2prog+1)){ 
                                                                                GameState.Traceability = GameState.Traceability + 1 + GameState.perk2prog; 
                                                                                GameState.Spreadability = GameState.Spreadability + 2 + GameState.perk2prog ; 
                                                                                GameState.Detectability = GameState.Detectability + 0 ; 
@@ -2389,11 +2389,11 @@ switch(GameState.perk11prog)
                                                                        GameState.perk5prog++;}else{nobuy = 1;}
                                        if(stats == 9)
                                                {
-                                                      if(GameState.perk8prog == 0 && GameState.money >= 500 * (GameState.perk8prog+1))
+                                      if(GameState.money >= 500 * (GameState.perk8prog+1)){ 
+                                                      if(GameState.perk8prog == 0)
                                                       {
                                                       GameState.perksupgraded ++ ;
                                                       }
-                                      if(GameState.money >= 500 * (GameState.perk8prog+1)){ 
                                                                                GameState.Traceability = GameState.Traceability + 4 + GameState.perk8prog; 
                                                                                GameState.Spreadability = GameState.Spreadability + 6 + GameState.perk8prog ; 
                                                                                GameState.Detectability = GameState.Detectability + 6 + GameState.perk8prog ; 
@@ -2404,11 +2404,11 @@ switch(GameState.perk11prog)
                                                                        GameState.perk8prog++;}else{nobuy = 1;}}                                                
                                        if(stats == 7)
                                       {
-                                                      if(GameState.perk7prog == 0 && GameState.money >= 500 * (GameState.perk7prog+1))
+                                      if(GameState.money >= 500 * (GameState.perk7prog+1)){ 
+                                                      if(GameState.perk7prog == 0)
                                                       {
                                                       GameState.perksupgraded ++ ;
                                                       }
-                                      if(GameState.money >= 500 * (GameState.perk7prog+1)){ 
                                                                                GameState.Traceability = GameState.Traceability + 6 + GameState.perk7prog; 
                                                                                GameState.Spreadability = GameState.Spreadability + 4 + GameState.perk7prog ; 
                                                                                GameState.Detectability = GameState.Detectability + 4 + GameState.perk7prog ; 
@@ -2419,11 +2419,11 @@ switch(GameState.perk11prog)
                                                                        GameState.perk7prog++;}else{nobuy = 1;}}
                                        if(stats == 6)
                                       {
-                                                            if(GameState.perk6prog == 0 && GameState.money >= 500 * (GameState.perk6prog+1))
+                                      if(GameState.money >= 500 * (GameState.perk6prog+1)){                 
+                                                            if(GameState.perk6prog == 0)
                                                       {
                                                       GameState.perksupgraded ++ ;
                                                       }
-                                      if(GameState.money >= 500 * (GameState.perk6prog+1)){                 
                                                                                GameState.Traceability = GameState.Traceability + 10 + GameState.perk6prog; 
                                                                                GameState.Spreadability = GameState.Spreadability + 5 + GameState.perk6prog ; 
                                                                                GameState.Detectability = GameState.Detectability + 0 + GameState.perk6prog ; 
@@ -2436,11 +2436,11 @@ switch(GameState.perk11prog)
                                                                        GameState.perk6prog++;}else{nobuy = 1;}}                                       
                                        if(stats == 10)
                                                {
-                                                      if(GameState.perk9prog == 0 && GameState.money >= 650 * (GameState.perk9prog+1))
+                                      if(GameState.money >= 650 * (GameState.perk9prog+1)){ 
+                                                      if(GameState.perk9prog == 0)
                                                       {
                                                       GameState.perksupgraded ++ ;
                                                       }
-                                      if(GameState.money >= 650 * (GameState.perk9prog+1)){ 
                                                                                GameState.Traceability = GameState.Traceability + 7 + GameState.perk9prog;  
                                                                                GameState.Spreadability = GameState.Spreadability + 7 + GameState.perk9prog ; 
                                                                                GameState.Detectability = GameState.Detectability + 7 + GameState.perk9prog ; 
@@ -2451,11 +2451,11 @@ switch(GameState.perk11prog)
                                                                        GameState.perk9prog++;}else{nobuy = 1;}}
                                        if(stats == 11)
                                                {
-                                                      if(GameState.perk10prog == 0 && GameState.money >= 750 * (GameState.perk10prog+1))
+                                      if(GameState.money >= 750 * (GameState.perk10prog+1)){ 
+                                                      if(GameState.perk10prog == 0)
                                                       {
                                                       GameState.perksupgraded ++ ;
                                                       }
-                                      if(GameState.money >= 750 * (GameState.perk10prog+1)){ 
                                                                                GameState.Traceability = GameState.Traceability + 10 + GameState.perk10prog; 
                                                                                GameState.Spreadability = GameState.Spreadability + 10 + GameState.perk10prog ; 
                                                                                GameState.Detectability = GameState.Detectability + 7 + GameState.perk10prog ; 
@@ -2466,11 +2466,11 @@ switch(GameState.perk11prog)
                                                                        GameState.perk10prog++;}else{nobuy = 1;}}
                                        if(stats == 12)
                                                       {
-                                                      if(GameState.perk11prog == 0 && GameState.money >= 5000 * (GameState.perk11prog+1))
+                                      if(GameState.money >= 5000 * (GameState.perk11prog+1)){ 
+                                                      if(GameState.perk11prog == 0)
                                                       {
                                                       GameState.perksupgraded ++ ;
                                                       }
-                                      if(GameState.money >= 5000 * (GameState.perk11prog+1)){ 
                                                                                GameState.Traceability = GameState.Traceability + 14 + GameState.perk11prog; 
                                                                                GameState.Spreadability = GameState.Spreadability + 5 + GameState.perk11prog ; 
                                                                                GameState.Detectability = GameState.Detectability + 9 + GameState.perk11prog ; 
@@ -2539,12 +2539,12 @@ if(GUI.Button (new Rect(Screen.width * 0.153f, Screen.height / 1.3f , Screen.wid
        bought = false ;
        if(GameState.numberofchar == 1){
        if(dstats == 1){
-       if(GameState.dperk1prog == 0 && GameState.money >= 300 * (GameState.dperk1prog+1))
+       if(GameState.money >= 300 * (GameState.dperk1prog+1))
+       {
+       if(GameState.dperk1prog == 0)
        {
        GameState.perksupgraded ++ ;
        }
-       if(GameState.money >= 300 * (GameState.dperk1prog+1))
-       {
 
 
       // Defensive perks subtract from Traceability and Detectability. A result below 0 is clamped
@@ -2556,11 +2556,11 @@ if(GUI.Button (new Rect(Screen.width * 0.153f, Screen.height / 1.3f , Screen.wid
       GameState.money = GameState.money - (300 * (GameState.dperk1prog+1));
       GameState.dperk1prog++;new_perk = true;}else{nobuy = 1;}}
 if(dstats == 2){
-if(GameState.dperk2prog == 0 && GameState.money >= 350 * (GameState.dperk2prog+1))
+      if(GameState.money >= 350 * (GameState.dperk2prog+1)){ 
+if(GameState.dperk2prog == 0)
 {
 GameState.perksupgraded ++ ;
 }
-      if(GameState.money >= 350 * (GameState.dperk2prog+1)){ 
       
       GameState.Traceability = GameState.Traceability - 1 - GameState.dperk2prog;  
       GameState.Spreadability = GameState.Spreadability + 0;  
@@ -2569,11 +2569,11 @@ GameState.perksupgraded ++ ;
       GameState.money = GameState.money - (350 * (GameState.dperk2prog+1));
       GameState.dperk2prog++;new_perk = true;}else{nobuy = 1;}}
 if(dstats == 3){
-if(GameState.dperk3prog == 0 && GameState.money >= 200 * (GameState.dperk3prog+1))
+if(GameState.money >= 200 * (GameState.dperk3prog+1)){ 
+if(GameState.dperk3prog == 0)
 {
 GameState.perksupgraded ++ ;
 }
-if(GameState.money >= 200 * (GameState.dperk3prog+1)){ 
       
       GameState.money = GameState.money - (200 * (GameState.dperk3prog+1));
       // Raising the level by 5 maxes this perk in a single purchase, so only one payment of 200 is
@@ -2582,12 +2582,12 @@ if(GameState.money >= 200 * (GameState.dperk3prog+1)){
       GameState.mask++;
       new_perk = true;}else{nobuy = 1;}}                                                                                         
  if(dstats == 4){ 
- if(GameState.dperk4prog == 0 && GameState.money >= 1400 * (GameState.dperk4prog+1))
+ if(GameState.money >= 1400 * (GameState.dperk4prog+1))
+       {
+ if(GameState.dperk4prog == 0)
  {
  GameState.perksupgraded ++ ;
  }
- if(GameState.money >= 1400 * (GameState.dperk4prog+1))
-       {
          
 
       GameState.Traceability = GameState.Traceability - 2 - GameState.dperk4prog;   
@@ -2598,11 +2598,11 @@ if(GameState.money >= 200 * (GameState.dperk3prog+1)){
       GameState.dperk4prog++;new_perk = true;}else{nobuy = 1;}}
       
 if(dstats == 5){
-if(GameState.dperk5prog == 0 && GameState.money >= 1421 * (GameState.dperk5prog+1))
+      if(GameState.money >= 1421 * (GameState.dperk5prog+1)){
+if(GameState.dperk5prog == 0)
 {
 GameState.perksupgraded ++ ;
 }
-      if(GameState.money >= 1421 * (GameState.dperk5prog+1)){
       
       GameState.Traceability = GameState.Traceability - 3 - GameState.dperk5prog;  
       GameState.Spreadability = GameState.Spreadability + 0 ; 
@@ -2615,11 +2615,11 @@ GameState.perksupgraded ++ ;
       else{nobuy = 1;}
      }
 if(dstats == 6){
-if(GameState.dperk6prog == 0 && GameState.money >= 2300 * (GameState.dperk6prog+1))
+      if(GameState.money >= 2300 * (GameState.dperk6prog+1)){ 
+if(GameState.dperk6prog == 0)
 {
 GameState.perksupgraded ++ ;
 }
-      if(GameState.money >= 2300 * (GameState.dperk6prog+1)){ 
       
       GameState.Traceability = GameState.Traceability - 8 - GameState.dperk6prog;  
       GameState.Spreadability = GameState.Spreadability + 0 ; 
@@ -2631,12 +2631,12 @@ GameState.perksupgraded ++ ;
       }else{nobuy = 1;}}
       
 if(dstats == 7){
-if(GameState.dperk7prog == 0 && GameState.money >= 4600 * (GameState.dperk7prog+1))
+if(GameState.money >= 4600 * (GameState.dperk7prog+1))
+      {
+if(GameState.dperk7prog == 0)
 {
 GameState.perksupgraded ++ ;
 }
-if(GameState.money >= 4600 * (GameState.dperk7prog+1))
-      {
          
 
       GameState.Traceability = GameState.Traceability - 7 - GameState.dperk7prog;  
@@ -2648,12 +2648,12 @@ if(GameState.money >= 4600 * (GameState.dperk7prog+1))
       new_perk = true;}else{nobuy = 1;}}
       
 if(dstats == 8){
-if(GameState.dperk8prog == 0 && GameState.money >= 4500 * (GameState.dperk8prog+1))
+if(GameState.money >= 4500 * (GameState.dperk8prog+1))
+      {
+if(GameState.dperk8prog == 0)
 {
 GameState.perksupgraded ++ ;
 }
-if(GameState.money >= 4500 * (GameState.dperk8prog+1))
-      {
          
 
       GameState.Traceability = GameState.Traceability - 9 - GameState.dperk8prog;   
