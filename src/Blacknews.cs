@@ -7,8 +7,7 @@ public class Blacknews : MonoBehaviour
 {
     public virtual void Start()
     {
-        UnityEngine.Object.DontDestroyOnLoad((UnityEngine.Object)((Component)((Component)(this)).transform)
-            .gameObject);
+        DontDestroyOnLoad(gameObject);
     }
 
     public virtual void Update()

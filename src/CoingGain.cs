@@ -9,8 +9,7 @@ public class CoingGain : MonoBehaviour
 
     public virtual void Start()
     {
-        UnityEngine.Object.DontDestroyOnLoad((UnityEngine.Object)((Component)((Component)(this)).transform)
-            .gameObject);
+        DontDestroyOnLoad(gameObject);
     }
 
     /// <summary>

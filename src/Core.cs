@@ -1,8 +1,6 @@
 using UnityEngine;
 using UnityScript.Lang;
 using System;
-using System;
-using Boo.Lang.Runtime;
 
 /// <summary>
 /// Drives the infection map. Each frame it moves through a small string state machine, "waiting" to
@@ -113,101 +111,63 @@ public class Core : MonoBehaviour
 		AU_dot_names = new UnityScript.Lang.Array();
 		AS_dot_names = new UnityScript.Lang.Array();
 		EU_dot_names = new UnityScript.Lang.Array();
+		// The loop runs over the x array's length and reads y at the same index. The x and y
+		// arrays must stay the same length.
+		for (int a = 0; a < GameState.SAmericaInf_x.Length; a++)
 		{
-			int _g = 0;
-			// The loop runs over the x array's length and reads y at the same index. The x and y
-			// arrays must stay the same length.
-			int _g1 = ((int)(GameState.SAmericaInf_x.Length));
-			while (_g < _g1)
-			{
-				int a = _g++;
-				// The dot is placed at z -0.01, just off the plane at z 0.
-				sa_vmesn = ((GameObject)(UnityEngine.Object.Instantiate(dot, new Vector3(GameState.SAmericaInf_x[a], GameState.SAmericaInf_y[a], -0.01f), Quaternion.identity)));
-				sa_vmesn.name = "SA" + RuntimeServices.op_Addition(SA_num, "");
-				SA_dot_names.push("SA" + RuntimeServices.op_Addition(SA_num, ""));
-				SA_num += 1;
-				;
-				// SA_n always holds the name the next spawned SA dot will take, which is the
-				// prefix plus the current count.
-				SA_n = "SA" + RuntimeServices.op_Addition("", SA_num);
-			}
+			// The dot is placed at z -0.01, just off the plane at z 0.
+			sa_vmesn = (GameObject)UnityEngine.Object.Instantiate(dot, new Vector3(GameState.SAmericaInf_x[a], GameState.SAmericaInf_y[a], -0.01f), Quaternion.identity);
+			sa_vmesn.name = "SA" + SA_num;
+			SA_dot_names.push("SA" + SA_num);
+			SA_num += 1;
+			// SA_n always holds the name the next spawned SA dot will take, which is the
+			// prefix plus the current count.
+			SA_n = "SA" + SA_num;
 		}
+		for (int b = 0; b < GameState.NAmericaInf_x.Length; b++)
 		{
-			int _g2 = 0;
-			int _g3 = ((int)(GameState.NAmericaInf_x.Length));
-			while (_g2 < _g3)
-			{
-				int b = _g2++;
-				na_vmesn = ((GameObject)(UnityEngine.Object.Instantiate(dot, new Vector3(GameState.NAmericaInf_x[b], GameState.NAmericaInf_y[b], -0.01f), Quaternion.identity)));
-				na_vmesn.name = "NA" + RuntimeServices.op_Addition(NA_num, "");
-				NA_dot_names.push("NA" + RuntimeServices.op_Addition(NA_num, ""));
-				NA_num += 1;
-				;
-				NA_n = "NA" + RuntimeServices.op_Addition("", NA_num);
-			}
+			na_vmesn = (GameObject)UnityEngine.Object.Instantiate(dot, new Vector3(GameState.NAmericaInf_x[b], GameState.NAmericaInf_y[b], -0.01f), Quaternion.identity);
+			na_vmesn.name = "NA" + NA_num;
+			NA_dot_names.push("NA" + NA_num);
+			NA_num += 1;
+			NA_n = "NA" + NA_num;
 		}
+		for (int c = 0; c < GameState.AfricaInf_x.Length; c++)
 		{
-			int _g4 = 0;
-			int _g5 = ((int)(GameState.AfricaInf_x.Length));
-			while (_g4 < _g5)
-			{
-				int c = _g4++;
-				af_vmesn = ((GameObject)(UnityEngine.Object.Instantiate(dot, new Vector3(GameState.AfricaInf_x[c], GameState.AfricaInf_y[c], -0.01f), Quaternion.identity)));
-				af_vmesn.name = "AF" + RuntimeServices.op_Addition(AF_num, "");
-				AF_dot_names.push("AF" + RuntimeServices.op_Addition(AF_num, ""));
-				AF_num += 1;
-				;
-				AF_n = "AF" + RuntimeServices.op_Addition("", AF_num);
-			}
+			af_vmesn = (GameObject)UnityEngine.Object.Instantiate(dot, new Vector3(GameState.AfricaInf_x[c], GameState.AfricaInf_y[c], -0.01f), Quaternion.identity);
+			af_vmesn.name = "AF" + AF_num;
+			AF_dot_names.push("AF" + AF_num);
+			AF_num += 1;
+			AF_n = "AF" + AF_num;
 		}
+		for (int d = 0; d < GameState.AustraliaInf_x.Length; d++)
 		{
-			int _g6 = 0;
-			int _g7 = ((int)(GameState.AustraliaInf_x.Length));
-			while (_g6 < _g7)
-			{
-				int d = _g6++;
-				au_vmesn = ((GameObject)(UnityEngine.Object.Instantiate(dot, new Vector3(GameState.AustraliaInf_x[d], GameState.AustraliaInf_y[d], -0.01f), Quaternion.identity)));
-				au_vmesn.name = "AU" + RuntimeServices.op_Addition(AU_num, "");
-				AU_dot_names.push("AU" + RuntimeServices.op_Addition(AU_num, ""));
-				AU_num += 1;
-				;
-				AU_n = "AU" + RuntimeServices.op_Addition("", AU_num);
-			}
+			au_vmesn = (GameObject)UnityEngine.Object.Instantiate(dot, new Vector3(GameState.AustraliaInf_x[d], GameState.AustraliaInf_y[d], -0.01f), Quaternion.identity);
+			au_vmesn.name = "AU" + AU_num;
+			AU_dot_names.push("AU" + AU_num);
+			AU_num += 1;
+			AU_n = "AU" + AU_num;
 		}
+		for (int e = 0; e < GameState.AsiaInf_x.Length; e++)
 		{
-			int _g8 = 0;
-			int _g9 = ((int)(GameState.AsiaInf_x.Length));
-			while (_g8 < _g9)
-			{
-				int e = _g8++;
-				as_vmesn = ((GameObject)(UnityEngine.Object.Instantiate(dot, new Vector3(GameState.AsiaInf_x[e], GameState.AsiaInf_y[e], -0.01f), Quaternion.identity)));
-				as_vmesn.name = "AS" + RuntimeServices.op_Addition(AS_num, "");
-				AS_dot_names.push("AS" + RuntimeServices.op_Addition(AS_num, ""));
-				AS_num += 1;
-				;
-				AS_n = "AS" + RuntimeServices.op_Addition("", AS_num);
-			}
+			as_vmesn = (GameObject)UnityEngine.Object.Instantiate(dot, new Vector3(GameState.AsiaInf_x[e], GameState.AsiaInf_y[e], -0.01f), Quaternion.identity);
+			as_vmesn.name = "AS" + AS_num;
+			AS_dot_names.push("AS" + AS_num);
+			AS_num += 1;
+			AS_n = "AS" + AS_num;
 		}
+		for (int f = 0; f < GameState.EUInf_x.Length; f++)
 		{
-			int _g10 = 0;
-			int _g11 = ((int)(GameState.EUInf_x.Length));
-			while (_g10 < _g11)
-			{
-				int f = _g10++;
-				eu_vmesn = ((GameObject)(UnityEngine.Object.Instantiate(dot, new Vector3(GameState.EUInf_x[f], GameState.EUInf_y[f], -0.01f), Quaternion.identity)));
-				eu_vmesn.name = "EU" + RuntimeServices.op_Addition(EU_num, "");
-				EU_dot_names.push("EU" + RuntimeServices.op_Addition(EU_num, ""));
-				EU_num += 1;
-				;
-				EU_n = "EU" + RuntimeServices.op_Addition("", EU_num);
-			}
+			eu_vmesn = (GameObject)UnityEngine.Object.Instantiate(dot, new Vector3(GameState.EUInf_x[f], GameState.EUInf_y[f], -0.01f), Quaternion.identity);
+			eu_vmesn.name = "EU" + EU_num;
+			EU_dot_names.push("EU" + EU_num);
+			EU_num += 1;
+			EU_n = "EU" + EU_num;
 		}
 	}
 	
 	public virtual void  Update()
 	{
-		// Compared with GameState.win below. The game ends when win is true.
-		bool k = true;
 		// Reads the previous frame's stored value before overwriting it with GameState.z. pike
 		// therefore lags one frame behind.
 		pike = PlayerPrefs.GetInt("stevilo");
@@ -247,7 +207,7 @@ public class Core : MonoBehaviour
 			int c;
 			// The float roll in [0, S+D] is cut down to an int. With S=4 and D=2, c runs from 0 to
 			// 6, and 0 to 4 spawn, so roughly two thirds of rolls add a dot.
-			c = ((int)(UnityEngine.Random.Range(0.0f, GameState.Spreadability + GameState.Detectability)));
+			c = (int)UnityEngine.Random.Range(0.0f, GameState.Spreadability + GameState.Detectability);
 			if (!(c > GameState.Spreadability))
 			{
 				stanje = "naris";
@@ -258,8 +218,8 @@ public class Core : MonoBehaviour
 			}
 			// The int overload of Random.Range excludes its upper bound. num+1 therefore yields 1
 			// to num; for num=3 the region is 1, 2 or 3.
-			delete_rand = ((int)(UnityEngine.Random.Range(1, num + 1)));
-			spawn_rand = ((int)(UnityEngine.Random.Range(1, num + 1)));
+			delete_rand = UnityEngine.Random.Range(1, num + 1);
+			spawn_rand = UnityEngine.Random.Range(1, num + 1);
 			core_state = "Spawning in progress";
 		}
 		// One random map pixel is tried per frame. If its colour does not match the chosen region,
@@ -267,38 +227,27 @@ public class Core : MonoBehaviour
 		// same region.
 		if (core_state == "Spawning in progress" && stanje == "naris")
 		{
-			y0 = ((int)(UnityEngine.Random.Range(0, img_pix_magic.height)));
-			x0 = ((int)(UnityEngine.Random.Range(0, img_pix_magic.width)));
+			y0 = UnityEngine.Random.Range(0, img_pix_magic.height);
+			x0 = UnityEngine.Random.Range(0, img_pix_magic.width);
 			// The map texture must be readable for GetPixel. Region colours must be exact opaque
 			// primaries, because a filtered or compressed colour never compares equal.
 			pixel_color = img_pix_magic.GetPixel(x0, y0);
 			if (spawn_rand == 1 && pixel_color == new Color(1f, 0f, 0f, 1f))
 			{
-				{
-					// The coordinate arrays grow by one first, and the new last slot is filled
-					// after the dot exists.
-					float[] resized = GameState.SAmericaInf_x;
-					int newLength = resized.Length + 1;
-					System.Array.Resize<float>(ref resized, newLength);
-					GameState.SAmericaInf_x = resized;
-				};
-				{
-					float[] resized = GameState.SAmericaInf_y;
-					int newLength = resized.Length + 1;
-					System.Array.Resize<float>(ref resized, newLength);
-					GameState.SAmericaInf_y = resized;
-				};
-				a_gameobject = ((GameObject)(UnityEngine.Object.Instantiate(dot, new Vector3(x0, y0, -0.01f), Quaternion.identity)));
+				// The coordinate arrays grow by one first, and the new last slot is filled
+				// after the dot exists.
+				System.Array.Resize(ref GameState.SAmericaInf_x, GameState.SAmericaInf_x.Length + 1);
+				System.Array.Resize(ref GameState.SAmericaInf_y, GameState.SAmericaInf_y.Length + 1);
+				a_gameobject = (GameObject)UnityEngine.Object.Instantiate(dot, new Vector3(x0, y0, -0.01f), Quaternion.identity);
 				a_gameobject.name = SA_n;
 				SA_dot_names.push(SA_n);
 				SA_num += 1;
-				;
-				SA_n = "SA" + RuntimeServices.op_Addition("", SA_num);
-				GameState.SAmericaInf_x[((int)(GameState.SAmericaInf_x.Length)) - 1] = x0;
+				SA_n = "SA" + SA_num;
+				GameState.SAmericaInf_x[GameState.SAmericaInf_x.Length - 1] = x0;
 				// The whole array is saved after each change. Each region uses its own key pair,
 				// PIKE0 to PIKE5, which must match the keys read at load time.
 				PlayerPrefsX.SetFloatArray("PIKE0_x", GameState.SAmericaInf_x);
-				GameState.SAmericaInf_y[((int)(GameState.SAmericaInf_y.Length)) - 1] = y0;
+				GameState.SAmericaInf_y[GameState.SAmericaInf_y.Length - 1] = y0;
 				PlayerPrefsX.SetFloatArray("PIKE0_y", GameState.SAmericaInf_y);
 				core_state = "waiting";
 				// The spread timer is reset only on a successful spawn, so failed pixel tries keep
@@ -311,27 +260,16 @@ public class Core : MonoBehaviour
 			if (spawn_rand == 2 && pixel_color == new Color(0f, 1f, 0f, 1f))
 			{
 				Debug.Log("bam");
-				{
-					float[] resized = GameState.NAmericaInf_x;
-					int newLength = resized.Length + 1;
-					System.Array.Resize<float>(ref resized, newLength);
-					GameState.NAmericaInf_x = resized;
-				};
-				{
-					float[] resized = GameState.NAmericaInf_y;
-					int newLength = resized.Length + 1;
-					System.Array.Resize<float>(ref resized, newLength);
-					GameState.NAmericaInf_y = resized;
-				};
-				a_gameobject = ((GameObject)(UnityEngine.Object.Instantiate(dot, new Vector3(x0, y0, -0.01f), Quaternion.identity)));
+				System.Array.Resize(ref GameState.NAmericaInf_x, GameState.NAmericaInf_x.Length + 1);
+				System.Array.Resize(ref GameState.NAmericaInf_y, GameState.NAmericaInf_y.Length + 1);
+				a_gameobject = (GameObject)UnityEngine.Object.Instantiate(dot, new Vector3(x0, y0, -0.01f), Quaternion.identity);
 				a_gameobject.name = NA_n;
 				NA_dot_names.push(NA_n);
 				NA_num += 1;
-				;
-				NA_n = "NA" + RuntimeServices.op_Addition("", NA_num);
-				GameState.NAmericaInf_x[((int)(GameState.NAmericaInf_x.Length)) - 1] = x0;
+				NA_n = "NA" + NA_num;
+				GameState.NAmericaInf_x[GameState.NAmericaInf_x.Length - 1] = x0;
 				PlayerPrefsX.SetFloatArray("PIKE1_x", GameState.NAmericaInf_x);
-				GameState.NAmericaInf_y[((int)(GameState.NAmericaInf_y.Length)) - 1] = y0;
+				GameState.NAmericaInf_y[GameState.NAmericaInf_y.Length - 1] = y0;
 				PlayerPrefsX.SetFloatArray("PIKE1_y", GameState.NAmericaInf_y);
 				core_state = "waiting";
 				inf_timer = 0;
@@ -340,27 +278,16 @@ public class Core : MonoBehaviour
 			}
 			else if (spawn_rand == 3 && pixel_color == new Color(0f, 0f, 1f, 1f))
 			{
-				{
-					float[] resized = GameState.AfricaInf_x;
-					int newLength = resized.Length + 1;
-					System.Array.Resize<float>(ref resized, newLength);
-					GameState.AfricaInf_x = resized;
-				};
-				{
-					float[] resized = GameState.AfricaInf_y;
-					int newLength = resized.Length + 1;
-					System.Array.Resize<float>(ref resized, newLength);
-					GameState.AfricaInf_y = resized;
-				};
-				a_gameobject = ((GameObject)(UnityEngine.Object.Instantiate(dot, new Vector3(x0, y0, -0.01f), Quaternion.identity)));
+				System.Array.Resize(ref GameState.AfricaInf_x, GameState.AfricaInf_x.Length + 1);
+				System.Array.Resize(ref GameState.AfricaInf_y, GameState.AfricaInf_y.Length + 1);
+				a_gameobject = (GameObject)UnityEngine.Object.Instantiate(dot, new Vector3(x0, y0, -0.01f), Quaternion.identity);
 				a_gameobject.name = AF_n;
 				AF_dot_names.push(AF_n);
 				AF_num += 1;
-				;
-				AF_n = "AF" + RuntimeServices.op_Addition("", AF_num);
-				GameState.AfricaInf_x[((int)(GameState.AfricaInf_x.Length)) - 1] = x0;
+				AF_n = "AF" + AF_num;
+				GameState.AfricaInf_x[GameState.AfricaInf_x.Length - 1] = x0;
 				PlayerPrefsX.SetFloatArray("PIKE2_x", GameState.AfricaInf_x);
-				GameState.AfricaInf_y[((int)(GameState.AfricaInf_y.Length)) - 1] = y0;
+				GameState.AfricaInf_y[GameState.AfricaInf_y.Length - 1] = y0;
 				PlayerPrefsX.SetFloatArray("PIKE2_y", GameState.AfricaInf_y);
 				core_state = "waiting";
 				inf_timer = 0;
@@ -369,27 +296,16 @@ public class Core : MonoBehaviour
 			}
 			else if (spawn_rand == 4 && pixel_color == new Color(1f, 1f, 0f, 1f))
 			{
-				{
-					float[] resized = GameState.AustraliaInf_x;
-					int newLength = resized.Length + 1;
-					System.Array.Resize<float>(ref resized, newLength);
-					GameState.AustraliaInf_x = resized;
-				};
-				{
-					float[] resized = GameState.AustraliaInf_y;
-					int newLength = resized.Length + 1;
-					System.Array.Resize<float>(ref resized, newLength);
-					GameState.AustraliaInf_y = resized;
-				};
-				a_gameobject = ((GameObject)(UnityEngine.Object.Instantiate(dot, new Vector3(x0, y0, -0.01f), Quaternion.identity)));
+				System.Array.Resize(ref GameState.AustraliaInf_x, GameState.AustraliaInf_x.Length + 1);
+				System.Array.Resize(ref GameState.AustraliaInf_y, GameState.AustraliaInf_y.Length + 1);
+				a_gameobject = (GameObject)UnityEngine.Object.Instantiate(dot, new Vector3(x0, y0, -0.01f), Quaternion.identity);
 				a_gameobject.name = AU_n;
 				AU_dot_names.push(AU_n);
 				AU_num += 1;
-				;
-				AU_n = "AU" + RuntimeServices.op_Addition("", AU_num);
-				GameState.AustraliaInf_x[((int)(GameState.AustraliaInf_x.Length)) - 1] = x0;
+				AU_n = "AU" + AU_num;
+				GameState.AustraliaInf_x[GameState.AustraliaInf_x.Length - 1] = x0;
 				PlayerPrefsX.SetFloatArray("PIKE3_x", GameState.AustraliaInf_x);
-				GameState.AustraliaInf_y[((int)(GameState.AustraliaInf_y.Length)) - 1] = y0;
+				GameState.AustraliaInf_y[GameState.AustraliaInf_y.Length - 1] = y0;
 				PlayerPrefsX.SetFloatArray("PIKE3_y", GameState.AustraliaInf_y);
 				core_state = "waiting";
 				inf_timer = 0;
@@ -398,27 +314,16 @@ public class Core : MonoBehaviour
 			}
 			else if (spawn_rand == 5 && pixel_color == new Color(0f, 1f, 1f, 1f))
 			{
-				{
-					float[] resized = GameState.AsiaInf_x;
-					int newLength = resized.Length + 1;
-					System.Array.Resize<float>(ref resized, newLength);
-					GameState.AsiaInf_x = resized;
-				};
-				{
-					float[] resized = GameState.AsiaInf_y;
-					int newLength = resized.Length + 1;
-					System.Array.Resize<float>(ref resized, newLength);
-					GameState.AsiaInf_y = resized;
-				};
-				a_gameobject = ((GameObject)(UnityEngine.Object.Instantiate(dot, new Vector3(x0, y0, -0.01f), Quaternion.identity)));
+				System.Array.Resize(ref GameState.AsiaInf_x, GameState.AsiaInf_x.Length + 1);
+				System.Array.Resize(ref GameState.AsiaInf_y, GameState.AsiaInf_y.Length + 1);
+				a_gameobject = (GameObject)UnityEngine.Object.Instantiate(dot, new Vector3(x0, y0, -0.01f), Quaternion.identity);
 				a_gameobject.name = AS_n;
 				AS_dot_names.push(AS_n);
 				AS_num += 1;
-				;
-				AS_n = "AS" + RuntimeServices.op_Addition("", AS_num);
-				GameState.AsiaInf_x[((int)(GameState.AsiaInf_x.Length)) - 1] = x0;
+				AS_n = "AS" + AS_num;
+				GameState.AsiaInf_x[GameState.AsiaInf_x.Length - 1] = x0;
 				PlayerPrefsX.SetFloatArray("PIKE4_x", GameState.AsiaInf_x);
-				GameState.AsiaInf_y[((int)(GameState.AsiaInf_y.Length)) - 1] = y0;
+				GameState.AsiaInf_y[GameState.AsiaInf_y.Length - 1] = y0;
 				PlayerPrefsX.SetFloatArray("PIKE4_y", GameState.AsiaInf_y);
 				core_state = "waiting";
 				inf_timer = 0;
@@ -427,27 +332,16 @@ public class Core : MonoBehaviour
 			}
 			else if (spawn_rand == 6 && pixel_color == new Color(1f, 0f, 1f, 1f))
 			{
-				{
-					float[] resized = GameState.EUInf_x;
-					int newLength = resized.Length + 1;
-					System.Array.Resize<float>(ref resized, newLength);
-					GameState.EUInf_x = resized;
-				};
-				{
-					float[] resized = GameState.EUInf_y;
-					int newLength = resized.Length + 1;
-					System.Array.Resize<float>(ref resized, newLength);
-					GameState.EUInf_y = resized;
-				};
-				a_gameobject = ((GameObject)(UnityEngine.Object.Instantiate(dot, new Vector3(x0, y0, -0.01f), Quaternion.identity)));
+				System.Array.Resize(ref GameState.EUInf_x, GameState.EUInf_x.Length + 1);
+				System.Array.Resize(ref GameState.EUInf_y, GameState.EUInf_y.Length + 1);
+				a_gameobject = (GameObject)UnityEngine.Object.Instantiate(dot, new Vector3(x0, y0, -0.01f), Quaternion.identity);
 				a_gameobject.name = EU_n;
 				EU_dot_names.push(EU_n);
 				EU_num += 1;
-				;
-				EU_n = "EU" + RuntimeServices.op_Addition("", EU_num);
-				GameState.EUInf_x[((int)(GameState.EUInf_x.Length)) - 1] = x0;
+				EU_n = "EU" + EU_num;
+				GameState.EUInf_x[GameState.EUInf_x.Length - 1] = x0;
 				PlayerPrefsX.SetFloatArray("PIKE5_x", GameState.EUInf_x);
-				GameState.EUInf_y[((int)(GameState.EUInf_y.Length)) - 1] = y0;
+				GameState.EUInf_y[GameState.EUInf_y.Length - 1] = y0;
 				PlayerPrefsX.SetFloatArray("PIKE5_y", GameState.EUInf_y);
 				core_state = "waiting";
 				inf_timer = 0;
@@ -463,160 +357,88 @@ public class Core : MonoBehaviour
 			{
 				// A random name is picked from the list, and that dot is found by name and
 				// destroyed.
-				rand = UnityBuiltins.parseInt(Functions.Rand(0, SA_dot_names.length));
-				object d = SA_dot_names[rand];
-				if (!(d is System.String)) d = RuntimeServices.Coerce(d, typeof(System.String));
-				UnityEngine.Object.Destroy(GameObject.Find((System.String) d));
+				rand = Functions.Rand(0, SA_dot_names.length);
+				UnityEngine.Object.Destroy(GameObject.Find((string)SA_dot_names[rand]));
 				SA_num--;
 				SA_dot_names.splice(rand, 1);
 				// The coordinates after the removed slot move down one and the array shrinks by
 				// one, as splice does to the names, so names and coordinates keep their order.
 				System.Array.Copy(GameState.SAmericaInf_x, rand + 1, GameState.SAmericaInf_x, rand, GameState.SAmericaInf_x.Length - rand - 1);
-				{
-					float[] resized = GameState.SAmericaInf_x;
-					int newLength = resized.Length - 1;
-					System.Array.Resize<float>(ref resized, newLength);
-					GameState.SAmericaInf_x = resized;
-				};
+				System.Array.Resize(ref GameState.SAmericaInf_x, GameState.SAmericaInf_x.Length - 1);
 				PlayerPrefsX.SetFloatArray("PIKE0_x", GameState.SAmericaInf_x);
 				System.Array.Copy(GameState.SAmericaInf_y, rand + 1, GameState.SAmericaInf_y, rand, GameState.SAmericaInf_y.Length - rand - 1);
-				{
-					float[] resized = GameState.SAmericaInf_y;
-					int newLength = resized.Length - 1;
-					System.Array.Resize<float>(ref resized, newLength);
-					GameState.SAmericaInf_y = resized;
-				};
+				System.Array.Resize(ref GameState.SAmericaInf_y, GameState.SAmericaInf_y.Length - 1);
 				PlayerPrefsX.SetFloatArray("PIKE0_y", GameState.SAmericaInf_y);
 				// Each removal queues a gradual drop in Num_Infected.
 				del_queue += 1;
 			}
 			else if (delete_rand == 2 && GameState.NAmericaInf_x.Length > 0)
 			{
-				rand = UnityBuiltins.parseInt(Functions.Rand(0, NA_dot_names.length));
-				object e = NA_dot_names[rand];
-				if (!(e is System.String)) e = RuntimeServices.Coerce(e, typeof(System.String));
-				UnityEngine.Object.Destroy(GameObject.Find((System.String) e));
+				rand = Functions.Rand(0, NA_dot_names.length);
+				UnityEngine.Object.Destroy(GameObject.Find((string)NA_dot_names[rand]));
 				NA_num--;
 				NA_dot_names.splice(rand, 1);
 				System.Array.Copy(GameState.NAmericaInf_x, rand + 1, GameState.NAmericaInf_x, rand, GameState.NAmericaInf_x.Length - rand - 1);
-				{
-					float[] resized = GameState.NAmericaInf_x;
-					int newLength = resized.Length - 1;
-					System.Array.Resize<float>(ref resized, newLength);
-					GameState.NAmericaInf_x = resized;
-				};
+				System.Array.Resize(ref GameState.NAmericaInf_x, GameState.NAmericaInf_x.Length - 1);
 				PlayerPrefsX.SetFloatArray("PIKE1_x", GameState.NAmericaInf_x);
 				System.Array.Copy(GameState.NAmericaInf_y, rand + 1, GameState.NAmericaInf_y, rand, GameState.NAmericaInf_y.Length - rand - 1);
-				{
-					float[] resized = GameState.NAmericaInf_y;
-					int newLength = resized.Length - 1;
-					System.Array.Resize<float>(ref resized, newLength);
-					GameState.NAmericaInf_y = resized;
-				};
+				System.Array.Resize(ref GameState.NAmericaInf_y, GameState.NAmericaInf_y.Length - 1);
 				PlayerPrefsX.SetFloatArray("PIKE1_y", GameState.NAmericaInf_y);
 				del_queue += 1;
 			}
 			else if (delete_rand == 3 && GameState.AfricaInf_x.Length > 0)
 			{
-				rand = UnityBuiltins.parseInt(Functions.Rand(0, AF_dot_names.length));
-				object f = AF_dot_names[rand];
-				if (!(f is System.String)) f = RuntimeServices.Coerce(f, typeof(System.String));
-				UnityEngine.Object.Destroy(GameObject.Find((System.String) f));
+				rand = Functions.Rand(0, AF_dot_names.length);
+				UnityEngine.Object.Destroy(GameObject.Find((string)AF_dot_names[rand]));
 				AF_num--;
 				AF_dot_names.splice(rand, 1);
 				System.Array.Copy(GameState.AfricaInf_x, rand + 1, GameState.AfricaInf_x, rand, GameState.AfricaInf_x.Length - rand - 1);
-				{
-					float[] resized = GameState.AfricaInf_x;
-					int newLength = resized.Length - 1;
-					System.Array.Resize<float>(ref resized, newLength);
-					GameState.AfricaInf_x = resized;
-				};
+				System.Array.Resize(ref GameState.AfricaInf_x, GameState.AfricaInf_x.Length - 1);
 				PlayerPrefsX.SetFloatArray("PIKE2_x", GameState.AfricaInf_x);
 				System.Array.Copy(GameState.AfricaInf_y, rand + 1, GameState.AfricaInf_y, rand, GameState.AfricaInf_y.Length - rand - 1);
-				{
-					float[] resized = GameState.AfricaInf_y;
-					int newLength = resized.Length - 1;
-					System.Array.Resize<float>(ref resized, newLength);
-					GameState.AfricaInf_y = resized;
-				};
+				System.Array.Resize(ref GameState.AfricaInf_y, GameState.AfricaInf_y.Length - 1);
 				PlayerPrefsX.SetFloatArray("PIKE2_y", GameState.AfricaInf_y);
 				del_queue += 1;
 			}
 			else if (delete_rand == 4 && GameState.AustraliaInf_x.Length > 0)
 			{
-				rand = UnityBuiltins.parseInt(Functions.Rand(0, AU_dot_names.length));
-				object g = AU_dot_names[rand];
-				if (!(g is System.String)) g = RuntimeServices.Coerce(g, typeof(System.String));
-				UnityEngine.Object.Destroy(GameObject.Find((System.String) g));
+				rand = Functions.Rand(0, AU_dot_names.length);
+				UnityEngine.Object.Destroy(GameObject.Find((string)AU_dot_names[rand]));
 				AU_num--;
 				AU_dot_names.splice(rand, 1);
 				System.Array.Copy(GameState.AustraliaInf_x, rand + 1, GameState.AustraliaInf_x, rand, GameState.AustraliaInf_x.Length - rand - 1);
-				{
-					float[] resized = GameState.AustraliaInf_x;
-					int newLength = resized.Length - 1;
-					System.Array.Resize<float>(ref resized, newLength);
-					GameState.AustraliaInf_x = resized;
-				};
+				System.Array.Resize(ref GameState.AustraliaInf_x, GameState.AustraliaInf_x.Length - 1);
 				PlayerPrefsX.SetFloatArray("PIKE3_x", GameState.AustraliaInf_x);
 				System.Array.Copy(GameState.AustraliaInf_y, rand + 1, GameState.AustraliaInf_y, rand, GameState.AustraliaInf_y.Length - rand - 1);
-				{
-					float[] resized = GameState.AustraliaInf_y;
-					int newLength = resized.Length - 1;
-					System.Array.Resize<float>(ref resized, newLength);
-					GameState.AustraliaInf_y = resized;
-				};
+				System.Array.Resize(ref GameState.AustraliaInf_y, GameState.AustraliaInf_y.Length - 1);
 				PlayerPrefsX.SetFloatArray("PIKE3_y", GameState.AustraliaInf_y);
 				del_queue += 1;
 			}
 			else if (delete_rand == 5 && GameState.AsiaInf_x.Length > 0)
 			{
-				rand = UnityBuiltins.parseInt(Functions.Rand(0, AS_dot_names.length));
-				object h = AS_dot_names[rand];
-				if (!(h is System.String)) h = RuntimeServices.Coerce(h, typeof(System.String));
-				UnityEngine.Object.Destroy(GameObject.Find((System.String) h));
+				rand = Functions.Rand(0, AS_dot_names.length);
+				UnityEngine.Object.Destroy(GameObject.Find((string)AS_dot_names[rand]));
 				AS_num--;
 				AS_dot_names.splice(rand, 1);
 				System.Array.Copy(GameState.AsiaInf_x, rand + 1, GameState.AsiaInf_x, rand, GameState.AsiaInf_x.Length - rand - 1);
-				{
-					float[] resized = GameState.AsiaInf_x;
-					int newLength = resized.Length - 1;
-					System.Array.Resize<float>(ref resized, newLength);
-					GameState.AsiaInf_x = resized;
-				};
+				System.Array.Resize(ref GameState.AsiaInf_x, GameState.AsiaInf_x.Length - 1);
 				PlayerPrefsX.SetFloatArray("PIKE4_x", GameState.AsiaInf_x);
 				System.Array.Copy(GameState.AsiaInf_y, rand + 1, GameState.AsiaInf_y, rand, GameState.AsiaInf_y.Length - rand - 1);
-				{
-					float[] resized = GameState.AsiaInf_y;
-					int newLength = resized.Length - 1;
-					System.Array.Resize<float>(ref resized, newLength);
-					GameState.AsiaInf_y = resized;
-				};
+				System.Array.Resize(ref GameState.AsiaInf_y, GameState.AsiaInf_y.Length - 1);
 				PlayerPrefsX.SetFloatArray("PIKE4_y", GameState.AsiaInf_y);
 				del_queue += 1;
 			}
 			else if (delete_rand == 6 && GameState.EUInf_x.Length > 0)
 			{
-				rand = UnityBuiltins.parseInt(Functions.Rand(0, EU_dot_names.length));
-				object i = EU_dot_names[rand];
-				if (!(i is System.String)) i = RuntimeServices.Coerce(i, typeof(System.String));
-				UnityEngine.Object.Destroy(GameObject.Find((System.String) i));
+				rand = Functions.Rand(0, EU_dot_names.length);
+				UnityEngine.Object.Destroy(GameObject.Find((string)EU_dot_names[rand]));
 				EU_num--;
 				EU_dot_names.splice(rand, 1);
 				System.Array.Copy(GameState.EUInf_x, rand + 1, GameState.EUInf_x, rand, GameState.EUInf_x.Length - rand - 1);
-				{
-					float[] resized = GameState.EUInf_x;
-					int newLength = resized.Length - 1;
-					System.Array.Resize<float>(ref resized, newLength);
-					GameState.EUInf_x = resized;
-				};
+				System.Array.Resize(ref GameState.EUInf_x, GameState.EUInf_x.Length - 1);
 				PlayerPrefsX.SetFloatArray("PIKE5_x", GameState.EUInf_x);
 				System.Array.Copy(GameState.EUInf_y, rand + 1, GameState.EUInf_y, rand, GameState.EUInf_y.Length - rand - 1);
-				{
-					float[] resized = GameState.EUInf_y;
-					int newLength = resized.Length - 1;
-					System.Array.Resize<float>(ref resized, newLength);
-					GameState.EUInf_y = resized;
-				};
+				System.Array.Resize(ref GameState.EUInf_y, GameState.EUInf_y.Length - 1);
 				PlayerPrefsX.SetFloatArray("PIKE5_y", GameState.EUInf_y);
 				del_queue += 1;
 			}
@@ -669,7 +491,7 @@ public class Core : MonoBehaviour
 		}
 		// Either meter reaching 100, or a win, loads the "end" scene. This is checked every frame
 		// after all updates.
-		if (GameState.Traceability >= 100 || GameState.win == k || GameState.fbi >= 100)
+		if (GameState.Traceability >= 100 || GameState.win || GameState.fbi >= 100)
 		{
 			Application.LoadLevel("end");
 		}

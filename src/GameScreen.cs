@@ -3466,7 +3466,7 @@ GUI.DrawTexture(new Rect(Screen.width * 0.15f, Screen.height * 0.15f, Screen.wid
    }
    public virtual void timeoutt () {
    // rand is drawn over the length of SAmerica_x, and random is re-rolled in 0..4999.
-   rand = UnityScript.Lang.UnityBuiltins.parseInt(Functions.Rand(0,GameState.SAmerica_x.length));
+   rand = Functions.Rand(0,GameState.SAmerica_x.length);
    random = Random.Range(0,5000);
    }
    /// <summary>

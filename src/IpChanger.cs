@@ -38,10 +38,10 @@ public class IpChanger : MonoBehaviour
         // mask 1 allows real ip changes. Otherwise the button only shows the perk message.
         if (GameState.mask == 1)
         {
-            button.fontSize = (int)((float)Screen.height * 0.04f);
+            button.fontSize = (int)(Screen.height * 0.04f);
             if (GUI.Button(
                 new Rect(
-                    (float)0, (float)0, (float)Screen.width * 0.12f, (float)Screen.height * 0.07f),
+                    0, 0, Screen.width * 0.12f, Screen.height * 0.07f),
                 "Change ip", button))
             {
                 // canchangeip is cleared here and is not set again in this class.
@@ -49,10 +49,10 @@ public class IpChanger : MonoBehaviour
                 {
                     check = 1;
                     // Range(int, int) excludes the upper bound, so each part is 0..254.
-                    StatsScreen.IpPart1 = (object)UnityEngine.Random.Range(0, 255);
-                    StatsScreen.IpPart2 = (object)UnityEngine.Random.Range(0, 255);
-                    StatsScreen.IpPart3 = (object)UnityEngine.Random.Range(0, 255);
-                    StatsScreen.IpPart4 = (object)UnityEngine.Random.Range(0, 255);
+                    StatsScreen.IpPart1 = UnityEngine.Random.Range(0, 255);
+                    StatsScreen.IpPart2 = UnityEngine.Random.Range(0, 255);
+                    StatsScreen.IpPart3 = UnityEngine.Random.Range(0, 255);
+                    StatsScreen.IpPart4 = UnityEngine.Random.Range(0, 255);
                     // Suspicion drops by 9 to 17.
                     GameState.fbi -= UnityEngine.Random.Range(9, 18);
                     GameState.canchangeip = 0;
@@ -60,7 +60,7 @@ public class IpChanger : MonoBehaviour
                 else
                 {
                     GameState.skuzu = 1;
-                    IpChanger.tekstbar = (object)"You can change ip once every 30sec";
+                    IpChanger.tekstbar = "You can change ip once every 30sec";
                     // hit 1 stops Blacknews from rerolling newsrandom while the message is shown.
                     GameScreen.hit = 1;
                     GameScreen.NewsPending = 0;
@@ -72,15 +72,15 @@ public class IpChanger : MonoBehaviour
         }
         else
         {
-            button1.fontSize = (int)((float)Screen.height * 0.04f);
+            button1.fontSize = (int)(Screen.height * 0.04f);
             if (GUI.Button(
                 new Rect(
-                    (float)0, (float)0, (float)Screen.width * 0.12f, (float)Screen.height * 0.07f),
+                    0, 0, Screen.width * 0.12f, Screen.height * 0.07f),
                 "Change ip", button1))
             {
                 GameState.skuzu = 1;
                 IpChanger.tekstbar =
-                    (object)"In order to change your ip you have to purchase \"dynamic ip\" perk.";
+                    "In order to change your ip you have to purchase \"dynamic ip\" perk.";
                 GameScreen.hit = 1;
                 GameScreen.NewsPending = 0;
                 StartCoroutine_Auto(ChangeIpCooldown());
@@ -97,6 +97,6 @@ public class IpChanger : MonoBehaviour
         GameState.skuzu = 0;
         GameScreen.hit = 0;
         GameScreen.NewsPending = 1;
-        IpChanger.tekstbar = (object)string.Empty;
+        IpChanger.tekstbar = string.Empty;
     }
 }

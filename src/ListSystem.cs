@@ -1,4 +1,3 @@
-using Boo.Lang.Runtime;
 using System.Runtime.CompilerServices;
 using UnityEngine;
 using UnityScript.Lang;
@@ -72,7 +71,7 @@ public class ListSystem : MonoBehaviour
   public ListSystem()
   {
     // scrollBoxY is fixed when the component is built, so stories added later do not change it.
-    scrollBoxY = Extensions.get_length((System.Array)GameState.news) * 50 + 10;
+    scrollBoxY = GameState.news.Length * 50 + 10;
   }
 
   static ListSystem()
@@ -93,12 +92,12 @@ public class ListSystem : MonoBehaviour
     if (GameState.slikanews == 1) {
       GameState.newsdontopen = 1;
       pisava.fontSize = (int)(Screen.height * 0.1f);
-      GUI.Box(new Rect(0.0f, -50f, (float)Screen.width, (float)Screen.height), string.Empty, back);
-      GUI.Box(new Rect((float)Screen.width * 0.18f, 0.0f, (float)Screen.width * 0.63f, (float)(Screen.height * 1)), string.Empty, list_bg);
+      GUI.Box(new Rect(0.0f, -50f, Screen.width, Screen.height), string.Empty, back);
+      GUI.Box(new Rect(Screen.width * 0.18f, 0.0f, Screen.width * 0.63f, Screen.height * 1), string.Empty, list_bg);
       // Sets overflow when the list, laid out at 50 px per row starting at 13% of the height,
       // would pass 50 px above the bottom edge. With 10 stories and an 800 px screen: 104 + 510 =
       // 614 <= 750, so no overflow.
-      if (Screen.height * 0.13f + Extensions.get_length((System.Array)GameState.news) * 50 + 10 <= Screen.height - 50) ListSystem.overflow = false; else ListSystem.overflow = true;
+      if (Screen.height * 0.13f + GameState.news.Length * 50 + 10 <= Screen.height - 50) ListSystem.overflow = false; else ListSystem.overflow = true;
     }
 
     if (GameState.slikanews == 1) {
@@ -106,11 +105,11 @@ public class ListSystem : MonoBehaviour
       buttoni2.fontSize = (int)(Screen.height * 0.07f);
       // Rows are 8.5% of the screen height apart and offset by scrollPos, so row positions grow
       // with the screen rather than with the 50 px used in the overflow check.
-      for (int num = 0; num < Extensions.get_length((System.Array)GameState.news); ++num) {
+      for (int num = 0; num < GameState.news.Length; ++num) {
         // Row buttons are skipped while a story is open, so a click cannot reach the list under
         // the box. Read icons are still drawn.
         if (!ListSystem.news_box) {
-          if (GUI.Button(new Rect((float)Screen.width * 0.21f, (float)Screen.height * 0.13f + (float)num * ((float)Screen.height * 0.085f) + 10f + this.scrollPos, (float)Screen.width * 0.55f, (float)Screen.height * 0.07f), GameState.news_tittle[num], buttoni)) {
+          if (GUI.Button(new Rect(Screen.width * 0.21f, Screen.height * 0.13f + num * (Screen.height * 0.085f) + 10f + this.scrollPos, Screen.width * 0.55f, Screen.height * 0.07f), GameState.news_tittle[num], buttoni)) {
             // Decrements only on the first open of an unread story, so reopening leaves the count
             // alone. The count and the read flags are saved right away, so they survive a quit.
             if (GameState.news_red[num] == 0) {
@@ -127,25 +126,25 @@ public class ListSystem : MonoBehaviour
         }
         // news_red uses 1 for read and 0 for unread; any other value draws the unread icon.
         if (GameState.news_red[num] == 1)
-          GUI.DrawTexture(new Rect((float)Screen.width * 0.21f + 5f, (float)Screen.height * 0.13f + (float)num * ((float)Screen.height * 0.085f) + 16f + this.scrollPos, (float)Screen.width * 0.035f, (float)Screen.height * 0.05f), this.ReadIconTexture, ScaleMode.StretchToFill, true, 10f);
+          GUI.DrawTexture(new Rect(Screen.width * 0.21f + 5f, Screen.height * 0.13f + num * (Screen.height * 0.085f) + 16f + this.scrollPos, Screen.width * 0.035f, Screen.height * 0.05f), this.ReadIconTexture, ScaleMode.StretchToFill, true, 10f);
         else
-          GUI.DrawTexture(new Rect((float)Screen.width * 0.21f + 5f, (float)Screen.height * 0.13f + (float)num * ((float)Screen.height * 0.085f) + 16f + this.scrollPos, (float)Screen.width * 0.035f, (float)Screen.height * 0.05f), this.off, ScaleMode.StretchToFill, true, 10f);
+          GUI.DrawTexture(new Rect(Screen.width * 0.21f + 5f, Screen.height * 0.13f + num * (Screen.height * 0.085f) + 16f + this.scrollPos, Screen.width * 0.035f, Screen.height * 0.05f), this.off, ScaleMode.StretchToFill, true, 10f);
       }
       // Repeat wrap plus texture coordinates scaled by size over texture size tiles back2 at its
       // native pixel size across the header, instead of stretching it.
       this.back2.wrapMode = TextureWrapMode.Repeat;
-      GUI.DrawTextureWithTexCoords(new Rect((float)Screen.width * 0.18f, 0.0f, (float)Screen.width * 0.63f, (float)Screen.height * 0.13f), (Texture)this.back2, new Rect(0.0f, 0.0f, (float)Screen.width * 0.63f / (float)((Texture)this.back2).width, (float)Screen.height * 0.13f / (float)((Texture)this.back2).height));
-      GUI.DrawTexture(new Rect((float)Screen.width * 0.18f, 0.0f, (float)Screen.width * 0.1f, (float)Screen.height * 0.13f), (Texture)this.news_icon, ScaleMode.StretchToFill, true, 10f);
-      GUI.Label(new Rect((float)Screen.width * 0.4f, (float)Screen.height * 0.02f, (float)Screen.width * 0.2f, (float)Screen.height * 0.3f), "News List", pisava);
+      GUI.DrawTextureWithTexCoords(new Rect(Screen.width * 0.18f, 0.0f, Screen.width * 0.63f, Screen.height * 0.13f), this.back2, new Rect(0.0f, 0.0f, Screen.width * 0.63f / this.back2.width, Screen.height * 0.13f / this.back2.height));
+      GUI.DrawTexture(new Rect(Screen.width * 0.18f, 0.0f, Screen.width * 0.1f, Screen.height * 0.13f), this.news_icon, ScaleMode.StretchToFill, true, 10f);
+      GUI.Label(new Rect(Screen.width * 0.4f, Screen.height * 0.02f, Screen.width * 0.2f, Screen.height * 0.3f), "News List", pisava);
     }
 
     // The story box is drawn after the list, so in immediate-mode GUI it sits on top of the rows.
     if (ListSystem.news_box == flag) {
       pisava2.fontSize = (int)(Screen.height * 0.06f);
-      GUI.DrawTexture(new Rect((float)Screen.width * 0.15f, (float)Screen.height * 0.15f, (float)Screen.width * 0.7f, (float)Screen.height * 0.7f), (Texture)this.news_boxB, ScaleMode.StretchToFill, true, 10f);
-      GUI.DrawTexture(new Rect((float)Screen.width * 0.16f, (float)Screen.height * 0.17f, (float)Screen.width * 0.68f, (float)Screen.height * 0.66f), (Texture)this.news_boxB2, ScaleMode.StretchToFill, true, 10f);
-      GUI.Label(new Rect((float)Screen.width * 0.2f, (float)Screen.height * 0.2f, (float)Screen.width * 0.6f, (float)Screen.height * 0.5f), GameState.news[this.news_selected], pisava2);
-      if (GUI.Button(new Rect((float)Screen.width * 0.18f, (float)Screen.height * 0.715f, (float)Screen.width * 0.2f, (float)Screen.height * 0.085f), "Back", buttoni2))
+      GUI.DrawTexture(new Rect(Screen.width * 0.15f, Screen.height * 0.15f, Screen.width * 0.7f, Screen.height * 0.7f), this.news_boxB, ScaleMode.StretchToFill, true, 10f);
+      GUI.DrawTexture(new Rect(Screen.width * 0.16f, Screen.height * 0.17f, Screen.width * 0.68f, Screen.height * 0.66f), this.news_boxB2, ScaleMode.StretchToFill, true, 10f);
+      GUI.Label(new Rect(Screen.width * 0.2f, Screen.height * 0.2f, Screen.width * 0.6f, Screen.height * 0.5f), GameState.news[this.news_selected], pisava2);
+      if (GUI.Button(new Rect(Screen.width * 0.18f, Screen.height * 0.715f, Screen.width * 0.2f, Screen.height * 0.085f), "Back", buttoni2))
         ListSystem.news_box = false;
     }
 
@@ -154,8 +153,8 @@ public class ListSystem : MonoBehaviour
     // for ints is excluded.
     if (this.results != flag)
       return;
-    GUI.DrawTexture(new Rect((float)Screen.width * 0.15f, (float)Screen.height * 0.15f, (float)Screen.width * 0.7f, (float)Screen.height * 0.7f), (Texture)this.news_boxB, ScaleMode.StretchToFill, true, 10f);
-    GUI.DrawTexture(new Rect((float)Screen.width * 0.16f, (float)Screen.height * 0.17f, (float)Screen.width * 0.68f, (float)Screen.height * 0.66f), (Texture)this.news_boxB2, ScaleMode.StretchToFill, true, 10f);
+    GUI.DrawTexture(new Rect(Screen.width * 0.15f, Screen.height * 0.15f, Screen.width * 0.7f, Screen.height * 0.7f), this.news_boxB, ScaleMode.StretchToFill, true, 10f);
+    GUI.DrawTexture(new Rect(Screen.width * 0.16f, Screen.height * 0.17f, Screen.width * 0.68f, Screen.height * 0.66f), this.news_boxB2, ScaleMode.StretchToFill, true, 10f);
     if (this.need_rands != flag)
       return;
     this.rands = Random.Range(1, 100);
@@ -464,9 +463,9 @@ public class ListSystem : MonoBehaviour
   /// </summary>
   public virtual void shift_array_str(string[] arr)
   {
-    for (int index = Extensions.get_length((System.Array)arr) - 1; index > 0; --index) {
-      Debug.Log((object)RuntimeServices.op_Addition("i: ", (object)index));
-      Debug.Log((object)RuntimeServices.op_Addition("arr[i]: ", (object)arr[index]));
+    for (int index = arr.Length - 1; index > 0; --index) {
+      Debug.Log("i: " + index);
+      Debug.Log("arr[i]: " + arr[index]);
       arr[index] = arr[index - 1];
     }
   }

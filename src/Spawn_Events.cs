@@ -129,7 +129,7 @@ public class Spawn_Events : MonoBehaviour
 		}
 		// rand_time starts at 0, so the first event is requested on the first frame in which timer
 		// has advanced.
-		if (timer > (float)rand_time)
+		if (timer > rand_time)
 		{
 			event_state = "need spawn";
 			// The next delay is drawn now, in the range time2spawn_min to time2spawn_max, so it is
@@ -143,7 +143,7 @@ public class Spawn_Events : MonoBehaviour
 		}
 		// time2despawn is the number of seconds an event stays visible before it is moved
 		// off-screen and the cycle restarts.
-		if (timer2 > (float)time2despawn)
+		if (timer2 > time2despawn)
 		{
 			@event.transform.position = new Vector3(477f, -1400f, -0.5f);
 			event_pos_x = 477;
@@ -162,7 +162,7 @@ public class Spawn_Events : MonoBehaviour
 			{
 				// rand_location picks an index into the current continent's location arrays, so
 				// its range follows that array's length.
-				rand_location = UnityBuiltins.parseInt(Functions.Rand(0, GameState.SAmerica_x.Length));
+				rand_location = Functions.Rand(0, GameState.SAmerica_x.Length);
 				@event.transform.position = new Vector3(SpawnPixelX, SpawnPixelY, -0.5f);
 				event_pos_x = SpawnPixelX;
 				event_pos_y = SpawnPixelY;
@@ -170,7 +170,7 @@ public class Spawn_Events : MonoBehaviour
 			}
 			else if (GameState.kontinent == "NAmerica" && (pixel_color == red || pixel_color == green))
 			{
-				rand_location = UnityBuiltins.parseInt(Functions.Rand(0, GameState.NAmerica_x.Length));
+				rand_location = Functions.Rand(0, GameState.NAmerica_x.Length);
 				@event.transform.position = new Vector3(SpawnPixelX, SpawnPixelY, -0.5f);
 				event_pos_x = SpawnPixelX;
 				event_pos_y = SpawnPixelY;
@@ -178,7 +178,7 @@ public class Spawn_Events : MonoBehaviour
 			}
 			else if (GameState.kontinent == "Africa" && (pixel_color == red || pixel_color == green || pixel_color == blue))
 			{
-				rand_location = UnityBuiltins.parseInt(Functions.Rand(0, GameState.Africa_x.Length));
+				rand_location = Functions.Rand(0, GameState.Africa_x.Length);
 				@event.transform.position = new Vector3(SpawnPixelX, SpawnPixelY, -0.5f);
 				event_pos_x = SpawnPixelX;
 				event_pos_y = SpawnPixelY;
@@ -186,7 +186,7 @@ public class Spawn_Events : MonoBehaviour
 			}
 			else if (GameState.kontinent == "Australia" && (pixel_color == red || pixel_color == green || pixel_color == blue || pixel_color == yellow))
 			{
-				rand_location = UnityBuiltins.parseInt(Functions.Rand(0, GameState.Australia_x.Length));
+				rand_location = Functions.Rand(0, GameState.Australia_x.Length);
 				@event.transform.position = new Vector3(SpawnPixelX, SpawnPixelY, -0.5f);
 				event_pos_x = SpawnPixelX;
 				event_pos_y = SpawnPixelY;
@@ -194,7 +194,7 @@ public class Spawn_Events : MonoBehaviour
 			}
 			else if (GameState.kontinent == "Asia" && (pixel_color == red || pixel_color == green || pixel_color == blue || pixel_color == yellow || pixel_color == cyan))
 			{
-				rand_location = UnityBuiltins.parseInt(Functions.Rand(0, GameState.AS_x.Length));
+				rand_location = Functions.Rand(0, GameState.AS_x.Length);
 				@event.transform.position = new Vector3(SpawnPixelX, SpawnPixelY, -0.5f);
 				event_pos_x = SpawnPixelX;
 				event_pos_y = SpawnPixelY;
@@ -202,7 +202,7 @@ public class Spawn_Events : MonoBehaviour
 			}
 			else if (GameState.kontinent == "EU" && (pixel_color == red || pixel_color == green || pixel_color == blue || pixel_color == yellow || pixel_color == cyan || pixel_color == magenta))
 			{
-				rand_location = UnityBuiltins.parseInt(Functions.Rand(0, GameState.EU_x.Length));
+				rand_location = Functions.Rand(0, GameState.EU_x.Length);
 				@event.transform.position = new Vector3(SpawnPixelX, SpawnPixelY, -0.5f);
 				event_pos_x = SpawnPixelX;
 				event_pos_y = SpawnPixelY;
@@ -220,7 +220,7 @@ public class Spawn_Events : MonoBehaviour
 			mon_timer_0 += Time.deltaTime * 1f;
 			// Every money bag cycle waits at least obliguturne_sec (5 s by default) before the
 			// infection-based delay starts.
-			if (mon_timer_0 >= (float)obliguturne_sec)
+			if (mon_timer_0 >= obliguturne_sec)
 			{
 				mon_timer_0 = 0f;
 				// Money bag delay shrinks as more hosts are infected, by one second per 8350. For
@@ -235,7 +235,7 @@ public class Spawn_Events : MonoBehaviour
 		if (mon_state == "Mimo obvezne faze")
 		{
 			mon_timer_1 += Time.deltaTime * 1f;
-			if (mon_timer_1 >= (float)mon_time2spawn)
+			if (mon_timer_1 >= mon_time2spawn)
 			{
 				mon_timer_1 = 0f;
 				mon_state = "Spawn it";

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [System.Serializable]
@@ -18,12 +17,12 @@ public class coinsshow : MonoBehaviour
     public virtual void OnGUI()
     {
         // Font scales with screen height, so 1080 pixels gives size 43.
-        this.text.fontSize = (int)((float)Screen.height * 0.04f);
-        // op_Addition joins the text and the coin count with no space between them.
+        this.text.fontSize = (int)(Screen.height * 0.04f);
+        // The text and the coin count are joined with no space between them.
         GUI.Label(
             new Rect(
-                (float)Screen.width * 0.15f, (float)Screen.height * 0.2f, (float)Screen.width * 0.13f,
-                (float)Screen.height * 0.11f),
-            RuntimeServices.op_Addition("Coins remaining:", (object)GameState.coin), this.text);
+                Screen.width * 0.15f, Screen.height * 0.2f, Screen.width * 0.13f,
+                Screen.height * 0.11f),
+            "Coins remaining:" + GameState.coin, this.text);
     }
 }

@@ -25,7 +25,7 @@ public class continents : MonoBehaviour
     /// Caches the renderer once. Update needs a SpriteRenderer on this object.
     /// </summary>
     public virtual void Start()
-        => sprite = (SpriteRenderer)((Component)this).GetComponent(typeof(SpriteRenderer));
+        => sprite = GetComponent<SpriteRenderer>();
 
     /// <summary>
     /// Runs every frame, so the sprite follows any change to kontinent at once.

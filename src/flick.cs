@@ -5,7 +5,7 @@ using System;
 public class flick : MonoBehaviour
 {
     public flick() {
-        this.flag0 = true;
+        this.newDrag = true;
     }
 
     public virtual  void Start() {
@@ -16,17 +16,16 @@ public class flick : MonoBehaviour
     /// box is shown.
     /// </summary>
     public virtual  void Update() {
-        var _true = true;
-        if (ListSystem.overflow == _true && Input.GetMouseButton(0) && GameState.slikanews == 1 && !ListSystem.news_box
+        if (ListSystem.overflow && Input.GetMouseButton(0) && GameState.slikanews == 1 && !ListSystem.news_box
             && !(Input.mousePosition.x < Screen.width * 0.18f)
             && !(Input.mousePosition.x > Screen.width * 0.83f)
             && !(Input.mousePosition.y < Screen.height * 0.12f)
             && !(Input.mousePosition.y > Screen.height * 0.78f)) {
             // The first frame of a drag stores the start y so the first delta is zero rather than
             // a jump.
-            if (this.flag0 == _true) {
+            if (this.newDrag) {
                 this.mouseY = Input.mousePosition.y;
-                this.flag0 = false;
+                this.newDrag = false;
             }
             // Finger moving up gives a negative pos_delta, which moves the offset further
             // negative, scrolling the list up.
@@ -34,10 +33,10 @@ public class flick : MonoBehaviour
             this.mouseY = Input.mousePosition.y;
         }
         else if (Input.GetMouseButtonUp(0)) {
-            this.flag0 = true;
+            this.newDrag = true;
         }
         // The velocity is applied at 1/20 per frame.
-        ListSystem.ScrollOffset = ((int)((ListSystem.ScrollOffset + this.pos_delta / 20)));
+        ListSystem.ScrollOffset = (int)(ListSystem.ScrollOffset + this.pos_delta / 20);
         // The offset is never positive. At the top, inertia stops.
         if (0 <= ListSystem.ScrollOffset) {
             ListSystem.ScrollOffset = 0;
@@ -67,5 +66,5 @@ public class flick : MonoBehaviour
     [NonSerialized]
     public static int odspesek = 3;
     public float pos_delta;
-    public bool flag0;
+    public bool newDrag;
 }

@@ -5,13 +5,11 @@ public class money : MonoBehaviour
 {
     public virtual void Start()
     {
-        UnityEngine.Object.DontDestroyOnLoad((UnityEngine.Object)((Component)((Component)(this)).transform).
-            gameObject);
+        DontDestroyOnLoad(gameObject);
     }
 
     public virtual void Update()
     {
-        bool moneyChanceRoll = true;
         // Recomputed from infections each frame, then clamped to 5..100.
         // For example, 2500 infected gives 25.
         GameState.money_chance = GameState.Num_Infected / 100;
@@ -38,7 +36,7 @@ public class money : MonoBehaviour
         }
 
         // The flag has to be set by the 0.333 s timer before a roll can add money.
-        if (Core.money_flag == moneyChanceRoll && !(Functions.Rand(0, 150) > GameState.money_chance))
+        if (Core.money_flag && !(Functions.Rand(0, 150) > GameState.money_chance))
         {
             GameState.money++;
         }

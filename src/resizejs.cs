@@ -13,7 +13,7 @@ public class resizejs : MonoBehaviour
     {
         float height = Camera.main.orthographicSize * 0.216f;
         float width = height * Screen.width / Screen.height;
-        ((Component)this).transform.localScale = new Vector3(width, height * 0.9f, 0.1f);
+        transform.localScale = new Vector3(width, height * 0.9f, 0.1f);
     }
 
     public virtual void Update()
