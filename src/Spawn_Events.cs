@@ -214,7 +214,6 @@ public class Spawn_Events : MonoBehaviour
 
 	public virtual void Spawn_moneyz()
 	{
-		bool flag = true;
 		if (mon_state == "Need spawn")
 		{
 			mon_timer_0 += Time.deltaTime * 1f;
@@ -246,7 +245,7 @@ public class Spawn_Events : MonoBehaviour
 			mon_timer_2 += Time.deltaTime * 1f;
 			// A bag is removed when its lifetime runs out or when another script sets
 			// moneyz_clicked. The flag is cleared here, so each click ends only one bag.
-			if (mon_timer_2 > mon_time2despawn || moneyz_clicked == flag)
+			if (mon_timer_2 > mon_time2despawn || moneyz_clicked)
 			{
 				mon_timer_2 = 0f;
 				mon_state = "Need spawn";
