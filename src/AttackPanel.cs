@@ -21,8 +21,8 @@ public class AttackPanel : MonoBehaviour
     public object tekst;
     public float timer;
     public string b_txt = "Start the attack";
-    public bool SA_flag1 = true;
-    public static bool SA_flag0 = true;
+    public bool delay_over = true;
+    public static bool idle = true;
     public bool SA_flag2 = true;
     public float HackProgress;
     public float _chance;
@@ -403,18 +403,18 @@ public class AttackPanel : MonoBehaviour
                 selected.transform.position = v21;
         }
 
-        // SA_flag1 false means the "initiating" delay is running. It ends once timer reaches time,
+        // delay_over false means the "initiating" delay is running. It ends once timer reaches time,
         // which is 3 seconds by default.
-        if(SA_flag1 == false)
+        if(delay_over == false)
             timer += 1 * Time.deltaTime;
 
         // Ok resets the timer, so every attack waits the delay.
         if(timer >= time)
-            SA_flag1 = true;
+            delay_over = true;
 
-        // The progress bar only advances after the click (SA_flag0 false), once the delay is over,
+        // The progress bar only advances after the click (idle false), once the delay is over,
         // and before a result is shown.
-        if((SA_flag1 == true) && (SA_flag0 == false) && (HackProgress<1) && (end == false))
+        if((delay_over == true) && (idle == false) && (HackProgress<1) && (end == false))
         {
             b_txt = "Hacking";
             // Adds 1/30 per second, so a full bar takes about 30 seconds.
@@ -528,7 +528,7 @@ public class AttackPanel : MonoBehaviour
 	        // Before an attack starts, the bar shows a fixed width for the chance band: below 0.40
 	        // is Low, 0.40 to 0.75 is Medium, and above that is High. The label text is kept in
 	        // HackingPanel and drawn on the next pass.
-	        if(SA_flag0 == true)
+	        if(idle == true)
 	        {
 	            if(chance < 0.40f)
 	            {
@@ -554,7 +554,7 @@ public class AttackPanel : MonoBehaviour
 	            // when full.
 	            GUI.DrawTexture(new Rect(Screen.width * (0.625f), Screen.height * (0.51f)  , Screen.width * (0.340f * HackProgress), Screen.height * 0.03f),bar);
 
-	            if(SA_flag1 == true)
+	            if(delay_over == true)
 	            {
 	                pisava2.fontSize = (int)(Screen.width * 0.012f);
 	                GUI.Label(new Rect(Screen.width * 0.62f , Screen.height * 0.57f, 1 * Screen.width, Screen.height * 0.03f),hack_txt, pisava2);
@@ -567,8 +567,8 @@ public class AttackPanel : MonoBehaviour
 	        {
 	            // Only starts an attack when none is running, and resets the delay so the
 	            // "initiating" phase begins.
-	            if(SA_flag0 == true)
-	                {SA_flag0 = false; SA_flag1 = false; b_txt = "initiating...";}
+	            if(idle == true)
+	                {idle = false; delay_over = false; b_txt = "initiating...";}
 	        }
         }
         else
@@ -634,8 +634,8 @@ public class AttackPanel : MonoBehaviour
                     // already saved are kept.
                     HackProgress = 0;
                     timer = 0;
-                    SA_flag0 = true;
-                    SA_flag1 = true;
+                    idle = true;
+                    delay_over = true;
                     b_txt = "Start the attack";
                     _chance = 0;
                     rand_chance = 0;

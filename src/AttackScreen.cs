@@ -23,11 +23,11 @@ public class AttackScreen : MonoBehaviour {
 	public static int[] TargetInfiltrated = new int[13];
 	
 	/// <summary>
-	/// SA_flag0 is true while idle and false from the press of the start button until Ok is pressed
+	/// idle is true while no attack runs and false from the press of the start button until Ok is pressed
 	/// on the result box.
 	/// </summary>
 	[NonSerialized]
-	public static bool SA_flag0 = true;
+	public static bool idle = true;
 	
 	public int time = 3;
 	public GUIStyle buttoni2;
@@ -36,7 +36,7 @@ public class AttackScreen : MonoBehaviour {
 	
 	public float timer;
 	public string b_txt = "Start the attack";
-	public bool SA_flag1 = true;
+	public bool delay_over = true;
 	public bool SA_flag2 = true;
 	public float HackProgress;
 	public float _chance;
@@ -93,7 +93,6 @@ public class AttackScreen : MonoBehaviour {
 	}
 
 	public virtual void Update (){
-		var isTrue = true;
 		// Once both boss slots are infiltrated, a player still on "Asia" is moved to "EU". This
 		// check runs every frame, so it also applies right after loading a save.
 		if (((TargetInfiltrated[10] == 1) && (TargetInfiltrated[11] == 1)) && (GameState.kontinent == "Asia")){
@@ -448,17 +447,17 @@ public class AttackScreen : MonoBehaviour {
 			var newY = hiddenY;
 			selected.transform.position = posY = new Vector3(posY.x, newY, posY.z);
 		}
-		// SA_flag1 is false only between pressing the start button and the end of the countdown.
+		// delay_over is false only between pressing the start button and the end of the countdown.
 		// The timer counts toward time, 3 seconds by default, before hacking progress begins.
-		if (!SA_flag1){
+		if (!delay_over){
 			timer += (1 * Time.deltaTime);
 		}
 		if (timer >= time){
-			SA_flag1 = true;
+			delay_over = true;
 		}
 		// Progress advances only after the countdown has finished, an attack has been started, the
 		// bar is not yet full, and no result box is open.
-		if (((SA_flag1 == isTrue) && (!SA_flag0)) && ((!(HackProgress >= 1)) && (!end))){
+		if ((delay_over && !idle) && ((!(HackProgress >= 1)) && (!end))){
 			b_txt = "Hacking";
 			HackingSound.playhack = 1;
 			// Slots 10 and 11 are the bosses. They fill at 0.02 per second, about 50 seconds to
@@ -528,14 +527,13 @@ public class AttackScreen : MonoBehaviour {
 			// from running again while the result box is open.
 			end = true;
 		}
-		if (end == isTrue){
+		if (end){
 			HackProgress = 0;
 		}
 		return;
 	}
 	
 	public virtual void OnGUI (){
-		var isTrue = true;
 		GUI.Box(new Rect(((Screen.width * 0.6f)), ((Screen.height * 0.15f)), ((Screen.width * 0.5f)), ((Screen.height * 0.2f))), string.Empty, bossGui);
 		GUI.Box(new Rect(((Screen.width * 0.6f)), ((Screen.height * 0.37f)), ((Screen.width * 0.5f)), ((Screen.height * 0.4f))), string.Empty, bossGui);
 		GUI.Box(new Rect(((Screen.width * 0.6f)), ((Screen.height * 0.15f)), ((Screen.width * 0.1f)), ((Screen.height * 0.2f))), string.Empty, icon_bg);
@@ -571,7 +569,7 @@ public class AttackScreen : MonoBehaviour {
 			// 0.25 to 0.75 inclusive, and above 0.75. The chosen word is shared through
 			// HackingPanel.chance_indicator. It is assigned after the label has been drawn, so the
 			// label shows the previous pass's value.
-			if (SA_flag0 == isTrue){
+			if (idle){
 				if (chance < 0.25f){
 					GUI.DrawTexture(new Rect(((Screen.width * 0.625f)), ((Screen.height * 0.51f)), ((Screen.width * 0.0825f)), ((Screen.height * 0.03f))), bar, ScaleMode.StretchToFill);
 					HackingPanel.chance_indicator = "Low";
@@ -589,7 +587,7 @@ public class AttackScreen : MonoBehaviour {
 				// During an attack, the bar width is 0.34 of the screen width times HackProgress,
 				// so it is full at progress 1.
 				GUI.DrawTexture(new Rect(((Screen.width * 0.625f)), ((Screen.height * 0.51f)), ((Screen.width * (0.34f * HackProgress))), ((Screen.height * 0.03f))), bar, ScaleMode.StretchToFill);
-				if (SA_flag1 == isTrue){
+				if (delay_over){
 					pisava2.fontSize = (int)((Screen.width * 0.012f));
 					GUI.Label(new Rect(((Screen.width * 0.62f)), ((Screen.height * 0.57f)), ((Screen.width * 1)), ((Screen.height * 0.03f))), hack_txt, pisava2);
 				}
@@ -597,9 +595,9 @@ public class AttackScreen : MonoBehaviour {
 			button.fontSize = (int)((Screen.width * 0.02f));
 			// The click only counts while idle, so pressing again mid-attack does nothing even
 			// though the button is still drawn.
-			if (GUI.Button(new Rect((Screen.width * 0.7f), ((Screen.height * 0.65f)), ((Screen.width * 0.2f)), ((Screen.height * 0.07f))), b_txt, button) && (SA_flag0 == isTrue)){
-				SA_flag0 = false;
-				SA_flag1 = false;
+			if (GUI.Button(new Rect((Screen.width * 0.7f), ((Screen.height * 0.65f)), ((Screen.width * 0.2f)), ((Screen.height * 0.07f))), b_txt, button) && idle){
+				idle = false;
+				delay_over = false;
 				b_txt = "initiating...";
 			}
 		}
@@ -632,7 +630,7 @@ public class AttackScreen : MonoBehaviour {
 			GameState.loadingbar1 = 1;
 			StartCoroutine(wait());
 		}
-		if (end == isTrue){
+		if (end){
 			GUI.DrawTexture(new Rect(((Screen.width * 0.15f)), ((Screen.height * 0.15f)), ((Screen.width * 0.7f)), ((Screen.height * 0.7f))), box, ScaleMode.StretchToFill);
 			GUI.DrawTexture(new Rect(((Screen.width * 0.16f)), ((Screen.height * 0.17f)), ((Screen.width * 0.68f)), ((Screen.height * 0.66f))), bg_box, ScaleMode.StretchToFill);
 			pisava2.fontSize = (int)((Screen.width * 0.025f));
@@ -647,8 +645,8 @@ public class AttackScreen : MonoBehaviour {
 				// here are the same ones the Update guards check.
 				HackProgress = 0;
 				timer = 0;
-				SA_flag0 = true;
-				SA_flag1 = true;
+				idle = true;
+				delay_over = true;
 				b_txt = "Start the attack";
 				_chance = 0;
 				rand_chance = 0;

@@ -9,8 +9,7 @@ public class Boss1Trigger : MonoBehaviour {
 	/// Boss one is stored as 9, continuing after stages four through eight.
 	/// </summary>
 	public virtual void OnMouseDown() {
-		bool active = true;
-		if (HackTarget.SA_flag0 == active)
+		if (HackTarget.idle)
 			HackTarget.clicked_AF = 9;
 	}
 }

@@ -8,14 +8,10 @@ public class BossClickHandler : MonoBehaviour
     /// </summary>
     public void OnMouseDown()
     {
-        // ここからユーザーが編集可能なコード『UserMouseDown』 
-        bool flagOn;
-        flagOn = true;
-        if (HackingPanel.SA_flag0 == flagOn)
+        if (HackingPanel.idle)
         {
             // Value 9 is the click code this object reports to HackingPanel.
             HackingPanel.clicked = 9;
-            // ここまでユーザーが編集可能なコード『UserMouseDown』 
         }
 
     }

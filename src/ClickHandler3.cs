@@ -6,7 +6,6 @@ using UnityEngine;
 public class ClickHandler3 : MonoBehaviour {
 
 void OnMouseDown() {
-bool active = true;
-if (HackingAttackPanel.SA_flag0 == active) HackingAttackPanel.clicked_AU = 3;
+if (HackingAttackPanel.idle) HackingAttackPanel.clicked_AU = 3;
 }
 }

@@ -3,10 +3,9 @@ public class ClickIndex0 : UnityEngine.MonoBehaviour {
     public ClickIndex0() {
     }
     public virtual void OnMouseDown() {
-        bool val = true;
-        // Clicks are dropped unless HackingPanel.SA_flag0 is true; each later click overwrites
+        // Clicks are dropped unless HackingPanel.idle is true; each later click overwrites
         // clicked.
-        if ((HackingPanel.SA_flag0 == val)) {
+        if (HackingPanel.idle) {
             HackingPanel.clicked = 0;
         }
     }

@@ -3,9 +3,8 @@ public class ClickIndex1 : UnityEngine.MonoBehaviour {
     public ClickIndex1() {
     }
     public virtual void OnMouseDown() {
-        bool val = true;
-        // Ignored while SA_flag0 is false; otherwise writes slot 1, replacing any earlier value.
-        if ((HackingPanel.SA_flag0 == val)) {
+        // Ignored while idle is false; otherwise writes slot 1, replacing any earlier value.
+        if (HackingPanel.idle) {
             HackingPanel.clicked = 1;
         }
     }

@@ -3,9 +3,8 @@ public class ClickIndex2 : UnityEngine.MonoBehaviour {
     public ClickIndex2() {
     }
     public virtual void OnMouseDown() {
-        bool val = true;
-        // Only counts while SA_flag0 is true; a later click on another element overwrites this 2.
-        if ((HackingPanel.SA_flag0 == val)) {
+        // Only counts while idle is true; a later click on another element overwrites this 2.
+        if (HackingPanel.idle) {
             HackingPanel.clicked = 2;
         }
     }

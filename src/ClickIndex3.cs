@@ -3,9 +3,8 @@ public class ClickIndex3 : UnityEngine.MonoBehaviour {
     public ClickIndex3() {
     }
     public virtual void OnMouseDown() {
-        bool val = true;
-        // While SA_flag0 is false the click changes nothing; otherwise clicked becomes 3.
-        if ((HackingPanel.SA_flag0 == val)) {
+        // While idle is false the click changes nothing; otherwise clicked becomes 3.
+        if (HackingPanel.idle) {
             HackingPanel.clicked = 3;
         }
     }

@@ -3,9 +3,8 @@ public class ClickIndex4 : UnityEngine.MonoBehaviour {
     public ClickIndex4() {
     }
     public virtual void OnMouseDown() {
-        bool val = true;
-        // Guarded by SA_flag0; the last click before the panel reads clicked wins.
-        if ((HackingPanel.SA_flag0 == val)) {
+        // Guarded by idle; the last click before the panel reads clicked wins.
+        if (HackingPanel.idle) {
             HackingPanel.clicked = 4;
         }
     }

@@ -3,9 +3,8 @@ public class ClickIndex5 : UnityEngine.MonoBehaviour {
     public ClickIndex5() {
     }
     public virtual void OnMouseDown() {
-        bool val = true;
-        // Sets clicked to 5 only when SA_flag0 holds; other clicks leave it untouched.
-        if ((HackingPanel.SA_flag0 == val)) {
+        // Sets clicked to 5 only when idle holds; other clicks leave it untouched.
+        if (HackingPanel.idle) {
             HackingPanel.clicked = 5;
         }
     }

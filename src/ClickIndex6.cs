@@ -3,9 +3,8 @@ public class ClickIndex6 : UnityEngine.MonoBehaviour {
     public ClickIndex6() {
     }
     public virtual void OnMouseDown() {
-        bool val = true;
-        // No effect unless SA_flag0 is true; the value 6 must match this element's slot.
-        if ((HackingPanel.SA_flag0 == val)) {
+        // No effect unless idle is true; the value 6 must match this element's slot.
+        if (HackingPanel.idle) {
             HackingPanel.clicked = 6;
         }
     }

@@ -3,9 +3,8 @@ public class ClickIndex8 : UnityEngine.MonoBehaviour {
     public ClickIndex8() {
     }
     public virtual void OnMouseDown() {
-        bool val = true;
-        // Writes 8, the highest slot, only while SA_flag0 is true; earlier values get overwritten.
-        if ((HackingPanel.SA_flag0 == val)) {
+        // Writes 8, the highest slot, only while idle is true; earlier values get overwritten.
+        if (HackingPanel.idle) {
             HackingPanel.clicked = 8;
         }
     }

@@ -15,14 +15,14 @@ public class HackAttack : MonoBehaviour
 	public  GUIStyle buttoni2;
 	public  object tekst;
 	[System.NonSerializedAttribute()]
-	public static  bool SA_flag0 = true;
+	public static  bool idle = true;
 	public  float timer;
 	public string b_txt = "Start the attack";
 	/// <summary>
 	/// This is false during the start delay and true otherwise. It also gates the hack text label
 	/// in OnGUI.
 	/// </summary>
-	public  bool SA_flag1 = true;
+	public  bool delay_over = true;
 	public  bool SA_flag2 = true;
 	public  float HackProgress;
 	public  float _chance;
@@ -85,7 +85,6 @@ public class HackAttack : MonoBehaviour
 	
 	public virtual  void  Update ()
 	{
-		 bool flag = true;
 		 int index;
 		 int slot;
 		// Hacked targets get their "off" sprite again on every frame. This is how the map stays in
@@ -503,20 +502,20 @@ public class HackAttack : MonoBehaviour
 			posY.y = hiddenY;
 			selected.transform.position = posY;
 		}
-		if (!SA_flag1)
+		if (!delay_over)
 		{
-			// The timer only advances after the start button clears SA_flag1. When it reaches time
-			// (3 seconds by default), SA_flag1 turns back on and the progress phase below may
+			// The timer only advances after the start button clears delay_over. When it reaches time
+			// (3 seconds by default), delay_over turns back on and the progress phase below may
 			// begin. This gives the "initiating..." delay before "Hacking".
 			timer += 1 * Time.deltaTime;
 		}
 		if (timer >= time)
 		{
-			SA_flag1 = true;
+			delay_over = true;
 		}
 		// Progress runs only when all of these hold: the delay has finished, an attack was started
-		// (SA_flag0 false), progress has not yet reached 1, and no result is being shown.
-		if (SA_flag1 == flag && !SA_flag0 && HackProgress < 1 && !end)
+		// (idle false), progress has not yet reached 1, and no result is being shown.
+		if (delay_over && !idle && HackProgress < 1 && !end)
 		{
 			b_txt = "Hacking";
 			// Progress gains 0.01 / 0.3, about 0.0333 per second, so a hack takes about 30 seconds
@@ -581,7 +580,7 @@ public class HackAttack : MonoBehaviour
 		// This check runs after the result block in the same frame. Zeroing HackProgress while end
 		// is set stops the roll, the reward or penalty, and the save from running again on later
 		// frames until Ok clears end.
-		if (end == flag)
+		if (end)
 		{
 			HackProgress = 0;
 		}
@@ -589,7 +588,6 @@ public class HackAttack : MonoBehaviour
 	
 	public virtual  void  OnGUI ()
 	{
-		 bool isSet = true;
 		GUI.Box(new Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.5f, Screen.height * 0.2f), string.Empty, bossGui);
 		GUI.Box(new Rect(Screen.width * 0.6f, Screen.height * 0.37f, Screen.width * 0.5f, Screen.height * 0.4f), string.Empty, bossGui);
 		GUI.Box(new Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), string.Empty, icon_bg);
@@ -629,9 +627,9 @@ public class HackAttack : MonoBehaviour
 			// chance_indicator is read here before this call assigns it below, so the label shows
 			// the value from the previous OnGUI pass. While an attack runs, the assignment is
 			// skipped and the label keeps its last value.
-			GUI.Label(new Rect(Screen.width * 0.625f, Screen.height * 0.35f, Screen.width * 0.1f, Screen.height * 0.2f), RuntimeServices.op_Addition("Your chances of success are ", HackingPanel.chance_indicator), font2);
+			GUI.Label(new Rect(Screen.width * 0.625f, Screen.height * 0.35f, Screen.width * 0.1f, Screen.height * 0.2f), "Your chances of success are " + HackingPanel.chance_indicator, font2);
 			GUI.DrawTexture(new Rect(Screen.width * 0.625f, Screen.height * 0.5f, Screen.width * 0.35f, Screen.height * 0.05f), bar_bg);
-			if (SA_flag0 == isSet)
+			if (idle)
 			{
 				// The thresholds are chance below 0.4 for Low, 0.4 to 0.75 inclusive for Medium,
 				// and above 0.75 for High. The three fixed bar widths are about 24%, 53% and 84%
@@ -657,19 +655,19 @@ public class HackAttack : MonoBehaviour
 				// During an attack the bar width follows progress, from 0 up to 0.34 of the screen
 				// width at HackProgress 1.
 				GUI.DrawTexture(new Rect(Screen.width * 0.63f, Screen.height * 0.51f, Screen.width * (0.34f * HackProgress), Screen.height * 0.03f), bar);
-				if (SA_flag1 == isSet)
+				if (delay_over)
 				{
 					pisava2.fontSize = (int) (Screen.width * 0.012f);
 					GUI.Label(new Rect(Screen.width * 0.625f, Screen.height * 0.57f, (int) (Screen.width * 1), Screen.height * 0.03f), hack_txt, pisava2);
 				}
 			}
 			button.fontSize = (int) (Screen.width * 0.02f);
-			// The click is honoured only when idle (SA_flag0 true). This keeps a second click
+			// The click is honoured only when idle. This keeps a second click
 			// during a running attack from restarting the delay.
-			if (GUI.Button(new Rect(Screen.width * 0.7f, Screen.height * 0.65f, Screen.width * 0.2f, Screen.height * 0.05f), b_txt, button) && SA_flag0 == isSet)
+			if (GUI.Button(new Rect(Screen.width * 0.7f, Screen.height * 0.65f, Screen.width * 0.2f, Screen.height * 0.05f), b_txt, button) && idle)
 			{
-				SA_flag0 = false;
-				SA_flag1 = false;
+				idle = false;
+				delay_over = false;
 				b_txt = "initiating...";
 			}
 		}
@@ -690,19 +688,19 @@ public class HackAttack : MonoBehaviour
 		// 2 show neither.
 		if (GameState.numberofchar == 1)
 		{
-			GUI.Label(new Rect(Screen.width * 0.3f, (int) (Screen.height - 33), (int) 400, (int) 100), RuntimeServices.op_Addition("Character Name : ", GameState.stringToEdit), font3);
+			GUI.Label(new Rect(Screen.width * 0.3f, (int) (Screen.height - 33), (int) 400, (int) 100), "Character Name : " + GameState.stringToEdit, font3);
 		}
 		else if (GameState.numberofchar == 2)
 		{
-			GUI.Label(new Rect(Screen.width * 0.3f, (int) (Screen.height - 33), (int) 400, (int) 100), RuntimeServices.op_Addition("Character Name : ", GameState.stringToEdit1), font3);
+			GUI.Label(new Rect(Screen.width * 0.3f, (int) (Screen.height - 33), (int) 400, (int) 100), "Character Name : " + GameState.stringToEdit1, font3);
 		}
 		if (GameState.numberofchar == 1)
 		{
-			GUI.Label(new Rect(Screen.width * 0.074f, (int) (Screen.height - 33), (int) 400, (int) 100), RuntimeServices.op_Addition(GameState.money, " $"), font3);
+			GUI.Label(new Rect(Screen.width * 0.074f, (int) (Screen.height - 33), (int) 400, (int) 100), GameState.money + " $", font3);
 		}
 		else if (GameState.numberofchar == 2)
 		{
-			GUI.Label(new Rect(Screen.width * 0.074f, (int) (Screen.height - 33), (int) 400, (int) 100), RuntimeServices.op_Addition(GameState.money1, " $"), font3);
+			GUI.Label(new Rect(Screen.width * 0.074f, (int) (Screen.height - 33), (int) 400, (int) 100), GameState.money1 + " $", font3);
 		}
 		// This is reset on every GUI pass. The back button below sets the separate loadingbar1
 		// before the scene change.
@@ -714,7 +712,7 @@ public class HackAttack : MonoBehaviour
 			// loaded.
 			StartCoroutine(wait());
 		}
-		if (end == isSet)
+		if (end)
 		{
 			GUI.DrawTexture(new Rect(Screen.width * 0.15f, Screen.height * 0.15f, Screen.width * 0.7f, Screen.height * 0.7f), box);
 			GUI.DrawTexture(new Rect(Screen.width * 0.16f, Screen.height * 0.17f, Screen.width * 0.68f, Screen.height * 0.66f), bg_box);
@@ -734,8 +732,8 @@ public class HackAttack : MonoBehaviour
 				// result box stays open.
 				HackProgress = 0;
 				timer = 0;
-				SA_flag0 = true;
-				SA_flag1 = true;
+				idle = true;
+				delay_over = true;
 				b_txt = "Start the attack";
 				_chance = 0;
 				rand_chance = 0;

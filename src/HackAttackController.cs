@@ -29,9 +29,9 @@ public class HackAttackController : MonoBehaviour {
 	public object tekst;
 	public float timer = 0;
 	public string b_txt = "Start the attack";
-	public bool SA_flag1 = true;
+	public bool delay_over = true;
 	[System.NonSerialized]
-	static public bool SA_flag0 = true;
+	static public bool idle = true;
 	public bool SA_flag2 = true;
 	public float HackProgress = 0;
 	public float _chance = 0;
@@ -88,7 +88,6 @@ public class HackAttackController : MonoBehaviour {
 		PcInfiltrated=PlayerPrefsX.GetIntArray("AF_inf",0,10);
 	}
 	public void Update () {
-	var isTrue = true;
 		// Infiltrating the boss (index 9) sets the continent.
 		if(PcInfiltrated[9]==1){
 			GameState.kontinent = "Australia";
@@ -362,16 +361,16 @@ public class HackAttackController : MonoBehaviour {
                         posY.y = hiddenY;
                         selected.transform.position = posY;
 		}
-		// Counts the initiating delay; SA_flag1 goes false when the attack starts.
-		if(SA_flag1==false){
+		// Counts the initiating delay; delay_over goes false when the attack starts.
+		if(delay_over==false){
 			timer += 1*Time.deltaTime;
 		}
 		// Ok resets timer, so every attack waits the delay.
 		if(timer >= time){
-			SA_flag1 = true;
+			delay_over = true;
 		}
 		// Progress fills only after the delay, while an attack runs, and until a result exists.
-		if((SA_flag1==isTrue && SA_flag0==false && HackProgress<1) && end==false){
+		if((delay_over && idle==false && HackProgress<1) && end==false){
 			b_txt = "Hacking";
 			// 0.01/0.3 per second, so progress reaches 1 in about 30 seconds.
 			HackProgress += 0.01f*Time.deltaTime/0.3f;
@@ -421,12 +420,11 @@ public class HackAttackController : MonoBehaviour {
 				end = true;
 		}
 		// Freezes the bar at zero while the result dialog is open.
-		if(end == isTrue){
+		if(end){
 			HackProgress = 0;
 		}
 	}
 	public void OnGUI() {
-	var isTrue = true;
 		GUI.Box(new Rect(Screen.width*0.55f,Screen.height*0.15f,Screen.width*0.4f,Screen.height*0.2f),"",bossGui);
 		GUI.Box(new Rect(Screen.width*0.55f,Screen.height*0.37f,Screen.width*0.4f,Screen.height*0.4f),"",bossGui);
 		GUI.Box(new Rect(Screen.width*0.55f,Screen.height*0.15f,Screen.width*0.1f,Screen.height*0.2f),"",icon_bg);
@@ -455,7 +453,7 @@ public class HackAttackController : MonoBehaviour {
 			// value set on the previous pass.
 			GUI.Label(new Rect(Screen.width*0.57f,Screen.height*0.35f,Screen.width*0.1f,Screen.height*0.2f),"Your chances of success are "+HackingPanel.chance_indicator,font2);
 			GUI.DrawTexture(new Rect(Screen.width*0.57f,Screen.height*0.5f,Screen.width*0.35f,Screen.height*0.05f),bar_bg);
-			if(SA_flag0==true){
+			if(idle==true){
 				// Static bar lengths: under 0.40 Low, 0.40-0.75 Medium, above 0.75 High. A NaN
 				// ratio meets none of them and draws no bar.
 				if(chance<0.40f){
@@ -475,7 +473,7 @@ public class HackAttackController : MonoBehaviour {
 				// During an attack the bar grows with HackProgress, full width 0.34 of the screen
 				// at 1.
 				GUI.DrawTexture(new Rect(Screen.width*0.575f,Screen.height*0.51f,Screen.width*(0.34f*HackProgress),Screen.height*0.03f),bar);
-				if(SA_flag1==isTrue){
+				if(delay_over){
 					pisava2.fontSize = (int)(Screen.width*0.012f);
 					GUI.Label(new Rect(Screen.width*0.57f,Screen.height*0.57f,Screen.width*1,Screen.height*0.03f),hack_txt,pisava2);
 				}
@@ -483,9 +481,9 @@ public class HackAttackController : MonoBehaviour {
 			button.fontSize = (int)(Screen.width*0.02f);
 			if(GUI.Button(new Rect(Screen.width*0.645f,Screen.height*0.65f,Screen.width*0.2f,Screen.height*0.05f),b_txt,button)){
 				// Guard so clicks during an attack do not restart it.
-				if(SA_flag0 == isTrue){
-				SA_flag0 = false;
-				SA_flag1 = false;
+				if(idle){
+				idle = false;
+				delay_over = false;
 				b_txt = "initiating...";
 				}
 			}
@@ -537,8 +535,8 @@ public class HackAttackController : MonoBehaviour {
 					// Restores idle state for the next attack; the saved flags are kept.
 					HackProgress = 0;
 					timer = 0;
-					SA_flag0 = true;
-					SA_flag1 = true;
+					idle = true;
+					delay_over = true;
 					b_txt = "Start the attack";
 					_chance = 0;
 					rand_chance = 0;

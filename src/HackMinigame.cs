@@ -24,7 +24,7 @@ public class HackMinigame : MonoBehaviour
 
 	public string b_txt;
 
-	public bool SA_flag1;
+	public bool delay_over;
 
 	public bool SA_flag2;
 
@@ -131,7 +131,7 @@ public class HackMinigame : MonoBehaviour
 	public static int[] PcHacked = new int[14];
 
 	[NonSerialized]
-	public static bool SA_flag0 = true;
+	public static bool idle = true;
 
 	/// <summary>
 	/// Initial state: no target selected (-1), a 3-second start delay, and both flags idle until
@@ -144,7 +144,7 @@ public class HackMinigame : MonoBehaviour
 		this.PcEfficiencies = new Array();
 		this.time = 3;
 		this.b_txt = "Start the attack";
-		this.SA_flag1 = true;
+		this.delay_over = true;
 		this.SA_flag2 = true;
 		this.hack_txt = string.Empty;
 		this.target = -1;
@@ -162,7 +162,6 @@ public class HackMinigame : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		// Both bosses hacked while on Europe switches the continent state. The win flag is set
 		// separately further down, regardless of continent.
 		if (PcHacked[11] == 1 && PcHacked[12] == 1 && GameState.kontinent == "Europe")
@@ -528,20 +527,20 @@ public class HackMinigame : MonoBehaviour
 		{
 			GameState.win = true;
 		}
-		// SA_flag1 is false only during the start delay after the button is pressed. The timer
+		// delay_over is false only during the start delay after the button is pressed. The timer
 		// counts up until it reaches time, 3 seconds by default.
-		if (!SA_flag1)
+		if (!delay_over)
 		{
 			timer += 1f * Time.deltaTime;
 		}
 		// Ok resets the timer, so every attack waits the delay.
 		if (!((double)timer < (double)time))
 		{
-			SA_flag1 = true;
+			delay_over = true;
 		}
-		// Hacking advances only after the start button is pressed (SA_flag0 false), the delay has
+		// Hacking advances only after the start button is pressed (idle false), the delay has
 		// ended, progress is below 1, and no result is showing.
-		if (SA_flag1 == flag && !SA_flag0 && !(HackProgress >= 1f) && !end)
+		if (delay_over && !idle && !(HackProgress >= 1f) && !end)
 		{
 			b_txt = "Hacking";
 			HackingSound.playhack = 1;
@@ -631,7 +630,7 @@ public class HackMinigame : MonoBehaviour
 		}
 		// While the result box is open, progress stays pinned at 0, which keeps the hacking branch
 		// above from running until Ok resets end.
-		if (end == flag)
+		if (end)
 		{
 			HackProgress = 0f;
 		}
@@ -639,61 +638,60 @@ public class HackMinigame : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
-		GUI.Box(new Rect((float)Screen.width * 0.57f, (float)Screen.height * 0.15f, (float)Screen.width * 0.5f, (float)Screen.height * 0.2f), string.Empty, bossGui);
-		GUI.Box(new Rect((float)Screen.width * 0.57f, (float)Screen.height * 0.37f, (float)Screen.width * 0.5f, (float)Screen.height * 0.4f), string.Empty, bossGui);
-		GUI.Box(new Rect((float)Screen.width * 0.57f, (float)Screen.height * 0.15f, (float)Screen.width * 0.1f, (float)Screen.height * 0.2f), string.Empty, icon_bg);
+		GUI.Box(new Rect(Screen.width * 0.57f, Screen.height * 0.15f, Screen.width * 0.5f, Screen.height * 0.2f), string.Empty, bossGui);
+		GUI.Box(new Rect(Screen.width * 0.57f, Screen.height * 0.37f, Screen.width * 0.5f, Screen.height * 0.4f), string.Empty, bossGui);
+		GUI.Box(new Rect(Screen.width * 0.57f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), string.Empty, icon_bg);
 		if (clicked_EU == 11 && PcHacked[11] == 1 || (clicked_EU == 12 && PcHacked[12] == 1))
 		{
-			GUI.DrawTexture(new Rect((float)Screen.width * 0.57f, (float)Screen.height * 0.15f, (float)Screen.width * 0.1f, (float)Screen.height * 0.2f), text_boss_off, ScaleMode.StretchToFill, true, 10f);
+			GUI.DrawTexture(new Rect(Screen.width * 0.57f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), text_boss_off, ScaleMode.StretchToFill, true, 10f);
 		}
 		else if (clicked_EU == 11 || clicked_EU == 12)
 		{
-			GUI.DrawTexture(new Rect((float)Screen.width * 0.57f, (float)Screen.height * 0.15f, (float)Screen.width * 0.1f, (float)Screen.height * 0.2f), boss_icon, ScaleMode.StretchToFill, true, 10f);
+			GUI.DrawTexture(new Rect(Screen.width * 0.57f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), boss_icon, ScaleMode.StretchToFill, true, 10f);
 		}
 		if (clicked_EU < 11)
 		{
 			if (PcHacked[clicked_EU] == 1)
 			{
-				GUI.DrawTexture(new Rect((float)Screen.width * 0.57f, (float)Screen.height * 0.15f, (float)Screen.width * 0.1f, (float)Screen.height * 0.2f), text_pc_off, ScaleMode.StretchToFill, true, 10f);
+				GUI.DrawTexture(new Rect(Screen.width * 0.57f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), text_pc_off, ScaleMode.StretchToFill, true, 10f);
 			}
 			else
 			{
-				GUI.DrawTexture(new Rect((float)Screen.width * 0.57f, (float)Screen.height * 0.15f, (float)Screen.width * 0.1f, (float)Screen.height * 0.2f), pc_icon, ScaleMode.StretchToFill, true, 10f);
+				GUI.DrawTexture(new Rect(Screen.width * 0.57f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), pc_icon, ScaleMode.StretchToFill, true, 10f);
 			}
 		}
-		font.fontSize = (int)((float)Screen.width * 0.03f);
-		GUI.Label(new Rect((float)Screen.width * 0.645f, (float)Screen.height * 0.15f, (float)Screen.width * 0.34f, (float)Screen.height * 0.18f), pcs_name[clicked_EU].ToString(), font);
+		font.fontSize = (int)(Screen.width * 0.03f);
+		GUI.Label(new Rect(Screen.width * 0.645f, Screen.height * 0.15f, Screen.width * 0.34f, Screen.height * 0.18f), pcs_name[clicked_EU].ToString(), font);
 		// PcEfficiencies holds boxed ints from Main. UnboxSingle is used to read them as float
 		// difficulty, and clicked_EU must be a valid index here every frame.
 		Difficulty = RuntimeServices.UnboxSingle(PcEfficiencies[clicked_EU]);
 		// This chance feeds both the Low/Medium/High indicator and, once multiplied by 100, the
 		// actual roll in Update.
-		chance = (float)GameState.Efficiency / Difficulty;
+		chance = GameState.Efficiency / Difficulty;
 		if (PcHacked[clicked_EU] == 0)
 		{
-			font2.fontSize = (int)((float)Screen.width * 0.022f);
+			font2.fontSize = (int)(Screen.width * 0.022f);
 			// The label shows the indicator from the previous GUI pass, because the value is
 			// assigned further down, after this label is drawn.
-			GUI.Label(new Rect((float)Screen.width * 0.595f, (float)Screen.height * 0.35f, (float)Screen.width * 0.1f, (float)Screen.height * 0.2f), "Your chances of success are " + HackingPanel.chance_indicator, font2);
-			GUI.DrawTexture(new Rect((float)Screen.width * 0.595f, (float)Screen.height * 0.5f, (float)Screen.width * 0.35f, (float)Screen.height * 0.05f), bar_bg, ScaleMode.StretchToFill, true, 10f);
-			if (SA_flag0 == flag)
+			GUI.Label(new Rect(Screen.width * 0.595f, Screen.height * 0.35f, Screen.width * 0.1f, Screen.height * 0.2f), "Your chances of success are " + HackingPanel.chance_indicator, font2);
+			GUI.DrawTexture(new Rect(Screen.width * 0.595f, Screen.height * 0.5f, Screen.width * 0.35f, Screen.height * 0.05f), bar_bg, ScaleMode.StretchToFill, true, 10f);
+			if (idle)
 			{
 				// Bar widths are roughly a quarter, half and full share of the 0.34 track width
 				// for Low, Medium and High.
 				if (!(chance >= 0.25f))
 				{
-					GUI.DrawTexture(new Rect((float)Screen.width * 0.6f, (float)Screen.height * 0.51f, (float)Screen.width * 0.0825f, (float)Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10f);
+					GUI.DrawTexture(new Rect(Screen.width * 0.6f, Screen.height * 0.51f, Screen.width * 0.0825f, Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10f);
 					HackingPanel.chance_indicator = "Low";
 				}
 				else if (!(chance < 0.25f) && !(chance > 0.75f))
 				{
-					GUI.DrawTexture(new Rect((float)Screen.width * 0.6f, (float)Screen.height * 0.51f, (float)Screen.width * 0.17921053f, (float)Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10f);
+					GUI.DrawTexture(new Rect(Screen.width * 0.6f, Screen.height * 0.51f, Screen.width * 0.17921053f, Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10f);
 					HackingPanel.chance_indicator = "Medium";
 				}
 				else if (!(chance <= 0.75f))
 				{
-					GUI.DrawTexture(new Rect((float)Screen.width * 0.6f, (float)Screen.height * 0.51f, (float)Screen.width * 0.28666666f, (float)Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10f);
+					GUI.DrawTexture(new Rect(Screen.width * 0.6f, Screen.height * 0.51f, Screen.width * 0.28666666f, Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10f);
 					HackingPanel.chance_indicator = "High";
 				}
 			}
@@ -701,61 +699,61 @@ public class HackMinigame : MonoBehaviour
 			{
 				// During an attack, the bar width follows progress. At HackProgress 0.5 it spans
 				// 0.17 of the screen width.
-				GUI.DrawTexture(new Rect((float)Screen.width * 0.6f, (float)Screen.height * 0.51f, (float)Screen.width * (0.34f * HackProgress), (float)Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10f);
-				if (SA_flag1 == flag)
+				GUI.DrawTexture(new Rect(Screen.width * 0.6f, Screen.height * 0.51f, Screen.width * (0.34f * HackProgress), Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10f);
+				if (delay_over)
 				{
-					pisava2.fontSize = (int)((float)Screen.width * 0.012f);
-					GUI.Label(new Rect((float)Screen.width * 0.595f, (float)Screen.height * 0.57f, Screen.width * 1, (float)Screen.height * 0.03f), hack_txt, pisava2);
+					pisava2.fontSize = (int)(Screen.width * 0.012f);
+					GUI.Label(new Rect(Screen.width * 0.595f, Screen.height * 0.57f, Screen.width * 1, Screen.height * 0.03f), hack_txt, pisava2);
 				}
 			}
-			button.fontSize = (int)((float)Screen.width * 0.02f);
-			// The click is ignored while an attack is running, because SA_flag0 is already false.
-			if (GUI.Button(new Rect((float)Screen.width * 0.67f, (float)Screen.height * 0.65f, (float)Screen.width * 0.2f, (float)Screen.height * 0.07f), b_txt, button) && SA_flag0 == flag)
+			button.fontSize = (int)(Screen.width * 0.02f);
+			// The click is ignored while an attack is running, because idle is already false.
+			if (GUI.Button(new Rect(Screen.width * 0.67f, Screen.height * 0.65f, Screen.width * 0.2f, Screen.height * 0.07f), b_txt, button) && idle)
 			{
-				// Clearing SA_flag1 starts the delay timer in Update before progress begins.
-				SA_flag0 = false;
-				SA_flag1 = false;
+				// Clearing delay_over starts the delay timer in Update before progress begins.
+				idle = false;
+				delay_over = false;
 				b_txt = "initiating...";
 			}
 		}
 		else if (PcHacked[clicked_EU] == 1)
 		{
-			font2.fontSize = (int)((float)Screen.width * 0.025f);
-			GUI.Label(new Rect((float)Screen.width * 0.58f, (float)Screen.height * 0.45f, (float)Screen.width * 0.1f, (float)Screen.height * 0.2f), "Target has already been hacked", font2);
+			font2.fontSize = (int)(Screen.width * 0.025f);
+			GUI.Label(new Rect(Screen.width * 0.58f, Screen.height * 0.45f, Screen.width * 0.1f, Screen.height * 0.2f), "Target has already been hacked", font2);
 		}
 		else if (clicked_EU >= 11)
 		{
-			font2.fontSize = (int)((float)Screen.width * 0.022f);
-			GUI.Label(new Rect((float)Screen.width * 0.625f, (float)Screen.height * 0.4f, (float)Screen.width * 0.1f, (float)Screen.height * 0.2f), "Protection is to strong \nmanual approach is required", font2);
+			font2.fontSize = (int)(Screen.width * 0.022f);
+			GUI.Label(new Rect(Screen.width * 0.625f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.2f), "Protection is to strong \nmanual approach is required", font2);
 		}
-		GUI.DrawTexture(new Rect(0f, (float)Screen.height - (float)Screen.height * 0.088f, Screen.width, (float)Screen.height * 2f), bot_bar, ScaleMode.StretchToFill, true, 10f);
-		GUI.DrawTexture(new Rect((float)Screen.width * 0.02f, (float)Screen.height - (float)Screen.height * 0.082f, (float)Screen.width * 0.05f, (float)Screen.height * 0.085f), money, ScaleMode.StretchToFill, true, 10f);
-		font3.fontSize = (int)((float)Screen.width * 0.03f);
+		GUI.DrawTexture(new Rect(0f, Screen.height - Screen.height * 0.088f, Screen.width, Screen.height * 2f), bot_bar, ScaleMode.StretchToFill, true, 10f);
+		GUI.DrawTexture(new Rect(Screen.width * 0.02f, Screen.height - Screen.height * 0.082f, Screen.width * 0.05f, Screen.height * 0.085f), money, ScaleMode.StretchToFill, true, 10f);
+		font3.fontSize = (int)(Screen.width * 0.03f);
 		if (GameState.numberofchar == 1)
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.083f, (float)Screen.height - (float)Screen.height * 0.078f, (float)Screen.width * 0.3f, (float)Screen.height * 0), GameState.money + " $", font3);
+			GUI.Label(new Rect(Screen.width * 0.083f, Screen.height - Screen.height * 0.078f, Screen.width * 0.3f, Screen.height * 0), GameState.money + " $", font3);
 		}
 		else if (GameState.numberofchar == 2)
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.074f, Screen.height - 33, (float)400, (float)100), GameState.money1 + " $", font3);
+			GUI.Label(new Rect(Screen.width * 0.074f, Screen.height - 33, 400, 100), GameState.money1 + " $", font3);
 		}
 		// The loading bar is cleared on every GUI pass, and the back button then sets loadingbar1
 		// just before the scene change.
 		GameState.loadingbar = 0;
-		if (GUI.Button(new Rect((float)Screen.width * 0.8f, (float)Screen.height - (float)Screen.height * 0.087f, (float)Screen.width * 0.066f, (float)Screen.height * 0.085f), b_back, b_back_style))
+		if (GUI.Button(new Rect(Screen.width * 0.8f, Screen.height - Screen.height * 0.087f, Screen.width * 0.066f, Screen.height * 0.085f), b_back, b_back_style))
 		{
 			GameState.loadingbar1 = 1;
 			// The scene change is delayed by one second through a coroutine, so the loading
 			// indicator has time to show.
 			StartCoroutine_Auto(LoadMenuAfterDelay());
 		}
-		if (end == flag)
+		if (end)
 		{
-			GUI.DrawTexture(new Rect((float)Screen.width * 0.15f, (float)Screen.height * 0.15f, (float)Screen.width * 0.7f, (float)Screen.height * 0.7f), box, ScaleMode.StretchToFill, true, 10f);
-			GUI.DrawTexture(new Rect((float)Screen.width * 0.16f, (float)Screen.height * 0.17f, (float)Screen.width * 0.68f, (float)Screen.height * 0.66f), bg_box, ScaleMode.StretchToFill, true, 10f);
-			pisava2.fontSize = (int)((float)Screen.width * 0.025f);
-			GUI.TextField(new Rect((float)Screen.width * 0.2f, (float)Screen.height * 0.2f, (float)Screen.width * 0.6f, (float)Screen.height * 0.5f), result_txt, pisava2);
-			if (GUI.Button(new Rect((float)Screen.width * 0.18f, (float)Screen.height * 0.725f, (float)Screen.width * 0.2f, (float)Screen.height * 0.075f), "Ok", button))
+			GUI.DrawTexture(new Rect(Screen.width * 0.15f, Screen.height * 0.15f, Screen.width * 0.7f, Screen.height * 0.7f), box, ScaleMode.StretchToFill, true, 10f);
+			GUI.DrawTexture(new Rect(Screen.width * 0.16f, Screen.height * 0.17f, Screen.width * 0.68f, Screen.height * 0.66f), bg_box, ScaleMode.StretchToFill, true, 10f);
+			pisava2.fontSize = (int)(Screen.width * 0.025f);
+			GUI.TextField(new Rect(Screen.width * 0.2f, Screen.height * 0.2f, Screen.width * 0.6f, Screen.height * 0.5f), result_txt, pisava2);
+			if (GUI.Button(new Rect(Screen.width * 0.18f, Screen.height * 0.725f, Screen.width * 0.2f, Screen.height * 0.075f), "Ok", button))
 			{
 				// Boss level is set only after a successful boss roll. Index 11 maps to level 5
 				// and index 12 to level 6.
@@ -767,8 +765,8 @@ public class HackMinigame : MonoBehaviour
 				// keeps its value.
 				HackProgress = 0f;
 				timer = 0f;
-				SA_flag0 = true;
-				SA_flag1 = true;
+				idle = true;
+				delay_over = true;
 				b_txt = "Start the attack";
 				_chance = 0f;
 				rand_chance = 0;

@@ -25,7 +25,7 @@ public class HackTarget : MonoBehaviour
 
 	public string b_txt = "Start the attack";
 
-	public bool SA_flag1 = true;
+	public bool delay_over = true;
 
 	public bool SA_flag2 = true;
 
@@ -112,7 +112,7 @@ public class HackTarget : MonoBehaviour
 	public GUIStyle font3;
 
 	[NonSerialized]
-	public static bool SA_flag0 = true;
+	public static bool idle = true;
 
 	public Texture b_back;
 
@@ -126,7 +126,7 @@ public class HackTarget : MonoBehaviour
 
 	public virtual void Start()
 	{
-		// Static flags SA_flag0 and clicked_AF carry over between scene loads, since only instance
+		// Static flags idle and clicked_AF carry over between scene loads, since only instance
 		// fields are set up again on load.
 		GameState.testingcont = 1;
 		// The third argument is taken as the array size, 10, one entry per target, so indices 0 to
@@ -136,7 +136,6 @@ public class HackTarget : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool val = true;
 		// Once the boss target, index 9, has been hacked, the continent moves on from Africa. This
 		// is checked each frame, so it also applies after a load from saved prefs.
 		if (TargetInfiltrated[9] == 1)
@@ -519,22 +518,22 @@ public class HackTarget : MonoBehaviour
 				}
 			}
 		}
-		// Once the button sets SA_flag1 false, the timer counts up and the bar waits "time"
+		// Once the button sets delay_over false, the timer counts up and the bar waits "time"
 		// seconds before filling. The timer is never cleared, so after the first attack this delay
 		// is skipped.
-		if (!SA_flag1)
+		if (!delay_over)
 		{
 			timer += 1 * Time.deltaTime;
 		}
 		if (!(timer < time))
 		{
-			SA_flag1 = true;
+			delay_over = true;
 		}
-		// Filling needs an attack started (SA_flag0 false), the start delay over, the bar not yet
+		// Filling needs an attack started (idle false), the start delay over, the bar not yet
 		// full and no result on screen.
-		if (SA_flag1 == val)
+		if (delay_over)
 		{
-			if (SA_flag0 == false)
+			if (idle == false)
 			{
 				if (!(HackProgress >= 1))
 				{
@@ -599,7 +598,7 @@ public class HackTarget : MonoBehaviour
 				{
 					Functions.Give_Reward();
 					HackingSound.playhack = 0;
-					result_txt = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You have successfully infiltrated your target.\n\n", GameState.txt_award), "\n"), GameState.txt_NOTaward), "\nFBI chances +10%");
+					result_txt = "You have successfully infiltrated your target.\n\n" + GameState.txt_award + "\n" + GameState.txt_NOTaward + "\nFBI chances +10%";
 					GameState.fbi += 10;
 					GameState.boss_n_def += 1;
 					PlayerPrefs.SetInt("bosses_defeated", GameState.boss_n_def);
@@ -608,7 +607,7 @@ public class HackTarget : MonoBehaviour
 				{
 					Functions.Give_Reward();
 					HackingSound.playhack = 0;
-					result_txt = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You have successfully hacked your target. You have gained more experience and knowledge, but you have also brought attention to your doing. \n\n", GameState.txt_award), "\n"), GameState.txt_NOTaward), "\nFBI chances +7%");
+					result_txt = "You have successfully hacked your target. You have gained more experience and knowledge, but you have also brought attention to your doing. \n\n" + GameState.txt_award + "\n" + GameState.txt_NOTaward + "\nFBI chances +7%";
 					GameState.fbi += 7;
 					PlayerPrefs.SetInt("bosses_defeated", GameState.boss_n_def);
 				}
@@ -618,11 +617,11 @@ public class HackTarget : MonoBehaviour
 				Functions.Give_Penalty();
 				HackingSound.playhack = 0;
 				GameState.fbi += 18;
-				result_txt = RuntimeServices.op_Addition(RuntimeServices.op_Addition("You have failed at hacking a target. This will definitely set you back. \n\n", GameState.txt_NOTaward), "\nFBI chances +18%");
+				result_txt = "You have failed at hacking a target. This will definitely set you back. \n\n" + GameState.txt_NOTaward + "\nFBI chances +18%";
 			}
 			end = true;
 		}
-		if (end == val)
+		if (end)
 		{
 			HackProgress = 0;
 		}
@@ -630,7 +629,6 @@ public class HackTarget : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool val = true;
 		GUI.Box(new Rect(Screen.width * 0.55f, Screen.height * 0.15f, Screen.width * 0.425f, Screen.height * 0.2f), string.Empty, bossGui);
 		GUI.Box(new Rect(Screen.width * 0.55f, Screen.height * 0.37f, Screen.width * 0.425f, Screen.height * 0.4f), string.Empty, bossGui);
 		GUI.Box(new Rect(Screen.width * 0.55f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), string.Empty, icon_bg);
@@ -669,9 +667,9 @@ public class HackTarget : MonoBehaviour
 			font2.fontSize = (int)(Screen.width * 0.022f);
 			// chance_indicator is printed before this frame's band is set, so the text shows the
 			// previous frame's value.
-			GUI.Label(new Rect(Screen.width * 0.57f, Screen.height * 0.35f, Screen.width * 0.1f, Screen.height * 0.2f), RuntimeServices.op_Addition("Your chances of success are ", HackingPanel.chance_indicator), font2);
+			GUI.Label(new Rect(Screen.width * 0.57f, Screen.height * 0.35f, Screen.width * 0.1f, Screen.height * 0.2f), "Your chances of success are " + HackingPanel.chance_indicator, font2);
 			GUI.DrawTexture(new Rect(Screen.width * 0.57f, Screen.height * 0.5f, Screen.width * 0.35f, Screen.height * 0.05f), bar_bg, ScaleMode.StretchToFill, true, 10f);
-			if (SA_flag0 == val)
+			if (idle)
 			{
 				// The shown bar width follows three bands of chance: below 0.25 Low, 0.25 to 0.75
 				// Medium, above 0.75 High. These bands are looser than the 10 and 90 percent
@@ -703,7 +701,7 @@ public class HackTarget : MonoBehaviour
 				// While an attack runs the bar width is 0.34 of the screen times HackProgress, so
 				// it matches the background bar at progress 1.
 				GUI.DrawTexture(new Rect(Screen.width * 0.575f, Screen.height * 0.51f, Screen.width * (0.34f * HackProgress), Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10f);
-				if (SA_flag1 == val)
+				if (delay_over)
 				{
 					pisava2.fontSize = (int)(Screen.width * 0.012f);
 					GUI.Label(new Rect(Screen.width * 0.57f, Screen.height * 0.57f, Screen.width * 1, Screen.height * 0.03f), hack_txt, pisava2);
@@ -714,10 +712,10 @@ public class HackTarget : MonoBehaviour
 			{
 				// Only takes effect when no attack is running, so pressing repeatedly cannot
 				// restart or stack attacks.
-				if (SA_flag0 == val)
+				if (idle)
 				{
-					SA_flag0 = false;
-					SA_flag1 = false;
+					idle = false;
+					delay_over = false;
 					b_txt = "initiating...";
 				}
 			}
@@ -747,13 +745,13 @@ public class HackTarget : MonoBehaviour
 		// character 2.
 		if (GameState.numberofchar == 1)
 		{
-			GUI.Label(new Rect(Screen.width * 0.083f, Screen.height - Screen.height * 0.078f, Screen.width * 0.3f, Screen.height * 0.06f), RuntimeServices.op_Addition(GameState.money, " $"), font3);
+			GUI.Label(new Rect(Screen.width * 0.083f, Screen.height - Screen.height * 0.078f, Screen.width * 0.3f, Screen.height * 0.06f), GameState.money + " $", font3);
 		}
 		else
 		{
 			if (GameState.numberofchar == 2)
 			{
-				GUI.Label(new Rect(Screen.width * 0.074f, Screen.height - 33, 400, 100), RuntimeServices.op_Addition(GameState.money1, " $"), font3);
+				GUI.Label(new Rect(Screen.width * 0.074f, Screen.height - 33, 400, 100), GameState.money1 + " $", font3);
 			}
 		}
 		// loadingbar is cleared every GUI pass; the back button sets loadingbar1 and loads scene 1
@@ -764,7 +762,7 @@ public class HackTarget : MonoBehaviour
 			GameState.loadingbar1 = 1;
 			StartCoroutine_Auto(wait());
 		}
-		if (end == val)
+		if (end)
 		{
 			GUI.DrawTexture(new Rect(Screen.width * 0.15f, Screen.height * 0.15f, Screen.width * 0.7f, Screen.height * 0.7f), box, ScaleMode.StretchToFill, true, 10f);
 			GUI.DrawTexture(new Rect(Screen.width * 0.16f, Screen.height * 0.17f, Screen.width * 0.68f, Screen.height * 0.66f), bg_box, ScaleMode.StretchToFill, true, 10f);
@@ -785,8 +783,8 @@ public class HackTarget : MonoBehaviour
 				// target and attack again.
 				HackProgress = 0;
 				timer = 0;
-				SA_flag0 = true;
-				SA_flag1 = true;
+				idle = true;
+				delay_over = true;
 				b_txt = "Start the attack";
 				_chance = 0;
 				rand_chance = 0;

@@ -12,7 +12,7 @@ public class HackingAttackPanel : MonoBehaviour {
     public object tekst;
     public float timer;
     public string b_txt = "Start the attack";
-    public bool SA_flag1 = true;
+    public bool delay_over = true;
     public bool SA_flag2 = true;
     public float HackProgress;
     public float _chance;
@@ -61,7 +61,7 @@ public class HackingAttackPanel : MonoBehaviour {
     public Texture b_back;
     public GUIStyle b_back_style;
     [NonSerialized]
-    public static bool SA_flag0 = true;
+    public static bool idle = true;
     public Vector3 org = new Vector3(0.15f, 0.15f, 1f);
     /// <summary>
     /// Ten slots are loaded from prefs, with 0 as the default for each. Index 0 to 8 are the PCs
@@ -74,7 +74,6 @@ public class HackingAttackPanel : MonoBehaviour {
     }
 
     void Update() {
-        bool isTrue = true;
         // Once the boss slot is hacked, a saved continent of Australia is switched to Asia.
         if (InfectionStatus[9] == 1 && GameState.kontinent == "Australia") GameState.kontinent = "Asia";
         int clicked;
@@ -336,15 +335,15 @@ public class HackingAttackPanel : MonoBehaviour {
                                                 selectedPos.y = -1000;
                                                 selected.transform.position = selectedPos;
                                             }
-        // The countdown only runs after the start button has cleared SA_flag1. It adds real
+        // The countdown only runs after the start button has cleared delay_over. It adds real
         // seconds, so with time = 3 the "initiating..." phase lasts about three seconds.
-        if (!SA_flag1) timer += 1 * Time.deltaTime;
-        // Once timer reaches time, SA_flag1 turns true and progress may begin. Ok resets timer, so
+        if (!delay_over) timer += 1 * Time.deltaTime;
+        // Once timer reaches time, delay_over turns true and progress may begin. Ok resets timer, so
         // every attack waits.
-        if (!(timer < time)) SA_flag1 = true;
+        if (!(timer < time)) delay_over = true;
         // Progress advances only when all four hold: the countdown is done, an attack was started
-        // (SA_flag0 false), progress is not yet full, and no result is being shown.
-        if (SA_flag1 == isTrue && !SA_flag0 && !(HackProgress >= 1) && !end) {
+        // (idle false), progress is not yet full, and no result is being shown.
+        if (delay_over && !idle && !(HackProgress >= 1) && !end) {
             b_txt = "Hacking";
             HackingSound.playhack = 1;
             // The boss fills at 0.02 per second, so it takes about 50 s. Other targets fill at
@@ -407,11 +406,10 @@ public class HackingAttackPanel : MonoBehaviour {
         }
         // This runs every frame while the result shows. It keeps HackProgress at 0, so the success
         // block cannot fire again.
-        if (end == isTrue) HackProgress = 0;
+        if (end) HackProgress = 0;
     }
 
     void OnGUI() {
-        bool isTrue = true;
         // All rectangles are fractions of the screen size, so the layout scales with resolution.
         GUI.Box(new Rect(Screen.width * .6f, Screen.height * .15f, Screen.width * .5f, Screen.height * .2f), "", bossGui);
         GUI.Box(new Rect(Screen.width * .6f, Screen.height * .37f, Screen.width * .5f, Screen.height * .4f), "", bossGui);
@@ -447,7 +445,7 @@ public class HackingAttackPanel : MonoBehaviour {
             GUI.DrawTexture(new Rect(Screen.width * .62f, Screen.height * .5f, Screen.width * .35f, Screen.height * .05f), bar_bg);
             // While idle, the bar shows a fixed-width tier for chance. Once an attack starts, it
             // shows HackProgress instead.
-            if (SA_flag0 == isTrue) {
+            if (idle) {
                 // Below 0.25 is Low. From 0.25 to 0.75 inclusive is Medium. Above 0.75 is High.
                 // The three branches cover every value except NaN.
                 if (!(chance >= .25f)) {
@@ -470,7 +468,7 @@ public class HackingAttackPanel : MonoBehaviour {
                 // 0.17 of the screen.
                 GUI.DrawTexture(new Rect(Screen.width * .625f, Screen.height * .51f, Screen.width * (.34f * HackProgress), Screen.height * .03f), bar);
                 // The scrolling hack text appears only after the start countdown has finished.
-                if (SA_flag1 == isTrue) {
+                if (delay_over) {
                     pisava2.fontSize = (int)(Screen.width * .012f);
                     GUI.Label(new Rect(Screen.width * .62f, Screen.height * .57f, Screen.width * 1, Screen.height * .03f), hack_txt, pisava2);
                 }
@@ -478,11 +476,11 @@ public class HackingAttackPanel : MonoBehaviour {
 
             button.fontSize = (int)(Screen.width * .02f);
             if (GUI.Button(new Rect(Screen.width * .7f, Screen.height * .65f, Screen.width * .2f, Screen.height * .07f), b_txt, button)) {
-                // Clicks only count while idle. Clearing SA_flag0 and SA_flag1 starts the
+                // Clicks only count while idle. Clearing idle and delay_over starts the
                 // countdown in Update.
-                if (SA_flag0 == isTrue) {
-                    SA_flag0 = false;
-                    SA_flag1 = false;
+                if (idle) {
+                    idle = false;
+                    delay_over = false;
                     b_txt = "initiating...";
                 }
             }
@@ -498,7 +496,7 @@ public class HackingAttackPanel : MonoBehaviour {
                     font2.fontSize = (int)(Screen.width * .022f);
                     GUI.Label(new Rect(Screen.width * .62f, Screen.height * .4f, Screen.width * .1f, Screen.height * .2f), "Protection is to strong \nmanual approach is required", font2);
                 }
-        GUI.DrawTexture(new Rect(0, Screen.height - Screen.height * .088f, (float)Screen.width, (float)(Screen.height * 2)), bot_bar);
+        GUI.DrawTexture(new Rect(0, Screen.height - Screen.height * .088f, Screen.width, Screen.height * 2), bot_bar);
         GUI.DrawTexture(new Rect(Screen.width * .02f, Screen.height - Screen.height * .082f, Screen.width * .05f, Screen.height * .085f), money);
         font3.fontSize = (int)(Screen.width * .03f);
         // The money label depends on numberofchar: 1 shows money, 2 shows money1, and any other
@@ -517,7 +515,7 @@ public class HackingAttackPanel : MonoBehaviour {
             StartCoroutine(WaitThenLoadLevel());
         }
 
-        if (end == isTrue) {
+        if (end) {
             GUI.DrawTexture(new Rect(Screen.width * .15f, Screen.height * .15f, Screen.width * .7f, Screen.height * .7f), box);
             GUI.DrawTexture(new Rect(Screen.width * .16f, Screen.height * .17f, Screen.width * .68f, Screen.height * .66f), bg_box);
             pisava2.fontSize = (int)(Screen.width * .025f);
@@ -530,8 +528,8 @@ public class HackingAttackPanel : MonoBehaviour {
                 // bar returns, and a new attack needs another click.
                 HackProgress = 0;
                 timer = 0;
-                SA_flag0 = true;
-                SA_flag1 = true;
+                idle = true;
+                delay_over = true;
                 b_txt = "Start the attack";
                 _chance = 0;
                 rand_chance = 0;

@@ -12,8 +12,8 @@ public class HackingMinigame : MonoBehaviour {
 	
 	public static int[] PcHackedFlags = new int[15];
 	public static int clicked_NA;
-	public static bool SA_flag0 = true;
-	public bool SA_flag1 = true;
+	public static bool idle = true;
+	public bool delay_over = true;
 	public bool SA_flag2 = true;
 	public bool end;
 	
@@ -102,7 +102,6 @@ public class HackingMinigame : MonoBehaviour {
 	}
 	
 	void Update () {
-		var buffie = true;
 		// Taking all three major targets, indices 12 to 14, moves the region on. The check only
 		// fires while the region is still "NAmerica", so it runs once and does not overwrite a
 		// later region.
@@ -665,18 +664,18 @@ public class HackingMinigame : MonoBehaviour {
 		
 		var timer_end = 3;
 		
-		if(SA_flag1 == false)
+		if(delay_over == false)
 			timer += 1 * Time.deltaTime;
 		
-		// Once the 3 second delay has passed, SA_flag1 turns true. Together with SA_flag0 being
+		// Once the 3 second delay has passed, delay_over turns true. Together with idle being
 		// false, this starts the progress fill in the block below.
 		if(timer >= timer_end)
-			SA_flag1 = true;
+			delay_over = true;
 		
-		// The attack advances only after Start was pressed (SA_flag0 false), the start delay has
+		// The attack advances only after Start was pressed (idle false), the start delay has
 		// elapsed, and no result is pending. HackProgress < 1 stops the fill on the frame the roll
 		// happens.
-		if(SA_flag1 == buffie && SA_flag0 == false && HackProgress < 1 && end == false)
+		if(delay_over && idle == false && HackProgress < 1 && end == false)
 		{	
 			b_txt = "Hacking";
 			HackingSound.playhack = 1;
@@ -767,12 +766,11 @@ public class HackingMinigame : MonoBehaviour {
 			end = true;
 		}
 		
-		if(end == buffie)
+		if(end)
 			HackProgress = 0;
 	}
 	
 	void OnGUI () {
-		var b = true;
 		
 		GUI.Box(new Rect(Screen.width*.57f, Screen.height*.15f, Screen.width*.5f, Screen.height*.2f), "", bossGui);
 		GUI.Box(new Rect(Screen.width*.57f, Screen.height*.37f, Screen.width*.5f, Screen.height*.4f), "", bossGui);
@@ -816,7 +814,7 @@ public class HackingMinigame : MonoBehaviour {
 			GUI.Label(new Rect(Screen.width*.6f, Screen.height*.35f, Screen.width*.1f, Screen.height*.2f), "Your chances of success are " + HackingPanel.chance_indicator, font2);
 			GUI.DrawTexture(new Rect(Screen.width*.6f, Screen.height*.5f, Screen.width*.35f, Screen.height*.05f), bar_bg, ScaleMode.StretchToFill, true, 10.0f);
 			
-			if(SA_flag0 == b)
+			if(idle)
 			{
 				// The three bands follow the ratio before any scaling or capping: below 0.25 is
 				// Low, 0.25 to 0.75 inclusive is Medium, and above 0.75 is High. The bar widths
@@ -843,7 +841,7 @@ public class HackingMinigame : MonoBehaviour {
 				// the screen times HackProgress, from 0 to 1.
 				GUI.DrawTexture(new Rect(Screen.width*.605f, Screen.height*.51f, Screen.width*(.34f * HackProgress), Screen.height*.03f), bar, ScaleMode.StretchToFill, true, 10.0f);
 				
-				if(SA_flag1 == b)
+				if(delay_over)
 				{
 					pisava2.fontSize = (int)(Screen.width*.012f);
 					GUI.Label(new Rect(Screen.width*.6f, Screen.height*.57f, Screen.width*1, Screen.height*.03f), hack_txt, pisava2);
@@ -854,12 +852,12 @@ public class HackingMinigame : MonoBehaviour {
 			
 			if(GUI.Button(new Rect(Screen.width*.7f,Screen.height*.65f,Screen.width*.2f, Screen.height*.07f), b_txt, button))
 			{
-				// A press counts only while no attack is running. Setting SA_flag1 to false starts
+				// A press counts only while no attack is running. Setting delay_over to false starts
 				// the 3 second delay counted in Update.
-				if(SA_flag0 == b)
+				if(idle)
 				{
-					SA_flag0 = false;
-					SA_flag1 = false;
+					idle = false;
+					delay_over = false;
 					b_txt = "initiating...";
 				}
 			}
@@ -917,8 +915,8 @@ public class HackingMinigame : MonoBehaviour {
 						
 				// Both flags return to true, and the button text resets, so the panel shows the
 				// odds again and the Start button works.
-				SA_flag0 = true;
-				SA_flag1 = true;
+				idle = true;
+				delay_over = true;
 						
 				b_txt = "Start the attack";
 						

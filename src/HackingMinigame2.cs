@@ -21,13 +21,13 @@ public class HackingMinigame2 : MonoBehaviour
 	public float timer;
 	public string b_txt = "Start the attack";
 	public static int clicked_AS;
-	public bool SA_flag1 = true;
+	public bool delay_over = true;
 	public bool SA_flag2 = true;
 	/// <summary>
 	/// This flag is static, so the "attack running" state is shared by every instance of this
 	/// screen. It is reset only by the result's Ok button.
 	/// </summary>
-	public static bool SA_flag0 = true;
+	public static bool idle = true;
 	public static int[] InfectedFlags = new int[13];
 	public float HackProgress;
 	public float _chance;
@@ -89,7 +89,6 @@ public class HackingMinigame2 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool pf = true;
 		// A flag of 1 swaps the slot's sprite to the "off" art, and the swap is repeated every
 		// frame. Flags 10 and 11 use the boss art instead of the computer art.
 		for (int c1 = 0; c1 < InfectedFlags.Length; c1++)
@@ -481,23 +480,23 @@ public class HackingMinigame2 : MonoBehaviour
 			posnuy.y = b_y;
 			selected.transform.position = posnuy;
 		}
-		// After the attack button is pressed, SA_flag1 stays false until timer reaches `time`
+		// After the attack button is pressed, delay_over stays false until timer reaches `time`
 		// seconds. Progress only starts after that delay.
-		if (!SA_flag1)
+		if (!delay_over)
 		{
 			timer += 1 * Time.deltaTime;
 		}
 		if (timer >= time)
 		{
-			SA_flag1 = true;
+			delay_over = true;
 		}
 
 
-		// Progress advances only when the delay is over, an attack is running (SA_flag0 false),
+		// Progress advances only when the delay is over, an attack is running (idle false),
 		// the bar is not yet full and no result is being shown.
-		if (SA_flag1 == pf)
+		if (delay_over)
 		{
-			if (SA_flag0 == false)
+			if (idle == false)
 			{
 				if (!(HackProgress >= 1))
 				{
@@ -572,7 +571,7 @@ public class HackingMinigame2 : MonoBehaviour
 		}
 		// HackProgress is zeroed in the same frame that end is set. This keeps the result block
 		// above from running again on the next frame, so the roll happens once per attempt.
-		if (end == pf)
+		if (end)
 		{
 			HackProgress = 0;
 		}
@@ -586,7 +585,6 @@ public class HackingMinigame2 : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		bool b = true;
 
 		GUI.Box(new Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.5f, Screen.height * 0.2f), "", bossGui);
 		GUI.Box(new Rect(Screen.width * 0.6f, Screen.height * 0.37f, Screen.width * 0.5f, Screen.height * 0.4f), "", bossGui);
@@ -634,7 +632,7 @@ public class HackingMinigame2 : MonoBehaviour
 			// While idle, the bar shows a fixed width for each band: below 0.4 is Low, 0.4 to 0.75
 			// is Medium, and above 0.75 is High. The label above shows the band text, which is
 			// written here and read on the following frame.
-			if (SA_flag0 == b)
+			if (idle)
 			{
 				if (chance < 0.4f)
 				{
@@ -657,7 +655,7 @@ public class HackingMinigame2 : MonoBehaviour
 				// During an attack the bar fills to 0.34 of the screen width as HackProgress goes
 				// from 0 to 1.
 				GUI.DrawTexture(new Rect(Screen.width * 0.625f, Screen.height * 0.51f, Screen.width * ((0.34f * HackProgress)), Screen.height * 0.03f), bar, ScaleMode.StretchToFill, true, 10);
-				if (SA_flag1 == b)
+				if (delay_over)
 				{
 					pisava2.fontSize = (int)(Screen.width * 0.012f);
 					GUI.Label(new Rect(Screen.width * 0.62f, Screen.height * 0.57f, (Screen.width * 1), Screen.height * 0.03f), hack_txt, pisava2);
@@ -668,10 +666,10 @@ public class HackingMinigame2 : MonoBehaviour
 			{
 				// The button starts an attack only when none is running. Later clicks during an
 				// attack are ignored.
-				if (SA_flag0 == b)
+				if (idle)
 				{
-					SA_flag0 = false;
-					SA_flag1 = false;
+					idle = false;
+					delay_over = false;
 					b_txt = "initiating...";
 				}
 			}
@@ -706,7 +704,7 @@ public class HackingMinigame2 : MonoBehaviour
 			StartCoroutine(wait());
 		}
 
-		if (end == b)
+		if (end)
 		{
 			GUI.DrawTexture(new Rect(Screen.width * 0.15f, Screen.height * 0.15f, Screen.width * 0.7f, Screen.height * 0.7f), box, ScaleMode.StretchToFill, true, 10);
 			GUI.DrawTexture(new Rect(Screen.width * 0.16f, Screen.height * 0.17f, Screen.width * 0.68f, Screen.height * 0.66f), bg_box, ScaleMode.StretchToFill, true, 10);
@@ -730,8 +728,8 @@ public class HackingMinigame2 : MonoBehaviour
 				HackProgress = 0;
 				timer = 0;
 
-				SA_flag0 = true;
-				SA_flag1 = true;
+				idle = true;
+				delay_over = true;
 				b_txt = "Start the attack";
 				_chance = 0;
 				rand_chance = 0;

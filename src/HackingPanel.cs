@@ -31,7 +31,7 @@ public class HackingPanel : MonoBehaviour
 	/// acknowledged with Ok. Being static, it carries over to any other instance or later load of
 	/// this screen.
 	/// </summary>
-	public static bool SA_flag0 = true;
+	public static bool idle = true;
 	public Texture2D news_boxB;
 	public Texture2D news_boxB2;
 	public GUIStyle buttoni2;
@@ -79,7 +79,7 @@ public class HackingPanel : MonoBehaviour
 	/// False from the start click until the timer reaches 3 seconds. Progress does not advance
 	/// during that delay.
 	/// </summary>
-	public bool SA_flag1 = true;
+	public bool delay_over = true;
 	public bool SA_flag2 = true;
 	/// <summary>
 	/// Goes from 0 to 1 while an attack runs. Reaching 1 triggers the single success roll in
@@ -395,19 +395,19 @@ public class HackingPanel : MonoBehaviour
 		}
 		// Delay in seconds between pressing start and the progress bar beginning to fill.
 		int num4 = 3;
-		Debug.Log(RuntimeServices.op_Addition("_chance: ", this._chance));
-		Debug.Log(RuntimeServices.op_Addition("rand_chance: ", this.rand_chance));
-		if (!this.SA_flag1)
+		Debug.Log("_chance: " + this._chance);
+		Debug.Log("rand_chance: " + this.rand_chance);
+		if (!this.delay_over)
 		{
 			this.timer += 1f * Time.deltaTime;
 		}
-		if (this.timer >= (float)num4)
+		if (this.timer >= num4)
 		{
-			this.SA_flag1 = true;
+			this.delay_over = true;
 		}
 		// Progress advances only after the start delay, while an attack is active, before
 		// completion and before the result is shown.
-		if (this.SA_flag1 && !HackingPanel.SA_flag0 && HackingPanel.HackProgress < 1f && !this.end)
+		if (this.delay_over && !HackingPanel.idle && HackingPanel.HackProgress < 1f && !this.end)
 		{
 			this.b_txt = "Hacking";
 			HackingSound.playhack = 1;
@@ -423,7 +423,7 @@ public class HackingPanel : MonoBehaviour
 			}
 			// The scrolling text index grows by 20 per second and wraps to 0 before it would pass the
 			// last entry of GameState.hack_txt_array.
-			if (this.hack_txt_n + 20f * Time.deltaTime >= (float)GameState.hack_txt_array.Length)
+			if (this.hack_txt_n + 20f * Time.deltaTime >= GameState.hack_txt_array.Length)
 			{
 				this.hack_txt_n = 0f;
 			}
@@ -451,7 +451,7 @@ public class HackingPanel : MonoBehaviour
 			// Random.Range with ints excludes the upper bound, so the roll is 0-99. With "<=", a
 			// _chance of 50 succeeds on 51 of the 100 values.
 			this.rand_chance = UnityEngine.Random.Range(0, 100);
-			if ((float)this.rand_chance <= this._chance)
+			if (this.rand_chance <= this._chance)
 			{
 				// The flag is saved immediately, so a success persists even if the result box is
 				// never acknowledged.
@@ -463,7 +463,7 @@ public class HackingPanel : MonoBehaviour
 				{
 					Functions.Give_Reward();
 					HackingSound.playhack = 0;
-					this.result_txt = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You have successfully infiltrated your target.\n\n", GameState.txt_award), "\n"), GameState.txt_NOTaward), "\nFBI chances +10%");
+					this.result_txt = "You have successfully infiltrated your target.\n\n" + GameState.txt_award + "\n" + GameState.txt_NOTaward + "\nFBI chances +10%";
 					GameState.fbi += 10;
 					GameState.kontinent = "NAmerica";
 					GameState.boss_n_def++;
@@ -473,7 +473,7 @@ public class HackingPanel : MonoBehaviour
 				{
 					Functions.Give_Reward();
 					HackingSound.playhack = 0;
-					this.result_txt = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("You have successfully hacked your target. You have gained more experience and knowledge, but you have also brought attention to your doing.\n\n", GameState.txt_award), "\n"), GameState.txt_NOTaward), "\nFBI chances +7%");
+					this.result_txt = "You have successfully hacked your target. You have gained more experience and knowledge, but you have also brought attention to your doing.\n\n" + GameState.txt_award + "\n" + GameState.txt_NOTaward + "\nFBI chances +7%";
 					GameState.fbi += 7;
 					PlayerPrefs.SetInt("bosses_defeated", GameState.boss_n_def);
 				}
@@ -485,7 +485,7 @@ public class HackingPanel : MonoBehaviour
 				Functions.Give_Penalty();
 				HackingSound.playhack = 0;
 				GameState.fbi += 18;
-				this.result_txt = RuntimeServices.op_Addition(RuntimeServices.op_Addition("You have failed at hacking a target. This will definitely set you back. \n\n", GameState.txt_NOTaward), "\nFBI chances +18%");
+				this.result_txt = "You have failed at hacking a target. This will definitely set you back. \n\n" + GameState.txt_NOTaward + "\nFBI chances +18%";
 			}
 			this.end = true;
 		}
@@ -502,29 +502,29 @@ public class HackingPanel : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		GUI.Box(new Rect((float)Screen.width * 0.5f, (float)Screen.height * 0.15f, (float)Screen.width * 0.45f, (float)Screen.height * 0.2f), string.Empty, this.bossGui);
-		GUI.Box(new Rect((float)Screen.width * 0.5f, (float)Screen.height * 0.37f, (float)Screen.width * 0.45f, (float)Screen.height * 0.4f), string.Empty, this.bossGui);
-		GUI.Box(new Rect((float)Screen.width * 0.5f, (float)Screen.height * 0.15f, (float)Screen.width * 0.1f, (float)Screen.height * 0.2f), string.Empty, this.icon_bg);
+		GUI.Box(new Rect(Screen.width * 0.5f, Screen.height * 0.15f, Screen.width * 0.45f, Screen.height * 0.2f), string.Empty, this.bossGui);
+		GUI.Box(new Rect(Screen.width * 0.5f, Screen.height * 0.37f, Screen.width * 0.45f, Screen.height * 0.4f), string.Empty, this.bossGui);
+		GUI.Box(new Rect(Screen.width * 0.5f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), string.Empty, this.icon_bg);
 		// Icon choice: the boss and ordinary targets each have a normal and an "off" texture, with
 		// the hacked state taking priority.
 		if (HackingPanel.clicked == 9 && HackingPanel.PcInfiltrated[9] == 1)
 		{
-			GUI.DrawTexture(new Rect((float)Screen.width * 0.5f, (float)Screen.height * 0.15f, (float)Screen.width * 0.1f, (float)Screen.height * 0.2f), this.text_boss_off, ScaleMode.StretchToFill, true, 10f);
+			GUI.DrawTexture(new Rect(Screen.width * 0.5f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), this.text_boss_off, ScaleMode.StretchToFill, true, 10f);
 		}
 		else if (HackingPanel.clicked == 9)
 		{
-			GUI.DrawTexture(new Rect((float)Screen.width * 0.5f, (float)Screen.height * 0.15f, (float)Screen.width * 0.1f, (float)Screen.height * 0.2f), this.boss_icon, ScaleMode.StretchToFill, true, 10f);
+			GUI.DrawTexture(new Rect(Screen.width * 0.5f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), this.boss_icon, ScaleMode.StretchToFill, true, 10f);
 		}
 		else if (HackingPanel.PcInfiltrated[HackingPanel.clicked] == 1)
 		{
-			GUI.DrawTexture(new Rect((float)Screen.width * 0.5f, (float)Screen.height * 0.15f, (float)Screen.width * 0.1f, (float)Screen.height * 0.2f), this.text_pc_off, ScaleMode.StretchToFill, true, 10f);
+			GUI.DrawTexture(new Rect(Screen.width * 0.5f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), this.text_pc_off, ScaleMode.StretchToFill, true, 10f);
 		}
 		else
 		{
-			GUI.DrawTexture(new Rect((float)Screen.width * 0.5f, (float)Screen.height * 0.15f, (float)Screen.width * 0.1f, (float)Screen.height * 0.2f), this.pc_icon, ScaleMode.StretchToFill, true, 10f);
+			GUI.DrawTexture(new Rect(Screen.width * 0.5f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), this.pc_icon, ScaleMode.StretchToFill, true, 10f);
 		}
-		this.font.fontSize = (int)((float)Screen.width * 0.03f);
-		GUI.Label(new Rect((float)Screen.width * 0.6f, (float)Screen.height * 0.15f, (float)Screen.width * 0.34f, (float)Screen.height * 0.18f), this.pcs_name[HackingPanel.clicked].ToString(), this.font);
+		this.font.fontSize = (int)(Screen.width * 0.03f);
+		GUI.Label(new Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.34f, Screen.height * 0.18f), this.pcs_name[HackingPanel.clicked].ToString(), this.font);
 		// The table stores ints, which are boxed. UnboxSingle is used to read the value as a
 		// float.
 		this.EfficiencyRequirement = RuntimeServices.UnboxSingle(this.PcEfficiencies[HackingPanel.clicked]);
@@ -534,28 +534,28 @@ public class HackingPanel : MonoBehaviour
 		this.chance = GameState.Efficiency / this.EfficiencyRequirement;
 		if (HackingPanel.PcInfiltrated[HackingPanel.clicked] == 0)
 		{
-			this.font2.fontSize = (int)((float)Screen.width * 0.022f);
-			GUI.Label(new Rect((float)Screen.width * 0.55f, (float)Screen.height * 0.35f, (float)Screen.width * 0.1f, (float)Screen.height * 0.2f), RuntimeServices.op_Addition("Your chances of success are ", HackingPanel.chance_indicator), this.font2);
-			GUI.DrawTexture(new Rect((float)Screen.width * 0.55f, (float)Screen.height * 0.5f, (float)Screen.width * 0.35f, (float)Screen.height * 0.05f), this.bar_bg, ScaleMode.StretchToFill, true, 10f);
+			this.font2.fontSize = (int)(Screen.width * 0.022f);
+			GUI.Label(new Rect(Screen.width * 0.55f, Screen.height * 0.35f, Screen.width * 0.1f, Screen.height * 0.2f), "Your chances of success are " + HackingPanel.chance_indicator, this.font2);
+			GUI.DrawTexture(new Rect(Screen.width * 0.55f, Screen.height * 0.5f, Screen.width * 0.35f, Screen.height * 0.05f), this.bar_bg, ScaleMode.StretchToFill, true, 10f);
 			// Before an attack, the bar shows a fixed band. Below 0.25 is Low (0.0825 of width),
 			// 0.25-0.75 is Medium (about 0.179) and above 0.75 is High (about 0.287).
-			if (HackingPanel.SA_flag0)
+			if (HackingPanel.idle)
 			{
 				if (this.chance < 0.25f)
 				{
-					GUI.DrawTexture(new Rect((float)Screen.width * 0.555f, (float)Screen.height * 0.51f, (float)Screen.width * 0.0825f, (float)Screen.height * 0.03f), this.bar, ScaleMode.StretchToFill, true, 10f);
+					GUI.DrawTexture(new Rect(Screen.width * 0.555f, Screen.height * 0.51f, Screen.width * 0.0825f, Screen.height * 0.03f), this.bar, ScaleMode.StretchToFill, true, 10f);
 					// chance_indicator is set while drawing, so the label above shows the band
 					// computed on the previous frame.
 					HackingPanel.chance_indicator = "Low";
 				}
 				else if (this.chance >= 0.25f && this.chance <= 0.75f)
 				{
-					GUI.DrawTexture(new Rect((float)Screen.width * 0.555f, (float)Screen.height * 0.51f, (float)Screen.width * 0.17921053f, (float)Screen.height * 0.03f), this.bar, ScaleMode.StretchToFill, true, 10f);
+					GUI.DrawTexture(new Rect(Screen.width * 0.555f, Screen.height * 0.51f, Screen.width * 0.17921053f, Screen.height * 0.03f), this.bar, ScaleMode.StretchToFill, true, 10f);
 					HackingPanel.chance_indicator = "Medium";
 				}
 				else if (this.chance > 0.75f)
 				{
-					GUI.DrawTexture(new Rect((float)Screen.width * 0.555f, (float)Screen.height * 0.51f, (float)Screen.width * 0.28666666f, (float)Screen.height * 0.03f), this.bar, ScaleMode.StretchToFill, true, 10f);
+					GUI.DrawTexture(new Rect(Screen.width * 0.555f, Screen.height * 0.51f, Screen.width * 0.28666666f, Screen.height * 0.03f), this.bar, ScaleMode.StretchToFill, true, 10f);
 					HackingPanel.chance_indicator = "High";
 				}
 			}
@@ -563,51 +563,51 @@ public class HackingPanel : MonoBehaviour
 			{
 				// During an attack, the bar width is 0.34 of the screen times progress. It is full
 				// at HackProgress = 1.
-				GUI.DrawTexture(new Rect((float)Screen.width * 0.555f, (float)Screen.height * 0.51f, (float)Screen.width * (0.34f * HackingPanel.HackProgress), (float)Screen.height * 0.03f), this.bar, ScaleMode.StretchToFill, true, 10f);
-				if (this.SA_flag1)
+				GUI.DrawTexture(new Rect(Screen.width * 0.555f, Screen.height * 0.51f, Screen.width * (0.34f * HackingPanel.HackProgress), Screen.height * 0.03f), this.bar, ScaleMode.StretchToFill, true, 10f);
+				if (this.delay_over)
 				{
-					this.pisava2.fontSize = (int)((float)Screen.width * 0.012f);
-					GUI.Label(new Rect((float)Screen.width * 0.55f, (float)Screen.height * 0.57f, (float)(Screen.width * 1), (float)Screen.height * 0.03f), this.hack_txt, this.pisava2);
+					this.pisava2.fontSize = (int)(Screen.width * 0.012f);
+					GUI.Label(new Rect(Screen.width * 0.55f, Screen.height * 0.57f, Screen.width * 1, Screen.height * 0.03f), this.hack_txt, this.pisava2);
 				}
 			}
-			this.button.fontSize = (int)((float)Screen.width * 0.02f);
+			this.button.fontSize = (int)(Screen.width * 0.02f);
 			// GUI.Button is evaluated first so the button is always drawn. The click only counts
 			// while idle, so pressing during an attack does nothing.
-			if (GUI.Button(new Rect((float)Screen.width * 0.625f, (float)Screen.height * 0.65f, (float)Screen.width * 0.2f, (float)Screen.height * 0.07f), this.b_txt, this.button) && HackingPanel.SA_flag0)
+			if (GUI.Button(new Rect(Screen.width * 0.625f, Screen.height * 0.65f, Screen.width * 0.2f, Screen.height * 0.07f), this.b_txt, this.button) && HackingPanel.idle)
 			{
-				// Clearing both flags starts the attack: SA_flag0 marks it as running and SA_flag1
+				// Clearing both flags starts the attack: idle marks it as running and delay_over
 				// starts the 3-second delay in Update.
-				HackingPanel.SA_flag0 = false;
-				this.SA_flag1 = false;
+				HackingPanel.idle = false;
+				this.delay_over = false;
 				this.b_txt = "initiating...";
 			}
 		}
 		else if (HackingPanel.PcInfiltrated[HackingPanel.clicked] == 1)
 		{
-			this.font2.fontSize = (int)((float)Screen.width * 0.02f);
-			GUI.Label(new Rect((float)Screen.width * 0.55f, (float)Screen.height * 0.45f, (float)Screen.width * 0.1f, (float)Screen.height * 0.2f), "The target has already been hacked!", this.font2);
+			this.font2.fontSize = (int)(Screen.width * 0.02f);
+			GUI.Label(new Rect(Screen.width * 0.55f, Screen.height * 0.45f, Screen.width * 0.1f, Screen.height * 0.2f), "The target has already been hacked!", this.font2);
 		}
 		else if (HackingPanel.clicked == 9)
 		{
-			this.font2.fontSize = (int)((float)Screen.width * 0.022f);
-			GUI.Label(new Rect((float)Screen.width * 0.55f, (float)Screen.height * 0.4f, (float)Screen.width * 0.1f, (float)Screen.height * 0.2f), "Protection is to strong \nmanual approach is required", this.font2);
+			this.font2.fontSize = (int)(Screen.width * 0.022f);
+			GUI.Label(new Rect(Screen.width * 0.55f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.2f), "Protection is to strong \nmanual approach is required", this.font2);
 		}
-		GUI.DrawTexture(new Rect((float)0, (float)Screen.height - (float)Screen.height * 0.088f, (float)Screen.width, (float)(Screen.height * 2)), this.bot_bar, ScaleMode.StretchToFill, true, 10f);
-		GUI.DrawTexture(new Rect((float)Screen.width * 0.02f, (float)Screen.height - (float)Screen.height * 0.082f, (float)Screen.width * 0.05f, (float)Screen.height * 0.085f), this.money, ScaleMode.StretchToFill, true, 10f);
-		this.font3.fontSize = (int)((float)Screen.width * 0.03f);
+		GUI.DrawTexture(new Rect(0, Screen.height - Screen.height * 0.088f, Screen.width, Screen.height * 2), this.bot_bar, ScaleMode.StretchToFill, true, 10f);
+		GUI.DrawTexture(new Rect(Screen.width * 0.02f, Screen.height - Screen.height * 0.082f, Screen.width * 0.05f, Screen.height * 0.085f), this.money, ScaleMode.StretchToFill, true, 10f);
+		this.font3.fontSize = (int)(Screen.width * 0.03f);
 		// numberofchar selects which money value is shown. Values other than 1 or 2 show no
 		// amount.
 		if (GameState.numberofchar == 1)
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.083f, (float)Screen.height - (float)Screen.height * 0.078f, (float)Screen.width * 0.3f, (float)Screen.height * 0.06f), RuntimeServices.op_Addition(GameState.money, " $"), this.font3);
+			GUI.Label(new Rect(Screen.width * 0.083f, Screen.height - Screen.height * 0.078f, Screen.width * 0.3f, Screen.height * 0.06f), GameState.money + " $", this.font3);
 		}
 		else if (GameState.numberofchar == 2)
 		{
-			GUI.Label(new Rect((float)Screen.width * 0.074f, (float)(Screen.height - 33), (float)400, (float)100), RuntimeServices.op_Addition(GameState.money1, " $"), this.font3);
+			GUI.Label(new Rect(Screen.width * 0.074f, Screen.height - 33, 400, 100), GameState.money1 + " $", this.font3);
 		}
 		// Reset on every frame while this screen is drawn.
 		GameState.loadingbar = 0;
-		if (GUI.Button(new Rect((float)Screen.width * 0.8f, (float)Screen.height - (float)Screen.height * 0.087f, (float)Screen.width * 0.066f, (float)Screen.height * 0.085f), this.b_back, this.b_back_style))
+		if (GUI.Button(new Rect(Screen.width * 0.8f, Screen.height - Screen.height * 0.087f, Screen.width * 0.066f, Screen.height * 0.085f), this.b_back, this.b_back_style))
 		{
 			GameState.loadingbar1 = 1;
 			// The scene load is delayed so loadingbar1 can take effect first.
@@ -616,15 +616,15 @@ public class HackingPanel : MonoBehaviour
 		// The result box draws after the main panel so it covers it.
 		if (this.end)
 		{
-			GUI.DrawTexture(new Rect((float)Screen.width * 0.15f, (float)Screen.height * 0.15f, (float)Screen.width * 0.7f, (float)Screen.height * 0.7f), this.box, ScaleMode.StretchToFill, true, 10f);
-			GUI.DrawTexture(new Rect((float)Screen.width * 0.16f, (float)Screen.height * 0.17f, (float)Screen.width * 0.68f, (float)Screen.height * 0.66f), this.bg_box, ScaleMode.StretchToFill, true, 10f);
-			this.pisava2.fontSize = (int)((float)Screen.width * 0.025f);
-			GUI.TextField(new Rect((float)Screen.width * 0.2f, (float)Screen.height * 0.2f, (float)Screen.width * 0.6f, (float)Screen.height * 0.5f), this.result_txt, this.pisava2);
-			if (GUI.Button(new Rect((float)Screen.width * 0.18f, (float)Screen.height * 0.725f, (float)Screen.width * 0.2f, (float)Screen.height * 0.075f), "Ok", this.button))
+			GUI.DrawTexture(new Rect(Screen.width * 0.15f, Screen.height * 0.15f, Screen.width * 0.7f, Screen.height * 0.7f), this.box, ScaleMode.StretchToFill, true, 10f);
+			GUI.DrawTexture(new Rect(Screen.width * 0.16f, Screen.height * 0.17f, Screen.width * 0.68f, Screen.height * 0.66f), this.bg_box, ScaleMode.StretchToFill, true, 10f);
+			this.pisava2.fontSize = (int)(Screen.width * 0.025f);
+			GUI.TextField(new Rect(Screen.width * 0.2f, Screen.height * 0.2f, Screen.width * 0.6f, Screen.height * 0.5f), this.result_txt, this.pisava2);
+			if (GUI.Button(new Rect(Screen.width * 0.18f, Screen.height * 0.725f, Screen.width * 0.2f, Screen.height * 0.075f), "Ok", this.button))
 			{
 				// Repeats the success test, because rand_chance and _chance still hold the last
 				// roll. Only a boss success sets bosslevel.
-				if (HackingPanel.clicked == 9 && (float)this.rand_chance <= this._chance)
+				if (HackingPanel.clicked == 9 && this.rand_chance <= this._chance)
 				{
 					GameState.bosslevel = 1;
 				}
@@ -632,8 +632,8 @@ public class HackingPanel : MonoBehaviour
 				// last.
 				HackingPanel.HackProgress = 0f;
 				this.timer = 0f;
-				HackingPanel.SA_flag0 = true;
-				this.SA_flag1 = true;
+				HackingPanel.idle = true;
+				this.delay_over = true;
 				this.b_txt = "Start the attack";
 				this.end = false;
 			}
@@ -642,14 +642,14 @@ public class HackingPanel : MonoBehaviour
 		// everything.
 		if (GameState.firstrun == 0)
 		{
-			GUI.DrawTexture(new Rect((float)Screen.width * 0.18f, (float)Screen.height * 0.15f, (float)Screen.width * 0.66f, (float)Screen.height * 0.7f), this.news_boxB, ScaleMode.StretchToFill, true, 10f);
-			GUI.DrawTexture(new Rect((float)Screen.width * 0.2015f, (float)Screen.height * 0.172f, (float)Screen.width * 0.615f, (float)Screen.height * 0.65f), this.news_boxB2, ScaleMode.StretchToFill, true, 10f);
-			GUI.DrawTexture(new Rect((float)Screen.width * 0.375f, (float)Screen.height * 0.08f, (float)Screen.width * 0.25f, (float)Screen.height * 0.16f), this.news_boxB, ScaleMode.StretchToFill, true, 10f);
-			GUI.DrawTexture(new Rect((float)Screen.width * 0.385f, (float)Screen.height * 0.09f, (float)Screen.width * 0.23f, (float)Screen.height * 0.14f), this.news_boxB2, ScaleMode.StretchToFill, true, 10f);
-			this.pisava2.fontSize = (int)((float)Screen.width * 0.025f);
-			this.buttoni2.fontSize = (int)((float)Screen.height * 0.04f);
-			GUI.Label(new Rect((float)Screen.width * 0.43f, (float)Screen.height * 0.13f, (float)Screen.width * 0.4f, (float)Screen.height * 0.1f), "Tutorial", this.pisava2);
-			if (GUI.Button(new Rect((float)Screen.width * 0.7f, (float)Screen.height * 0.15f, (float)Screen.width * 0.12f, (float)Screen.height * 0.07f), "Next", this.buttoni2))
+			GUI.DrawTexture(new Rect(Screen.width * 0.18f, Screen.height * 0.15f, Screen.width * 0.66f, Screen.height * 0.7f), this.news_boxB, ScaleMode.StretchToFill, true, 10f);
+			GUI.DrawTexture(new Rect(Screen.width * 0.2015f, Screen.height * 0.172f, Screen.width * 0.615f, Screen.height * 0.65f), this.news_boxB2, ScaleMode.StretchToFill, true, 10f);
+			GUI.DrawTexture(new Rect(Screen.width * 0.375f, Screen.height * 0.08f, Screen.width * 0.25f, Screen.height * 0.16f), this.news_boxB, ScaleMode.StretchToFill, true, 10f);
+			GUI.DrawTexture(new Rect(Screen.width * 0.385f, Screen.height * 0.09f, Screen.width * 0.23f, Screen.height * 0.14f), this.news_boxB2, ScaleMode.StretchToFill, true, 10f);
+			this.pisava2.fontSize = (int)(Screen.width * 0.025f);
+			this.buttoni2.fontSize = (int)(Screen.height * 0.04f);
+			GUI.Label(new Rect(Screen.width * 0.43f, Screen.height * 0.13f, Screen.width * 0.4f, Screen.height * 0.1f), "Tutorial", this.pisava2);
+			if (GUI.Button(new Rect(Screen.width * 0.7f, Screen.height * 0.15f, Screen.width * 0.12f, Screen.height * 0.07f), "Next", this.buttoni2))
 			{
 				// Each Next moves to the following tutorial scene. On reaching 9 the tutorial
 				// counts as finished and this is saved to PlayerPrefs.
@@ -661,7 +661,7 @@ public class HackingPanel : MonoBehaviour
 					PlayerPrefs.SetInt("firstrun", GameState.firstrun);
 				}
 			}
-			if (GUI.Button(new Rect((float)Screen.width * 0.2f, (float)Screen.height * 0.15f, (float)Screen.width * 0.12f, (float)Screen.height * 0.07f), "Skip", this.buttoni2))
+			if (GUI.Button(new Rect(Screen.width * 0.2f, Screen.height * 0.15f, Screen.width * 0.12f, Screen.height * 0.07f), "Skip", this.buttoni2))
 			{
 				// Skip steps scena back and clears the text. firstrun is raised but not written to
 				// PlayerPrefs here.
@@ -669,8 +669,8 @@ public class HackingPanel : MonoBehaviour
 				this.tekst = string.Empty;
 				GameState.firstrun++;
 			}
-			this.pisava2.fontSize = (int)((float)Screen.width * 0.02f);
-			GUI.TextField(new Rect((float)Screen.width * 0.22f, (float)Screen.height * 0.3f, (float)Screen.width * 0.5f, (float)Screen.height * 0.5f), RuntimeServices.op_Addition(string.Empty, this.tekst), this.pisava2);
+			this.pisava2.fontSize = (int)(Screen.width * 0.02f);
+			GUI.TextField(new Rect(Screen.width * 0.22f, Screen.height * 0.3f, Screen.width * 0.5f, Screen.height * 0.5f), string.Empty + this.tekst, this.pisava2);
 		}
 		// Tutorial text for scenes 7 and 8 is set after the overlay is drawn, so a change takes
 		// effect on the next frame.

@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [System.Serializable]
@@ -15,9 +14,8 @@ public class HackingSound : MonoBehaviour
 
     public virtual void Start()
     {
-        UnityEngine.Object.DontDestroyOnLoad((UnityEngine.Object)((Component)((Component)(this)).transform)
-            .gameObject);
-        ((Component)this).GetComponent<AudioSource>().Stop();
+        DontDestroyOnLoad(gameObject);
+        GetComponent<AudioSource>().Stop();
     }
 
     /// <summary>
@@ -31,11 +29,11 @@ public class HackingSound : MonoBehaviour
             // banana marks that playback has started, so Play is not restarted every frame.
             if (banana == 0)
             {
-                ((Component)this).GetComponent<AudioSource>().Play();
+                GetComponent<AudioSource>().Play();
             }
 
             banana = 1;
-            ((Component)this).GetComponent<AudioSource>().volume = 1;
+            GetComponent<AudioSource>().volume = 1;
             GameState.fafalica = 1;
         }
         else
@@ -44,8 +42,7 @@ public class HackingSound : MonoBehaviour
             {
                 // The IsInvoking check stops a second repeating fade from being scheduled on top
                 // of a running one.
-                if (!(((Component)this)
-                    .GetComponent<AudioSource>().volume <= 0) && !IsInvoking("lowersound"))
+                if (!(GetComponent<AudioSource>().volume <= 0) && !IsInvoking("lowersound"))
                 {
                     InvokeRepeating("lowersound", 0f, 0.5f);
                 }
@@ -59,12 +56,10 @@ public class HackingSound : MonoBehaviour
     /// </summary>
     public virtual void lowersound()
     {
-        ((Component)this).GetComponent<AudioSource>().volume = ((Component)this).GetComponent<AudioSource>().volume -
-                                                               0.007f;
-        if (!(((Component)this).GetComponent<AudioSource>().
-            volume > 0))
+        GetComponent<AudioSource>().volume = GetComponent<AudioSource>().volume - 0.007f;
+        if (!(GetComponent<AudioSource>().volume > 0))
         {
-            ((Component)this).GetComponent<AudioSource>().Stop();
+            GetComponent<AudioSource>().Stop();
             banana = 0;
             GameState.fafalica = 0;
             CancelInvoke("lowersound");

@@ -9,8 +9,7 @@ public class NodeClickHandler : MonoBehaviour {
 	public int slot;
 
 	public virtual void OnMouseDown() {
-		bool active = true;
-		if (HackingMinigame.SA_flag0 == active)
+		if (HackingMinigame.idle)
 			HackingMinigame.clicked_NA = slot;
 	}
 }

@@ -9,8 +9,7 @@ public class PcClickHandler : MonoBehaviour {
 	public int slot;
 
 	public virtual void OnMouseDown() {
-		bool active = true;
-		if (HackMinigame.SA_flag0 == active)
+		if (HackMinigame.idle)
 			HackMinigame.clicked_EU = slot;
 	}
 }

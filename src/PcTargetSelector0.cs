@@ -7,8 +7,7 @@ public class PcTargetSelector0 : MonoBehaviour {
 	/// ignored.
 	/// </summary>
 	public void OnMouseDown() {
-	var isTrue = true;
-		if(HackTarget.SA_flag0 == isTrue){
+		if(HackTarget.idle){
 		HackTarget.clicked_AF = 0;
 		}
 	}

@@ -6,8 +6,7 @@ public class PcTargetSelector2 : MonoBehaviour {
 	/// Same as selector 0, for index 2.
 	/// </summary>
 	public void OnMouseDown() {
-	var isTrue = true;
-		if(HackTarget.SA_flag0 == isTrue){
+		if(HackTarget.idle){
 		HackTarget.clicked_AF = 2;
 		}
 	}

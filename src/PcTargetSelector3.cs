@@ -6,8 +6,7 @@ public class PcTargetSelector3 : MonoBehaviour {
 	/// Same as selector 0, for index 3.
 	/// </summary>
 	public void OnMouseDown() {
-	var isTrue = true;
-		if(HackTarget.SA_flag0 == isTrue){
+		if(HackTarget.idle){
 		HackTarget.clicked_AF = 3;
 		}
 	}

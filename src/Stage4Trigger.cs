@@ -7,11 +7,10 @@ public class Stage4Trigger : MonoBehaviour {
 
 	/// <summary>
 	/// Unity calls this when the collider is clicked; only records stage 4 while
-	/// HackTarget.SA_flag0 is true.
+	/// HackTarget.idle is true.
 	/// </summary>
 	public virtual void OnMouseDown() {
-		bool active = true;
-		if (HackTarget.SA_flag0 == active)
+		if (HackTarget.idle)
 			HackTarget.clicked_AF = 4;
 	}
 }

@@ -6,11 +6,10 @@ public class Stage5Trigger : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Records 5 in HackTarget.clicked_AF on click, only while SA_flag0 is true.
+	/// Records 5 in HackTarget.clicked_AF on click, only while idle is true.
 	/// </summary>
 	public virtual void OnMouseDown() {
-		bool active = true;
-		if (HackTarget.SA_flag0 == active)
+		if (HackTarget.idle)
 			HackTarget.clicked_AF = 5;
 	}
 }

@@ -6,11 +6,10 @@ public class Stage6Trigger : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Records 6 on click; ignored unless SA_flag0 is true, value overwritten by later clicks.
+	/// Records 6 on click; ignored unless idle is true, value overwritten by later clicks.
 	/// </summary>
 	public virtual void OnMouseDown() {
-		bool active = true;
-		if (HackTarget.SA_flag0 == active)
+		if (HackTarget.idle)
 			HackTarget.clicked_AF = 6;
 	}
 }

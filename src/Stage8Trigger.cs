@@ -6,11 +6,10 @@ public class Stage8Trigger : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Records 8 on click when SA_flag0 is set; otherwise clicked_AF stays unchanged.
+	/// Records 8 on click when idle is set; otherwise clicked_AF stays unchanged.
 	/// </summary>
 	public virtual void OnMouseDown() {
-		bool active = true;
-		if (HackTarget.SA_flag0 == active)
+		if (HackTarget.idle)
 			HackTarget.clicked_AF = 8;
 	}
 }

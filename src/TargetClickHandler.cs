@@ -9,8 +9,7 @@ public class TargetClickHandler : MonoBehaviour {
 	public int slot;
 
 	public virtual void OnMouseDown() {
-		bool active = true;
-		if (AttackScreen.SA_flag0 == active)
+		if (AttackScreen.idle)
 			AttackScreen.clicked_AS = slot;
 	}
 }

@@ -5,7 +5,7 @@ public class TargetSelector1 : MonoBehaviour
 	void OnMouseDown()
 	{
 		// Changes the selection only while no attack is running, which locks the target mid-hack.
-		if(HackingAttackPanel.SA_flag0==true)
+		if(HackingAttackPanel.idle==true)
 			HackingAttackPanel.clicked_AU = 1;
 	}
 }
