@@ -106,40 +106,40 @@ public class AttackScreen : MonoBehaviour {
 			if (TargetInfiltrated[index] == 1){
 				slot = index;
 				if (slot == 0){
-					((PcTarget0.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer)).sprite = off_spr;
+					PcTarget0.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (slot == 1){
-					((PcTarget1.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer)).sprite = off_spr;
+					PcTarget1.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (slot == 2){
-					((PcTarget2.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer)).sprite = off_spr;
+					PcTarget2.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (slot == 3){
-					((PcTarget3.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer)).sprite = off_spr;
+					PcTarget3.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (slot == 4){
-					((PcTarget4.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer)).sprite = off_spr;
+					PcTarget4.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (slot == 5){
-					((PcTarget5.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer)).sprite = off_spr;
+					PcTarget5.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (slot == 6){
-					((PcTarget6.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer)).sprite = off_spr;
+					PcTarget6.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (slot == 7){
-					((PcTarget7.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer)).sprite = off_spr;
+					PcTarget7.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (slot == 8){
-					((PcTarget8.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer)).sprite = off_spr;
+					PcTarget8.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (slot == 9){
-					((PcTarget9.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer)).sprite = off_spr;
+					PcTarget9.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (slot == 10){
-					((BossTarget1.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer)).sprite = boss_off;
+					BossTarget1.GetComponent<SpriteRenderer>().sprite = boss_off;
 				}
 				else if (slot == 11){
-					((BossTarget2.GetComponent(typeof(SpriteRenderer)) as SpriteRenderer)).sprite = boss_off;
+					BossTarget2.GetComponent<SpriteRenderer>().sprite = boss_off;
 				}
 			}
 		}

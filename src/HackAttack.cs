@@ -89,62 +89,62 @@ public class HackAttack : MonoBehaviour
 		 int slot;
 		// Hacked targets get their "off" sprite again on every frame. This is how the map stays in
 		// step right after a win without any separate refresh call.
-		for (index = 0; index < UnityScript.Lang.Extensions.get_length(TargetInfiltrated); index++)
+		for (index = 0; index < TargetInfiltrated.Length; index++)
 		{
 			if (TargetInfiltrated[index] == 1)
 			{
 				slot = index;
 				if (slot == 0)
 				{
-					((SpriteRenderer)PcTarget0.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+					PcTarget0.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (slot == 1)
 				{
-					((SpriteRenderer)PcTarget1.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+					PcTarget1.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (slot == 2)
 				{
-					((SpriteRenderer)PcTarget2.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+					PcTarget2.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (slot == 3)
 				{
-					((SpriteRenderer)PcTarget3.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+					PcTarget3.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (slot == 4)
 				{
-					((SpriteRenderer)PcTarget4.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+					PcTarget4.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (slot == 5)
 				{
-					((SpriteRenderer)PcTarget5.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+					PcTarget5.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (slot == 6)
 				{
-					((SpriteRenderer)PcTarget6.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+					PcTarget6.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (slot == 7)
 				{
-					((SpriteRenderer)PcTarget7.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+					PcTarget7.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (slot == 8)
 				{
-					((SpriteRenderer)PcTarget8.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+					PcTarget8.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (slot == 9)
 				{
-					((SpriteRenderer)PcTarget9.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+					PcTarget9.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (slot == 10)
 				{
-					((SpriteRenderer)PcTarget10.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+					PcTarget10.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (slot == 11)
 				{
-					((SpriteRenderer)BossTarget1.GetComponent(typeof(SpriteRenderer))).sprite = boss_off;
+					BossTarget1.GetComponent<SpriteRenderer>().sprite = boss_off;
 				}
 				else if (slot == 12)
 				{
-					((SpriteRenderer)BossTarget2.GetComponent(typeof(SpriteRenderer))).sprite = boss_off;
+					BossTarget2.GetComponent<SpriteRenderer>().sprite = boss_off;
 				}
 			}
 		}

@@ -175,55 +175,55 @@ public class HackMinigame : MonoBehaviour
 			{
 				if (i == 0)
 				{
-					((SpriteRenderer)Pc0.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+					Pc0.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (i == 1)
 				{
-					((SpriteRenderer)Pc1.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+					Pc1.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (i == 2)
 				{
-					((SpriteRenderer)Pc2.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+					Pc2.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (i == 3)
 				{
-					((SpriteRenderer)Pc3.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+					Pc3.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (i == 4)
 				{
-					((SpriteRenderer)Pc4.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+					Pc4.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (i == 5)
 				{
-					((SpriteRenderer)Pc5.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+					Pc5.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (i == 6)
 				{
-					((SpriteRenderer)Pc6.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+					Pc6.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (i == 7)
 				{
-					((SpriteRenderer)Pc7.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+					Pc7.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (i == 8)
 				{
-					((SpriteRenderer)Pc8.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+					Pc8.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (i == 9)
 				{
-					((SpriteRenderer)Pc9.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+					Pc9.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (i == 10)
 				{
-					((SpriteRenderer)Pc10.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+					Pc10.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else if (i == 11)
 				{
-					((SpriteRenderer)Boss1.GetComponent(typeof(SpriteRenderer))).sprite = boss_off;
+					Boss1.GetComponent<SpriteRenderer>().sprite = boss_off;
 				}
 				else if (i == 12)
 				{
-					((SpriteRenderer)Boss2.GetComponent(typeof(SpriteRenderer))).sprite = boss_off;
+					Boss2.GetComponent<SpriteRenderer>().sprite = boss_off;
 				}
 			}
 		}

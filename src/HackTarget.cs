@@ -145,69 +145,67 @@ public class HackTarget : MonoBehaviour
 				GameState.kontinent = "Australia";
 			}
 		}
-		int num = 0;
 		// Hacked targets switch to their off sprite; index 9 is the boss and uses a separate
 		// sprite.
-		while (num < TargetInfiltrated.Length)
+		for (int index = 0; index < TargetInfiltrated.Length; index++)
 		{
-			if (TargetInfiltrated[num] == 1)
+			if (TargetInfiltrated[index] == 1)
 			{
-				int num2 = num;
-				if (num2 == 0)
+				if (index == 0)
 				{
 					PcTarget0.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
 				else
 				{
-					if (num2 == 1)
+					if (index == 1)
 					{
 						PcTarget1.GetComponent<SpriteRenderer>().sprite = off_spr;
 					}
 					else
 					{
-						if (num2 == 2)
+						if (index == 2)
 						{
 							PcTarget2.GetComponent<SpriteRenderer>().sprite = off_spr;
 						}
 						else
 						{
-							if (num2 == 3)
+							if (index == 3)
 							{
 								PcTarget3.GetComponent<SpriteRenderer>().sprite = off_spr;
 							}
 							else
 							{
-								if (num2 == 4)
+								if (index == 4)
 								{
 									PcTarget4.GetComponent<SpriteRenderer>().sprite = off_spr;
 								}
 								else
 								{
-									if (num2 == 5)
+									if (index == 5)
 									{
 										PcTarget5.GetComponent<SpriteRenderer>().sprite = off_spr;
 									}
 									else
 									{
-										if (num2 == 6)
+										if (index == 6)
 										{
 											PcTarget6.GetComponent<SpriteRenderer>().sprite = off_spr;
 										}
 										else
 										{
-											if (num2 == 7)
+											if (index == 7)
 											{
 												PcTarget7.GetComponent<SpriteRenderer>().sprite = off_spr;
 											}
 											else
 											{
-												if (num2 == 8)
+												if (index == 8)
 												{
 													PcTarget8.GetComponent<SpriteRenderer>().sprite = off_spr;
 												}
 												else
 												{
-													if (num2 == 9)
+													if (index == 9)
 													{
 														BossTarget.GetComponent<SpriteRenderer>().sprite = boss_off;
 													}
@@ -221,12 +219,10 @@ public class HackTarget : MonoBehaviour
 					}
 				}
 			}
-			num += 1;
 		}
 		// clicked_AF picks the one target drawn larger and moves the selection marker over it. Any
 		// other value, including the unset default of 0 versus -1, hides the marker at -1000.
-		int num3 = HackTarget.clicked_AF;
-		if (num3 == 0)
+		if (HackTarget.clicked_AF == 0)
 		{
 			PcTarget0.transform.localScale = new Vector3(0.23f, 0.23f, 1);
 			PcTarget1.transform.localScale = org;
@@ -239,20 +235,16 @@ public class HackTarget : MonoBehaviour
 			PcTarget8.transform.localScale = org;
 			BossTarget.transform.localScale = org;
 			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1);
-			float num4 = PcTarget0.transform.position.x;
 			Vector3 vector = selected.transform.position;
-			float num5 = num4;
-			vector.x = num5;
+			vector.x = PcTarget0.transform.position.x;
 			selected.transform.position = vector;
-			float num6 = PcTarget0.transform.position.y;
 			Vector3 vector2 = selected.transform.position;
-			float num7 = num6;
-			vector2.y = num7;
+			vector2.y = PcTarget0.transform.position.y;
 			selected.transform.position = vector2;
 		}
 		else
 		{
-			if (num3 == 1)
+			if (HackTarget.clicked_AF == 1)
 			{
 				PcTarget0.transform.localScale = org;
 				PcTarget1.transform.localScale = new Vector3(0.23f, 0.23f, 1);
@@ -265,20 +257,16 @@ public class HackTarget : MonoBehaviour
 				PcTarget8.transform.localScale = org;
 				BossTarget.transform.localScale = org;
 				selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1);
-				float num8 = PcTarget1.transform.position.x;
 				Vector3 vector3 = selected.transform.position;
-				float num9 = num8;
-				vector3.x = num9;
+				vector3.x = PcTarget1.transform.position.x;
 				selected.transform.position = vector3;
-				float num10 = PcTarget1.transform.position.y;
 				Vector3 vector4 = selected.transform.position;
-				float num11 = num10;
-				vector4.y = num11;
+				vector4.y = PcTarget1.transform.position.y;
 				selected.transform.position = vector4;
 			}
 			else
 			{
-				if (num3 == 2)
+				if (HackTarget.clicked_AF == 2)
 				{
 					PcTarget0.transform.localScale = org;
 					PcTarget1.transform.localScale = org;
@@ -291,20 +279,16 @@ public class HackTarget : MonoBehaviour
 					PcTarget8.transform.localScale = org;
 					BossTarget.transform.localScale = org;
 					selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1);
-					float num12 = PcTarget2.transform.position.x;
 					Vector3 vector5 = selected.transform.position;
-					float num13 = num12;
-					vector5.x = num13;
+					vector5.x = PcTarget2.transform.position.x;
 					selected.transform.position = vector5;
-					float num14 = PcTarget2.transform.position.y;
 					Vector3 vector6 = selected.transform.position;
-					float num15 = num14;
-					vector6.y = num15;
+					vector6.y = PcTarget2.transform.position.y;
 					selected.transform.position = vector6;
 				}
 				else
 				{
-					if (num3 == 3)
+					if (HackTarget.clicked_AF == 3)
 					{
 						PcTarget0.transform.localScale = org;
 						PcTarget1.transform.localScale = org;
@@ -317,20 +301,16 @@ public class HackTarget : MonoBehaviour
 						PcTarget8.transform.localScale = org;
 						BossTarget.transform.localScale = org;
 						selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1);
-						float num16 = PcTarget3.transform.position.x;
 						Vector3 vector7 = selected.transform.position;
-						float num17 = num16;
-						vector7.x = num17;
+						vector7.x = PcTarget3.transform.position.x;
 						selected.transform.position = vector7;
-						float num18 = PcTarget3.transform.position.y;
 						Vector3 vector8 = selected.transform.position;
-						float num19 = num18;
-						vector8.y = num19;
+						vector8.y = PcTarget3.transform.position.y;
 						selected.transform.position = vector8;
 					}
 					else
 					{
-						if (num3 == 4)
+						if (HackTarget.clicked_AF == 4)
 						{
 							PcTarget0.transform.localScale = org;
 							PcTarget1.transform.localScale = org;
@@ -343,20 +323,16 @@ public class HackTarget : MonoBehaviour
 							PcTarget8.transform.localScale = org;
 							BossTarget.transform.localScale = org;
 							selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1);
-							float num20 = PcTarget4.transform.position.x;
 							Vector3 vector9 = selected.transform.position;
-							float num21 = num20;
-							vector9.x = num21;
+							vector9.x = PcTarget4.transform.position.x;
 							selected.transform.position = vector9;
-							float num22 = PcTarget4.transform.position.y;
 							Vector3 vector10 = selected.transform.position;
-							float num23 = num22;
-							vector10.y = num23;
+							vector10.y = PcTarget4.transform.position.y;
 							selected.transform.position = vector10;
 						}
 						else
 						{
-							if (num3 == 5)
+							if (HackTarget.clicked_AF == 5)
 							{
 								PcTarget0.transform.localScale = org;
 								PcTarget1.transform.localScale = org;
@@ -369,20 +345,16 @@ public class HackTarget : MonoBehaviour
 								PcTarget8.transform.localScale = org;
 								BossTarget.transform.localScale = org;
 								selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1);
-								float num24 = PcTarget5.transform.position.x;
 								Vector3 vector11 = selected.transform.position;
-								float num25 = num24;
-								vector11.x = num25;
+								vector11.x = PcTarget5.transform.position.x;
 								selected.transform.position = vector11;
-								float num26 = PcTarget5.transform.position.y;
 								Vector3 vector12 = selected.transform.position;
-								float num27 = num26;
-								vector12.y = num27;
+								vector12.y = PcTarget5.transform.position.y;
 								selected.transform.position = vector12;
 							}
 							else
 							{
-								if (num3 == 6)
+								if (HackTarget.clicked_AF == 6)
 								{
 									PcTarget0.transform.localScale = org;
 									PcTarget1.transform.localScale = org;
@@ -395,20 +367,16 @@ public class HackTarget : MonoBehaviour
 									PcTarget8.transform.localScale = org;
 									BossTarget.transform.localScale = org;
 									selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1);
-									float num28 = PcTarget6.transform.position.x;
 									Vector3 vector13 = selected.transform.position;
-									float num29 = num28;
-									vector13.x = num29;
+									vector13.x = PcTarget6.transform.position.x;
 									selected.transform.position = vector13;
-									float num30 = PcTarget6.transform.position.y;
 									Vector3 vector14 = selected.transform.position;
-									float num31 = num30;
-									vector14.y = num31;
+									vector14.y = PcTarget6.transform.position.y;
 									selected.transform.position = vector14;
 								}
 								else
 								{
-									if (num3 == 7)
+									if (HackTarget.clicked_AF == 7)
 									{
 										PcTarget0.transform.localScale = org;
 										PcTarget1.transform.localScale = org;
@@ -421,20 +389,16 @@ public class HackTarget : MonoBehaviour
 										PcTarget8.transform.localScale = org;
 										BossTarget.transform.localScale = org;
 										selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1);
-										float num32 = PcTarget7.transform.position.x;
 										Vector3 vector15 = selected.transform.position;
-										float num33 = num32;
-										vector15.x = num33;
+										vector15.x = PcTarget7.transform.position.x;
 										selected.transform.position = vector15;
-										float num34 = PcTarget7.transform.position.y;
 										Vector3 vector16 = selected.transform.position;
-										float num35 = num34;
-										vector16.y = num35;
+										vector16.y = PcTarget7.transform.position.y;
 										selected.transform.position = vector16;
 									}
 									else
 									{
-										if (num3 == 8)
+										if (HackTarget.clicked_AF == 8)
 										{
 											PcTarget0.transform.localScale = org;
 											PcTarget1.transform.localScale = org;
@@ -447,20 +411,16 @@ public class HackTarget : MonoBehaviour
 											PcTarget8.transform.localScale = new Vector3(0.23f, 0.23f, 1);
 											BossTarget.transform.localScale = org;
 											selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1);
-											float num36 = PcTarget8.transform.position.x;
 											Vector3 vector17 = selected.transform.position;
-											float num37 = num36;
-											vector17.x = num37;
+											vector17.x = PcTarget8.transform.position.x;
 											selected.transform.position = vector17;
-											float num38 = PcTarget8.transform.position.y;
 											Vector3 vector18 = selected.transform.position;
-											float num39 = num38;
-											vector18.y = num39;
+											vector18.y = PcTarget8.transform.position.y;
 											selected.transform.position = vector18;
 										}
 										else
 										{
-											if (num3 == 9)
+											if (HackTarget.clicked_AF == 9)
 											{
 												PcTarget0.transform.localScale = org;
 												PcTarget1.transform.localScale = org;
@@ -475,15 +435,11 @@ public class HackTarget : MonoBehaviour
 												// The boss icon is larger, so the marker is scaled
 												// to 5 instead of 2.204443 to surround it.
 												selected.transform.localScale = new Vector3(5, 5, 1);
-												float num40 = BossTarget.transform.position.x;
 												Vector3 vector19 = selected.transform.position;
-												float num41 = num40;
-												vector19.x = num41;
+												vector19.x = BossTarget.transform.position.x;
 												selected.transform.position = vector19;
-												float num42 = BossTarget.transform.position.y;
 												Vector3 vector20 = selected.transform.position;
-												float num43 = num42;
-												vector20.y = num43;
+												vector20.y = BossTarget.transform.position.y;
 												selected.transform.position = vector20;
 											}
 											else
@@ -498,15 +454,11 @@ public class HackTarget : MonoBehaviour
 												PcTarget7.transform.localScale = org;
 												PcTarget8.transform.localScale = org;
 												BossTarget.transform.localScale = org;
-												int num44 = -1000;
 												Vector3 vector21 = selected.transform.position;
-												float num45 = num44;
-												vector21.x = num45;
+												vector21.x = -1000;
 												selected.transform.position = vector21;
-												int num46 = -1000;
 												Vector3 vector22 = selected.transform.position;
-												float num47 = num46;
-												vector22.y = num47;
+												vector22.y = -1000;
 												selected.transform.position = vector22;
 											}
 										}

@@ -81,36 +81,35 @@ public class HackingAttackPanel : MonoBehaviour {
         {
             // Every hacked slot gets its "off" sprite each frame. This keeps the map in step after
             // a success or a reload.
-            var max3 = UnityScript.Lang.Extensions.get_length(((System.Array)(InfectionStatus)));
-            for (index = 0; index < max3; index++) if (InfectionStatus[index] == 1) {
+            for (index = 0; index < InfectionStatus.Length; index++) if (InfectionStatus[index] == 1) {
                     slot = index;
-                    if (slot == 0)((SpriteRenderer)PcTarget0.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+                    if (slot == 0)PcTarget0.GetComponent<SpriteRenderer>().sprite = off_spr;
                     else
                         if (slot == 1)
-                        ((SpriteRenderer)PcTarget1.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+                        PcTarget1.GetComponent<SpriteRenderer>().sprite = off_spr;
                     else
                             if (slot == 2)
-                        ((SpriteRenderer)PcTarget2.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+                        PcTarget2.GetComponent<SpriteRenderer>().sprite = off_spr;
                     else
                                 if (slot == 3)
-                        ((SpriteRenderer)PcTarget3.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+                        PcTarget3.GetComponent<SpriteRenderer>().sprite = off_spr;
                     else
                                     if (slot == 4)
-                        ((SpriteRenderer)PcTarget4.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+                        PcTarget4.GetComponent<SpriteRenderer>().sprite = off_spr;
                     else
                                         if (slot == 5)
-                        ((SpriteRenderer)PcTarget5.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+                        PcTarget5.GetComponent<SpriteRenderer>().sprite = off_spr;
                     else
                                             if (slot == 6)
-                        ((SpriteRenderer)PcTarget6.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+                        PcTarget6.GetComponent<SpriteRenderer>().sprite = off_spr;
                     else
                                                 if (slot == 7)
-                        ((SpriteRenderer)PcTarget7.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+                        PcTarget7.GetComponent<SpriteRenderer>().sprite = off_spr;
                     else
                                                     if (slot == 8)
-                        ((SpriteRenderer)PcTarget8.GetComponent(typeof(SpriteRenderer))).sprite = off_spr;
+                        PcTarget8.GetComponent<SpriteRenderer>().sprite = off_spr;
                     else
-                                                        if (slot == 9)((SpriteRenderer)BossTarget.GetComponent(typeof(SpriteRenderer))).sprite = boss_off;
+                                                        if (slot == 9)BossTarget.GetComponent<SpriteRenderer>().sprite = boss_off;
                 }
         };
         // clicked_AU is static, so it is shared with whatever sets the selection. The chosen

@@ -112,46 +112,44 @@ public class HackingPanel : MonoBehaviour
 		{
 			if (HackingPanel.PcInfiltrated[i] == 1)
 			{
-				int num = i;
-				switch (num)
+				switch (i)
 				{
 				case 0:
-					((SpriteRenderer)this.PcSlot0.GetComponent(typeof(SpriteRenderer))).sprite = this.off_spr;
+					this.PcSlot0.GetComponent<SpriteRenderer>().sprite = this.off_spr;
 					break;
 				case 1:
-					((SpriteRenderer)this.PcSlot1.GetComponent(typeof(SpriteRenderer))).sprite = this.off_spr;
+					this.PcSlot1.GetComponent<SpriteRenderer>().sprite = this.off_spr;
 					break;
 				case 2:
-					((SpriteRenderer)this.PcSlot2.GetComponent(typeof(SpriteRenderer))).sprite = this.off_spr;
+					this.PcSlot2.GetComponent<SpriteRenderer>().sprite = this.off_spr;
 					break;
 				case 3:
-					((SpriteRenderer)this.PcSlot3.GetComponent(typeof(SpriteRenderer))).sprite = this.off_spr;
+					this.PcSlot3.GetComponent<SpriteRenderer>().sprite = this.off_spr;
 					break;
 				case 4:
-					((SpriteRenderer)this.PcSlot4.GetComponent(typeof(SpriteRenderer))).sprite = this.off_spr;
+					this.PcSlot4.GetComponent<SpriteRenderer>().sprite = this.off_spr;
 					break;
 				case 5:
-					((SpriteRenderer)this.PcSlot5.GetComponent(typeof(SpriteRenderer))).sprite = this.off_spr;
+					this.PcSlot5.GetComponent<SpriteRenderer>().sprite = this.off_spr;
 					break;
 				case 6:
-					((SpriteRenderer)this.PcSlot6.GetComponent(typeof(SpriteRenderer))).sprite = this.off_spr;
+					this.PcSlot6.GetComponent<SpriteRenderer>().sprite = this.off_spr;
 					break;
 				case 7:
-					((SpriteRenderer)this.PcSlot7.GetComponent(typeof(SpriteRenderer))).sprite = this.off_spr;
+					this.PcSlot7.GetComponent<SpriteRenderer>().sprite = this.off_spr;
 					break;
 				case 8:
-					((SpriteRenderer)this.PcSlot8.GetComponent(typeof(SpriteRenderer))).sprite = this.off_spr;
+					this.PcSlot8.GetComponent<SpriteRenderer>().sprite = this.off_spr;
 					break;
 				case 9:
-					((SpriteRenderer)this.boss.GetComponent(typeof(SpriteRenderer))).sprite = this.boss_off;
+					this.boss.GetComponent<SpriteRenderer>().sprite = this.boss_off;
 					break;
 				}
 			}
 		}
 		// Enlarges the selected target, resets all others to org and centres the selection marker
 		// on it. Only x and y are copied, so the marker keeps its own z.
-		int num2 = HackingPanel.clicked;
-		if (num2 == 0)
+		if (HackingPanel.clicked == 0)
 		{
 			this.PcSlot0.transform.localScale = new Vector3(0.23f, 0.23f, 1f);
 			this.PcSlot1.transform.localScale = this.org;
@@ -164,16 +162,14 @@ public class HackingPanel : MonoBehaviour
 			this.PcSlot8.transform.localScale = this.org;
 			this.boss.transform.localScale = this.org;
 			this.selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1f);
-			float num3 = this.PcSlot0.transform.position.x;
 			Vector3 position = this.selected.transform.position;
-			position.x = num3;
+			position.x = this.PcSlot0.transform.position.x;
 			this.selected.transform.position = position;
-			num3 = this.PcSlot0.transform.position.y;
 			position = this.selected.transform.position;
-			position.y = num3;
+			position.y = this.PcSlot0.transform.position.y;
 			this.selected.transform.position = position;
 		}
-		else if (num2 == 1)
+		else if (HackingPanel.clicked == 1)
 		{
 			this.PcSlot0.transform.localScale = this.org;
 			this.PcSlot1.transform.localScale = new Vector3(0.23f, 0.23f, 1f);
@@ -186,16 +182,14 @@ public class HackingPanel : MonoBehaviour
 			this.PcSlot8.transform.localScale = this.org;
 			this.boss.transform.localScale = this.org;
 			this.selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1f);
-			float num3 = this.PcSlot1.transform.position.x;
 			Vector3 position = this.selected.transform.position;
-			position.x = num3;
+			position.x = this.PcSlot1.transform.position.x;
 			this.selected.transform.position = position;
-			num3 = this.PcSlot1.transform.position.y;
 			position = this.selected.transform.position;
-			position.y = num3;
+			position.y = this.PcSlot1.transform.position.y;
 			this.selected.transform.position = position;
 		}
-		else if (num2 == 2)
+		else if (HackingPanel.clicked == 2)
 		{
 			this.PcSlot0.transform.localScale = this.org;
 			this.PcSlot1.transform.localScale = this.org;
@@ -208,16 +202,14 @@ public class HackingPanel : MonoBehaviour
 			this.PcSlot8.transform.localScale = this.org;
 			this.boss.transform.localScale = this.org;
 			this.selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1f);
-			float num3 = this.PcSlot2.transform.position.x;
 			Vector3 position = this.selected.transform.position;
-			position.x = num3;
+			position.x = this.PcSlot2.transform.position.x;
 			this.selected.transform.position = position;
-			num3 = this.PcSlot2.transform.position.y;
 			position = this.selected.transform.position;
-			position.y = num3;
+			position.y = this.PcSlot2.transform.position.y;
 			this.selected.transform.position = position;
 		}
-		else if (num2 == 3)
+		else if (HackingPanel.clicked == 3)
 		{
 			this.PcSlot0.transform.localScale = this.org;
 			this.PcSlot1.transform.localScale = this.org;
@@ -230,16 +222,14 @@ public class HackingPanel : MonoBehaviour
 			this.PcSlot8.transform.localScale = this.org;
 			this.boss.transform.localScale = this.org;
 			this.selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1f);
-			float num3 = this.PcSlot3.transform.position.x;
 			Vector3 position = this.selected.transform.position;
-			position.x = num3;
+			position.x = this.PcSlot3.transform.position.x;
 			this.selected.transform.position = position;
-			num3 = this.PcSlot3.transform.position.y;
 			position = this.selected.transform.position;
-			position.y = num3;
+			position.y = this.PcSlot3.transform.position.y;
 			this.selected.transform.position = position;
 		}
-		else if (num2 == 4)
+		else if (HackingPanel.clicked == 4)
 		{
 			this.PcSlot0.transform.localScale = this.org;
 			this.PcSlot1.transform.localScale = this.org;
@@ -252,16 +242,14 @@ public class HackingPanel : MonoBehaviour
 			this.PcSlot8.transform.localScale = this.org;
 			this.boss.transform.localScale = this.org;
 			this.selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1f);
-			float num3 = this.PcSlot4.transform.position.x;
 			Vector3 position = this.selected.transform.position;
-			position.x = num3;
+			position.x = this.PcSlot4.transform.position.x;
 			this.selected.transform.position = position;
-			num3 = this.PcSlot4.transform.position.y;
 			position = this.selected.transform.position;
-			position.y = num3;
+			position.y = this.PcSlot4.transform.position.y;
 			this.selected.transform.position = position;
 		}
-		else if (num2 == 5)
+		else if (HackingPanel.clicked == 5)
 		{
 			this.PcSlot0.transform.localScale = this.org;
 			this.PcSlot1.transform.localScale = this.org;
@@ -274,16 +262,14 @@ public class HackingPanel : MonoBehaviour
 			this.PcSlot8.transform.localScale = this.org;
 			this.boss.transform.localScale = this.org;
 			this.selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1f);
-			float num3 = this.PcSlot5.transform.position.x;
 			Vector3 position = this.selected.transform.position;
-			position.x = num3;
+			position.x = this.PcSlot5.transform.position.x;
 			this.selected.transform.position = position;
-			num3 = this.PcSlot5.transform.position.y;
 			position = this.selected.transform.position;
-			position.y = num3;
+			position.y = this.PcSlot5.transform.position.y;
 			this.selected.transform.position = position;
 		}
-		else if (num2 == 6)
+		else if (HackingPanel.clicked == 6)
 		{
 			this.PcSlot0.transform.localScale = this.org;
 			this.PcSlot1.transform.localScale = this.org;
@@ -296,16 +282,14 @@ public class HackingPanel : MonoBehaviour
 			this.PcSlot8.transform.localScale = this.org;
 			this.boss.transform.localScale = this.org;
 			this.selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1f);
-			float num3 = this.PcSlot6.transform.position.x;
 			Vector3 position = this.selected.transform.position;
-			position.x = num3;
+			position.x = this.PcSlot6.transform.position.x;
 			this.selected.transform.position = position;
-			num3 = this.PcSlot6.transform.position.y;
 			position = this.selected.transform.position;
-			position.y = num3;
+			position.y = this.PcSlot6.transform.position.y;
 			this.selected.transform.position = position;
 		}
-		else if (num2 == 7)
+		else if (HackingPanel.clicked == 7)
 		{
 			this.PcSlot0.transform.localScale = this.org;
 			this.PcSlot1.transform.localScale = this.org;
@@ -318,16 +302,14 @@ public class HackingPanel : MonoBehaviour
 			this.PcSlot8.transform.localScale = this.org;
 			this.boss.transform.localScale = this.org;
 			this.selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1f);
-			float num3 = this.PcSlot7.transform.position.x;
 			Vector3 position = this.selected.transform.position;
-			position.x = num3;
+			position.x = this.PcSlot7.transform.position.x;
 			this.selected.transform.position = position;
-			num3 = this.PcSlot7.transform.position.y;
 			position = this.selected.transform.position;
-			position.y = num3;
+			position.y = this.PcSlot7.transform.position.y;
 			this.selected.transform.position = position;
 		}
-		else if (num2 == 8)
+		else if (HackingPanel.clicked == 8)
 		{
 			this.PcSlot0.transform.localScale = this.org;
 			this.PcSlot1.transform.localScale = this.org;
@@ -340,16 +322,14 @@ public class HackingPanel : MonoBehaviour
 			this.PcSlot8.transform.localScale = new Vector3(0.23f, 0.23f, 1f);
 			this.boss.transform.localScale = this.org;
 			this.selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1f);
-			float num3 = this.PcSlot8.transform.position.x;
 			Vector3 position = this.selected.transform.position;
-			position.x = num3;
+			position.x = this.PcSlot8.transform.position.x;
 			this.selected.transform.position = position;
-			num3 = this.PcSlot8.transform.position.y;
 			position = this.selected.transform.position;
-			position.y = num3;
+			position.y = this.PcSlot8.transform.position.y;
 			this.selected.transform.position = position;
 		}
-		else if (num2 == 9)
+		else if (HackingPanel.clicked == 9)
 		{
 			this.PcSlot0.transform.localScale = this.org;
 			this.PcSlot1.transform.localScale = this.org;
@@ -363,13 +343,11 @@ public class HackingPanel : MonoBehaviour
 			this.boss.transform.localScale = new Vector3(0.23f, 0.23f, 1f);
 			// The boss sprite needs a larger marker, 5 instead of 2.2044.
 			this.selected.transform.localScale = new Vector3(5f, 5f, 1f);
-			float num3 = this.boss.transform.position.x;
 			Vector3 position = this.selected.transform.position;
-			position.x = num3;
+			position.x = this.boss.transform.position.x;
 			this.selected.transform.position = position;
-			num3 = this.boss.transform.position.y;
 			position = this.selected.transform.position;
-			position.y = num3;
+			position.y = this.boss.transform.position.y;
 			this.selected.transform.position = position;
 		}
 		else
@@ -384,24 +362,22 @@ public class HackingPanel : MonoBehaviour
 			this.PcSlot7.transform.localScale = this.org;
 			this.PcSlot8.transform.localScale = this.org;
 			this.boss.transform.localScale = this.org;
-			float num3 = -1000f;
 			Vector3 position = this.selected.transform.position;
-			position.x = num3;
+			position.x = -1000f;
 			this.selected.transform.position = position;
-			num3 = -1000f;
 			position = this.selected.transform.position;
-			position.y = num3;
+			position.y = -1000f;
 			this.selected.transform.position = position;
 		}
 		// Delay in seconds between pressing start and the progress bar beginning to fill.
-		int num4 = 3;
+		int delay = 3;
 		Debug.Log("_chance: " + this._chance);
 		Debug.Log("rand_chance: " + this.rand_chance);
 		if (!this.delay_over)
 		{
 			this.timer += 1f * Time.deltaTime;
 		}
-		if (this.timer >= num4)
+		if (this.timer >= delay)
 		{
 			this.delay_over = true;
 		}
