@@ -112,7 +112,7 @@ public class CharacterSelectScreen : UnityEngine.MonoBehaviour
 		// under the background drawn later in this pass.
 		if (test == 1)
 		{
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0f, 0f, (float) UnityEngine.Screen.width, (float) UnityEngine.Screen.height), back, UnityEngine.ScaleMode.StretchToFill, true, 10.0f);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0f, 0f, UnityEngine.Screen.width, UnityEngine.Screen.height), back, UnityEngine.ScaleMode.StretchToFill, true, 10.0f);
 			UnityEngine.GUI.Label(new UnityEngine.Rect((UnityEngine.Screen.width * 0.33f), (UnityEngine.Screen.height / 3), (UnityEngine.Screen.width * 0.4f), (UnityEngine.Screen.height * 0.2f)), "<size=30>Type in your character name !</size>", pisava4);
 			// The name field caps input at 8 characters and stores straight into
 			// GameState.stringToEdit.
@@ -132,7 +132,7 @@ public class CharacterSelectScreen : UnityEngine.MonoBehaviour
 		pisava3.fontSize = (int) (UnityEngine.Screen.height * 0.03f);
 		pisava4.fontSize = (int) (UnityEngine.Screen.height * 0.03f);
 		pisava87.fontSize = (int) (UnityEngine.Screen.height * 0.05f);
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0f, 0f, (float) UnityEngine.Screen.width, (float) UnityEngine.Screen.height), background, UnityEngine.ScaleMode.StretchToFill, true, 10.0f);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0f, 0f, UnityEngine.Screen.width, UnityEngine.Screen.height), background, UnityEngine.ScaleMode.StretchToFill, true, 10.0f);
 		back2.wrapMode = UnityEngine.TextureWrapMode.Repeat;
 		// Texture coordinates above 1 together with Repeat wrapping tile back2 across the panel
 		// instead of stretching it. For example, a 1920-pixel-wide screen and a 256-pixel texture

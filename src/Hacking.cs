@@ -27,7 +27,7 @@ public class Hacking : MonoBehaviour {
 	
 	public object tekst;
 	
-	public string text2 = string.Empty;
+	public string shownText = string.Empty;
 	
 	/// <summary>
 	/// Builds the full script once, so the random addresses stay fixed for this instance.
@@ -77,19 +77,19 @@ public class Hacking : MonoBehaviour {
 	void OnGUI () {
 	// Font size follows screen height, e.g. 1080 px gives 43.
 	font.fontSize = (int)(Screen.height * 0.04f);
-	GUI.Label ( new Rect ((Screen.width * 0.05f), 10, Screen.width - 50, (Screen.height / 3)), text2, font);
+	GUI.Label ( new Rect ((Screen.width * 0.05f), 10, Screen.width - 50, (Screen.height / 3)), shownText, font);
 	//---------------------------------------------------------------------------------
 	GUI.backgroundColor = new Color (1,1,1,1);
 	}
 	
 	/// <summary>
-	/// Appends one character of text to text2, then waits five seconds before the next.
+	/// Appends one character of text to shownText, then waits five seconds before the next.
 	/// </summary>
 	public IEnumerator TypeText () {
 	
 		// charIndex is a field, so progress survives across frames and stops at text.Length.
 		while (charIndex < text.Length) {
-			text2 = text2 + text[charIndex];
+			shownText = shownText + text[charIndex];
 			charIndex = charIndex + 1;
 			yield return new WaitForSeconds (5);
 		}

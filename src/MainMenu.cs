@@ -73,33 +73,33 @@ public class MainMenu : MonoBehaviour
         }
         // Adding 2.1f and truncating to int moves each drop exactly 2 pixels per OnGUI call, not
         // 2.1.
-        this.Drop1Y = ((int)((this.Drop1Y + 2.1f)));
+        this.Drop1Y = (int)(this.Drop1Y + 2.1f);
         // Reset point is 600 plus the drop's delay. With random2 = 700, the drop wraps at 1300
         // after 650 calls.
         if (this.Drop1Y >= 600 + this.random2) {
             this.Drop1Y = 0;
         }
-        this.Drop2Y = ((int)((this.Drop2Y + 2.1f)));
+        this.Drop2Y = (int)(this.Drop2Y + 2.1f);
         if (this.Drop2Y >= 600 + this.random4) {
             this.Drop2Y = 0;
         }
-        this.Drop3Y = ((int)((this.Drop3Y + 2.1f)));
+        this.Drop3Y = (int)(this.Drop3Y + 2.1f);
         if (this.Drop3Y >= 600 + this.random6) {
             this.Drop3Y = 0;
         }
-        this.Drop4Y = ((int)((this.Drop4Y + 2.1f)));
+        this.Drop4Y = (int)(this.Drop4Y + 2.1f);
         if (this.Drop4Y >= 600 + this.random8) {
             this.Drop4Y = 0;
         }
-        this.Drop5Y = ((int)((this.Drop5Y + 2.1f)));
+        this.Drop5Y = (int)(this.Drop5Y + 2.1f);
         if (this.Drop5Y >= 600 + this.random10) {
             this.Drop5Y = 0;
         }
-        this.Drop6Y = ((int)((this.Drop6Y + 2.1f)));
+        this.Drop6Y = (int)(this.Drop6Y + 2.1f);
         if (this.Drop6Y >= 600 + this.random12) {
             this.Drop6Y = 0;
         }
-        this.Drop7Y = ((int)((this.Drop7Y + 2.1f)));
+        this.Drop7Y = (int)(this.Drop7Y + 2.1f);
         if (this.Drop7Y >= 600 + this.random14) {
             this.Drop7Y = 0;
         }
@@ -127,7 +127,7 @@ public class MainMenu : MonoBehaviour
         GUI.DrawTexture(new Rect(this.random11, this.Drop6Y - (0 + this.random12), Screen.width * 0.02f, Screen.height * 0.7f), this.fallingdot, ScaleMode.StretchToFill, true, 10);
         GUI.DrawTexture(new Rect(this.random13, this.Drop7Y - (0 + this.random14), Screen.width * 0.02f, Screen.height * 0.7f), this.fallingdot, ScaleMode.StretchToFill, true, 10);
         GUI.backgroundColor = new Color(1, 1, 1, 1);
-        this.button.fontSize = ((int)((Screen.width * 0.04f)));
+        this.button.fontSize = (int)(Screen.width * 0.04f);
         if (GUI.Button(new Rect(Screen.width * 0.793f, Screen.height * 0.2f, Screen.width * 0.17f, Screen.height * 0.09f), "INFO", this.button)) {
             // The click sound plays only once per component, because played is never reset.
             if (this.played != true) {
@@ -143,7 +143,7 @@ public class MainMenu : MonoBehaviour
             }
             Application.LoadLevel(2);
         }
-        this.cont.fontSize = ((int)((Screen.width * 0.08f)));
+        this.cont.fontSize = (int)(Screen.width * 0.08f);
         if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height / 1.4f, 300, 82), "" + this.tekst, this.cont)) {
             if (this.played != true) {
                 GetComponent<AudioSource>().PlayOneShot(this.click);
@@ -156,22 +156,22 @@ public class MainMenu : MonoBehaviour
             GameState.news_red = PlayerPrefsX.GetIntArray("news_list_red");
             GameState.SAmericaInf_x = PlayerPrefsX.GetFloatArray("PIKE0_x");
             GameState.SAmericaInf_y = PlayerPrefsX.GetFloatArray("PIKE0_y");
-            GameState.SAmerica_n = ((UnityScript.Lang.Array)(System.Array)PlayerPrefsX.GetStringArray("PIKE0_n"));
+            GameState.SAmerica_n = PlayerPrefsX.GetStringArray("PIKE0_n");
             GameState.NAmericaInf_x = PlayerPrefsX.GetFloatArray("PIKE1_x");
             GameState.NAmericaInf_y = PlayerPrefsX.GetFloatArray("PIKE1_y");
-            GameState.NAmerica_n = ((UnityScript.Lang.Array)(System.Array)PlayerPrefsX.GetStringArray("PIKE1_n"));
+            GameState.NAmerica_n = PlayerPrefsX.GetStringArray("PIKE1_n");
             GameState.AfricaInf_x = PlayerPrefsX.GetFloatArray("PIKE2_x");
             GameState.AfricaInf_y = PlayerPrefsX.GetFloatArray("PIKE2_y");
-            GameState.Africa_n = ((UnityScript.Lang.Array)(System.Array)PlayerPrefsX.GetStringArray("PIKE2_n"));
+            GameState.Africa_n = PlayerPrefsX.GetStringArray("PIKE2_n");
             GameState.AustraliaInf_x = PlayerPrefsX.GetFloatArray("PIKE3_x");
             GameState.AustraliaInf_y = PlayerPrefsX.GetFloatArray("PIKE3_y");
-            GameState.Australia_n = ((UnityScript.Lang.Array)(System.Array)PlayerPrefsX.GetStringArray("PIKE3_n"));
+            GameState.Australia_n = PlayerPrefsX.GetStringArray("PIKE3_n");
             GameState.AsiaInf_x = PlayerPrefsX.GetFloatArray("PIKE4_x");
             GameState.AsiaInf_y = PlayerPrefsX.GetFloatArray("PIKE4_y");
-            GameState.Asia_n = ((UnityScript.Lang.Array)(System.Array)PlayerPrefsX.GetStringArray("PIKE4_n"));
+            GameState.Asia_n = PlayerPrefsX.GetStringArray("PIKE4_n");
             GameState.EUInf_x = PlayerPrefsX.GetFloatArray("PIKE5_x");
             GameState.EUInf_y = PlayerPrefsX.GetFloatArray("PIKE5_y");
-            GameState.EU_n = ((UnityScript.Lang.Array)(System.Array)PlayerPrefsX.GetStringArray("PIKE5_n"));
+            GameState.EU_n = PlayerPrefsX.GetStringArray("PIKE5_n");
             // The label text carries the first-run state, so PLAY starts scene 2 and CONTINUE
             // starts scene 8.
             if (this.tekst == "PLAY") {
@@ -194,14 +194,14 @@ public class MainMenu : MonoBehaviour
             StartCoroutine(NewsPopupRoutine());
         }
         // Font size follows screen width, so text scales with resolution.
-        this.pisava2.fontSize = ((int)((Screen.width * 0.02f)));
+        this.pisava2.fontSize = (int)(Screen.width * 0.02f);
         GUI.Label(new Rect(0, Screen.height / 1.15f, Screen.width * 0.4f, Screen.height * 0.1f), "Note: Sharing will give you extra money", this.pisava2);
     }
 
     public virtual IEnumerator NewsPopupRoutine() {
         GUI.DrawTexture(new Rect(Screen.width * 0.25f, Screen.height * 0.4f, Screen.width * 0.51f, Screen.height * 0.25f), this.news_boxB, ScaleMode.StretchToFill, true, 10);
         GUI.DrawTexture(new Rect(Screen.width * 0.26f, Screen.height * 0.42f, Screen.width * 0.49f, Screen.height * 0.2f), this.news_boxB2, ScaleMode.StretchToFill, true, 10);
-        this.pisava.fontSize = ((int)((Screen.width * 0.025f)));
+        this.pisava.fontSize = (int)(Screen.width * 0.025f);
         GUI.Label(new Rect(Screen.width * 0.26f, (Screen.height / 2), Screen.width * 0.4f, Screen.width * 0.1f), "You must first create your Character", this.pisava);
         // After this yield, GUI calls are no longer part of an OnGUI pass, so only the reset
         // follows.

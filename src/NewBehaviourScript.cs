@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [System.Serializable]
@@ -10,8 +9,7 @@ public class NewBehaviourScript : MonoBehaviour
 
     public virtual void Start()
     {
-        UnityEngine.Object.DontDestroyOnLoad((UnityEngine.Object)((Component)((Component)(this)).transform)
-            .gameObject);
+        DontDestroyOnLoad(gameObject);
     }
 
     /// <summary>
@@ -22,7 +20,7 @@ public class NewBehaviourScript : MonoBehaviour
     {
         if (!(this.played))
         {
-            ((Component)this).GetComponent<AudioSource>().PlayOneShot(this.sound);
+            GetComponent<AudioSource>().PlayOneShot(this.sound);
             this.played = true;
         }
     }

@@ -22,7 +22,7 @@ public class TehEnd : MonoBehaviour
 
 	public GUIStyle btn_style;
 
-	public bool flag1;
+	public bool showingCredits;
 
 	public TehEnd()
 	{
@@ -32,15 +32,14 @@ public class TehEnd : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The text is set again every frame from GameState.win. On a win, flag1 keeps the credits text
-	/// from being overwritten by the win text.
+	/// The text is set again every frame from GameState.win. On a win, showingCredits keeps the
+	/// credits text from being overwritten by the win text.
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		GUI.DrawTexture(new Rect(0f, 0f, Screen.width, Screen.height), greenBox, ScaleMode.StretchToFill, true, 10f);
-		GUI.DrawTexture(new Rect((float)Screen.width * 0.025f, (float)Screen.height * 0.03f, (float)Screen.width * 0.95f, (float)Screen.height * 0.94f), greenerBox, ScaleMode.StretchToFill, true, 10f);
-		if (GameState.win == flag && flag1 != flag)
+		GUI.DrawTexture(new Rect(Screen.width * 0.025f, Screen.height * 0.03f, Screen.width * 0.95f, Screen.height * 0.94f), greenerBox, ScaleMode.StretchToFill, true, 10f);
+		if (GameState.win && !showingCredits)
 		{
 			tittle_text = "Congratulations!";
 			end_text = "You hacked some of the world's most protected networks and servers. You truly achieved a status of UL71M473 H4XX0R. \n\nIn other words you completed the game.";
@@ -56,18 +55,18 @@ public class TehEnd : MonoBehaviour
 		back.wrapMode = TextureWrapMode.Repeat;
 		// The tile counts in the texture coordinates scale with the screen size divided by the
 		// texture size, so the header pattern repeats at its native scale instead of stretching.
-		GUI.DrawTextureWithTexCoords(new Rect((float)Screen.width * 0.025f, (float)Screen.height * 0.03f, (float)Screen.width * 0.95f, (float)Screen.height * 0.2f), back, new Rect(0f, 0f, (float)Screen.width * 0.63f / (float)back.width, (float)Screen.height * 0.13f / (float)back.height));
-		DrawOutline(new Rect(0f, (float)Screen.height * 0.07f, Screen.width, 1000f), tittle_text, endStyle_tittle, Color.black);
-		GUI.Label(new Rect((float)Screen.width * 0.15f, (float)Screen.height * 0.35f, (float)Screen.width * 0.7f, Screen.height), end_text, endStyle);
-		if (!GUI.Button(new Rect((float)Screen.width * 0.05f, (float)Screen.height * 0.85f, (float)Screen.width * 0.2f, (float)Screen.height * 0.1f), btn_txt, btn_style))
+		GUI.DrawTextureWithTexCoords(new Rect(Screen.width * 0.025f, Screen.height * 0.03f, Screen.width * 0.95f, Screen.height * 0.2f), back, new Rect(0f, 0f, Screen.width * 0.63f / back.width, Screen.height * 0.13f / back.height));
+		DrawOutline(new Rect(0f, Screen.height * 0.07f, Screen.width, 1000f), tittle_text, endStyle_tittle, Color.black);
+		GUI.Label(new Rect(Screen.width * 0.15f, Screen.height * 0.35f, Screen.width * 0.7f, Screen.height), end_text, endStyle);
+		if (!GUI.Button(new Rect(Screen.width * 0.05f, Screen.height * 0.85f, Screen.width * 0.2f, Screen.height * 0.1f), btn_txt, btn_style))
 		{
 			return;
 		}
 		// The first press after a win only switches to the credits. A second press, or any press
 		// after an arrest, resets progress.
-		if (GameState.win == flag && !flag1)
+		if (GameState.win && !showingCredits)
 		{
-			flag1 = true;
+			showingCredits = true;
 			btn_txt = "Return to main menu";
 			tittle_text = "Game Credits";
 			end_text = "\nProgramming: Alex Example\nPogramming: Sam Example\nGraphics: anonymous\n \n\nExample Studio|Example Media d.o.o";

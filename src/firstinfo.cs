@@ -9,14 +9,14 @@ public class firstinfo : MonoBehaviour
     
     public string text = "#####################################################\nGame name: Cyberpandemic \n\nGame was developed for entertaining purposes, \nwe do not wish to offend any mentioned company in the game. \nAll rights are reserved\nProgrammed by : Alex Sample and Sam Example \nCompany name: Example Games Studio \nContact mail: contact@games-studio.example \nHope you enjoy playing this game and may the force be with you ";
     public object tekst;
-    public string text2 = "";
+    public string shownText = "";
     public int charIndex = 0;
 	public virtual void Start () {
 	
 	}
 	
 	/// <summary>
-	/// TypeText is started from Update. charIndex and text2 are fields, so progress is shared
+	/// TypeText is started from Update. charIndex and shownText are fields, so progress is shared
 	/// across every running coroutine.
 	/// </summary>
 	public virtual void Update () 
@@ -29,7 +29,7 @@ public class firstinfo : MonoBehaviour
 	    // Both font sizes scale with the screen height.
 	    font.fontSize = (int)(Screen.height * 0.04f);
 		button.fontSize = (int)(Screen.height * 0.07f);
-        GUI.Label(new Rect(Screen.width * 0.05f,Screen.height / 4.5f,Screen.width -50,Screen.height/3),text2,font);
+        GUI.Label(new Rect(Screen.width * 0.05f,Screen.height / 4.5f,Screen.width -50,Screen.height/3),shownText,font);
         
         GUI.backgroundColor = new Color(1,1,1,1);
         // Back loads the scene with build index 0.
@@ -38,13 +38,13 @@ public class firstinfo : MonoBehaviour
 	}
 	
     /// <summary>
-    /// Appends one character of text to text2 every 5 seconds until charIndex reaches text.Length.
+    /// Appends one character of text to shownText every 5 seconds until charIndex reaches text.Length.
     /// </summary>
     public virtual IEnumerator TypeText()
     {
         while (charIndex < text.Length)
         {          
-            text2 += text[charIndex];
+            shownText += text[charIndex];
             charIndex++;
             yield return new WaitForSeconds(5);
         }

@@ -11,7 +11,7 @@ public class NewGameTests
     {
         GamePlayer player = Play.Start().Do("click INFO", "wait 1");
         Assert.Equal(9, Application.loadedLevel);
-        string typed = GameObject.Find("firstinfo").GetComponent<firstinfo>().text2;
+        string typed = GameObject.Find("firstinfo").GetComponent<firstinfo>().shownText;
         Assert.InRange(typed.Length, 20, 40);
         Assert.StartsWith(typed, GameObject.Find("firstinfo").GetComponent<firstinfo>().text);
         player.Run("click Back");
