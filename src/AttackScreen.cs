@@ -450,7 +450,7 @@ public class AttackScreen : MonoBehaviour {
 		// delay_over is false only between pressing the start button and the end of the countdown.
 		// The timer counts toward time, 3 seconds by default, before hacking progress begins.
 		if (!delay_over){
-			timer += (1 * Time.deltaTime);
+			timer += 1 * Time.deltaTime;
 		}
 		if (timer >= time){
 			delay_over = true;
@@ -463,7 +463,7 @@ public class AttackScreen : MonoBehaviour {
 			// Slots 10 and 11 are the bosses. They fill at 0.02 per second, about 50 seconds to
 			// reach 1. Ordinary targets fill at 0.01/0.1 = 0.1 per second, about 10 seconds.
 			if (clicked_AS > 9){
-				HackProgress += (0.02f * Time.deltaTime);
+				HackProgress += 0.02f * Time.deltaTime;
 			}
 			else {
 				HackProgress += (((0.01f * Time.deltaTime) / 0.1f));
@@ -474,7 +474,7 @@ public class AttackScreen : MonoBehaviour {
 				hack_txt_n = 0;
 			}
 			else {
-				hack_txt_n += (20 * Time.deltaTime);
+				hack_txt_n += 20 * Time.deltaTime;
 			}
 			hack_txt = GameState.hack_txt_array[(int)hack_txt_n];
 		}
@@ -502,7 +502,7 @@ public class AttackScreen : MonoBehaviour {
 				if (clicked_AS >= 10){
 					Functions.Give_Reward();
 					HackingSound.playhack = 0;
-					result_txt = ((((("You have successfully infiltrated your target.\n\n" + GameState.txt_award) + "\n") + GameState.txt_NOTaward) + "\nFBI chances +10%"));
+					result_txt = "You have successfully infiltrated your target.\n\n" + GameState.txt_award + "\n" + GameState.txt_NOTaward + "\nFBI chances +10%";
 					GameState.fbi += 10;
 					GameState.boss_n_def++;
 					PlayerPrefs.SetInt("bosses_defeated", GameState.boss_n_def);
@@ -510,7 +510,7 @@ public class AttackScreen : MonoBehaviour {
 				else {
 					Functions.Give_Reward();
 					HackingSound.playhack = 0;
-					result_txt = ((((("You have successfully hacked your target. You have gained more experience and knowledge, but you have also brought attention to your doing. \n\n" + GameState.txt_award) + "\n") + GameState.txt_NOTaward) + "\nFBI chances +7%"));
+					result_txt = "You have successfully hacked your target. You have gained more experience and knowledge, but you have also brought attention to your doing. \n\n" + GameState.txt_award + "\n" + GameState.txt_NOTaward + "\nFBI chances +7%";
 					GameState.fbi += 7;
 					PlayerPrefs.SetInt("bosses_defeated", GameState.boss_n_def);
 				}
@@ -521,7 +521,7 @@ public class AttackScreen : MonoBehaviour {
 				Functions.Give_Penalty();
 				HackingSound.playhack = 0;
 				GameState.fbi += 18;
-				result_txt = ((("You have failed at hacking a target. This will definitely set you back. \n\n" + GameState.txt_NOTaward) + "\nFBI chances +18%"));
+				result_txt = "You have failed at hacking a target. This will definitely set you back. \n\n" + GameState.txt_NOTaward + "\nFBI chances +18%";
 			}
 			// Setting end and then zeroing HackProgress in the same frame keeps this outcome block
 			// from running again while the result box is open.
@@ -534,112 +534,112 @@ public class AttackScreen : MonoBehaviour {
 	}
 	
 	public virtual void OnGUI (){
-		GUI.Box(new Rect(((Screen.width * 0.6f)), ((Screen.height * 0.15f)), ((Screen.width * 0.5f)), ((Screen.height * 0.2f))), string.Empty, bossGui);
-		GUI.Box(new Rect(((Screen.width * 0.6f)), ((Screen.height * 0.37f)), ((Screen.width * 0.5f)), ((Screen.height * 0.4f))), string.Empty, bossGui);
-		GUI.Box(new Rect(((Screen.width * 0.6f)), ((Screen.height * 0.15f)), ((Screen.width * 0.1f)), ((Screen.height * 0.2f))), string.Empty, icon_bg);
+		GUI.Box(new Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.5f, Screen.height * 0.2f), string.Empty, bossGui);
+		GUI.Box(new Rect(Screen.width * 0.6f, Screen.height * 0.37f, Screen.width * 0.5f, Screen.height * 0.4f), string.Empty, bossGui);
+		GUI.Box(new Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), string.Empty, icon_bg);
 		// A boss slot shows its "off" texture once infiltrated and the boss icon otherwise.
 		// Ordinary slots get the same treatment below with the PC textures.
 		if (((clicked_AS == 10) && (TargetInfiltrated[10] == 1)) || ((clicked_AS == 11) && (TargetInfiltrated[11] == 1))){
-			GUI.DrawTexture(new Rect(((Screen.width * 0.6f)), ((Screen.height * 0.15f)), ((Screen.width * 0.1f)), ((Screen.height * 0.2f))), text_boss_off, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), text_boss_off, ScaleMode.StretchToFill);
 		}
 		else if ((clicked_AS == 10) || (clicked_AS == 11)){
-			GUI.DrawTexture(new Rect(((Screen.width * 0.6f)), ((Screen.height * 0.15f)), ((Screen.width * 0.1f)), ((Screen.height * 0.2f))), boss_icon, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), boss_icon, ScaleMode.StretchToFill);
 		}
 		if (clicked_AS < 10){
 			if (TargetInfiltrated[clicked_AS] == 1){
-				GUI.DrawTexture(new Rect(((Screen.width * 0.6f)), ((Screen.height * 0.15f)), ((Screen.width * 0.1f)), ((Screen.height * 0.2f))), text_pc_off, ScaleMode.StretchToFill);
+				GUI.DrawTexture(new Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), text_pc_off, ScaleMode.StretchToFill);
 			}
 			else {
-				GUI.DrawTexture(new Rect(((Screen.width * 0.6f)), ((Screen.height * 0.15f)), ((Screen.width * 0.1f)), ((Screen.height * 0.2f))), pc_icon, ScaleMode.StretchToFill);
+				GUI.DrawTexture(new Rect(Screen.width * 0.6f, Screen.height * 0.15f, Screen.width * 0.1f, Screen.height * 0.2f), pc_icon, ScaleMode.StretchToFill);
 			}
 		}
-		font.fontSize = (int)((Screen.width * 0.03f));
-		GUI.Label(new Rect(((Screen.width * 0.68f)), ((Screen.height * 0.15f)), ((Screen.width * 0.34f)), ((Screen.height * 0.18f))), pcs_name[clicked_AS].ToString(), font);
+		font.fontSize = (int)(Screen.width * 0.03f);
+		GUI.Label(new Rect(Screen.width * 0.68f, Screen.height * 0.15f, Screen.width * 0.34f, Screen.height * 0.18f), pcs_name[clicked_AS].ToString(), font);
 		// The divisor is re-read every GUI pass from the selected slot, so chance always follows
 		// the current selection and the current GameState.Efficiency. For example, efficiency 60
 		// against a divisor of 80 gives chance 0.75.
-		EfficiencyDivisor = System.Convert.ToSingle((TargetEfficiencies[clicked_AS]));
-		chance = (GameState.Efficiency / EfficiencyDivisor);
+		EfficiencyDivisor = System.Convert.ToSingle(TargetEfficiencies[clicked_AS]);
+		chance = GameState.Efficiency / EfficiencyDivisor;
 		if (TargetInfiltrated[clicked_AS] == 0){
-			font2.fontSize = (int)((Screen.width * 0.022f));
-			GUI.Label(new Rect(((Screen.width * 0.62f)), ((Screen.height * 0.35f)), ((Screen.width * 0.1f)), ((Screen.height * 0.2f))), ("Your chances of success are " + HackingPanel.chance_indicator)
+			font2.fontSize = (int)(Screen.width * 0.022f);
+			GUI.Label(new Rect(Screen.width * 0.62f, Screen.height * 0.35f, Screen.width * 0.1f, Screen.height * 0.2f), ("Your chances of success are " + HackingPanel.chance_indicator)
 			, font2);
-			GUI.DrawTexture(new Rect(((Screen.width * 0.62f)), ((Screen.height * 0.5f)), ((Screen.width * 0.35f)), ((Screen.height * 0.05f))), bar_bg, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width * 0.62f, Screen.height * 0.5f, Screen.width * 0.35f, Screen.height * 0.05f), bar_bg, ScaleMode.StretchToFill);
 			// While idle, the bar shows a fixed-width estimate in three bands: below 0.25, from
 			// 0.25 to 0.75 inclusive, and above 0.75. The chosen word is shared through
 			// HackingPanel.chance_indicator. It is assigned after the label has been drawn, so the
 			// label shows the previous pass's value.
 			if (idle){
 				if (chance < 0.25f){
-					GUI.DrawTexture(new Rect(((Screen.width * 0.625f)), ((Screen.height * 0.51f)), ((Screen.width * 0.0825f)), ((Screen.height * 0.03f))), bar, ScaleMode.StretchToFill);
+					GUI.DrawTexture(new Rect(Screen.width * 0.625f, Screen.height * 0.51f, Screen.width * 0.0825f, Screen.height * 0.03f), bar, ScaleMode.StretchToFill);
 					HackingPanel.chance_indicator = "Low";
 				}
 				else if ((chance >= 0.25f) && (chance <= 0.75f)){
-					GUI.DrawTexture(new Rect(((Screen.width * 0.625f)), ((Screen.height * 0.51f)), ((Screen.width * 0.17921053f)), ((Screen.height * 0.03f))), bar, ScaleMode.StretchToFill);
+					GUI.DrawTexture(new Rect(Screen.width * 0.625f, Screen.height * 0.51f, Screen.width * 0.17921053f, Screen.height * 0.03f), bar, ScaleMode.StretchToFill);
 					HackingPanel.chance_indicator = "Medium";
 				}
 				else if (chance > 0.75f){
-					GUI.DrawTexture(new Rect(((Screen.width * 0.625f)), ((Screen.height * 0.51f)), ((Screen.width * 0.28666666f)), ((Screen.height * 0.03f))), bar, ScaleMode.StretchToFill);
+					GUI.DrawTexture(new Rect(Screen.width * 0.625f, Screen.height * 0.51f, Screen.width * 0.28666666f, Screen.height * 0.03f), bar, ScaleMode.StretchToFill);
 					HackingPanel.chance_indicator = "High";
 				}
 			}
 			else {
 				// During an attack, the bar width is 0.34 of the screen width times HackProgress,
 				// so it is full at progress 1.
-				GUI.DrawTexture(new Rect(((Screen.width * 0.625f)), ((Screen.height * 0.51f)), ((Screen.width * (0.34f * HackProgress))), ((Screen.height * 0.03f))), bar, ScaleMode.StretchToFill);
+				GUI.DrawTexture(new Rect(Screen.width * 0.625f, Screen.height * 0.51f, Screen.width * (0.34f * HackProgress), Screen.height * 0.03f), bar, ScaleMode.StretchToFill);
 				if (delay_over){
-					pisava2.fontSize = (int)((Screen.width * 0.012f));
-					GUI.Label(new Rect(((Screen.width * 0.62f)), ((Screen.height * 0.57f)), ((Screen.width * 1)), ((Screen.height * 0.03f))), hack_txt, pisava2);
+					pisava2.fontSize = (int)(Screen.width * 0.012f);
+					GUI.Label(new Rect(Screen.width * 0.62f, Screen.height * 0.57f, Screen.width * 1, Screen.height * 0.03f), hack_txt, pisava2);
 				}
 			}
-			button.fontSize = (int)((Screen.width * 0.02f));
+			button.fontSize = (int)(Screen.width * 0.02f);
 			// The click only counts while idle, so pressing again mid-attack does nothing even
 			// though the button is still drawn.
-			if (GUI.Button(new Rect((Screen.width * 0.7f), ((Screen.height * 0.65f)), ((Screen.width * 0.2f)), ((Screen.height * 0.07f))), b_txt, button) && idle){
+			if (GUI.Button(new Rect(Screen.width * 0.7f, Screen.height * 0.65f, Screen.width * 0.2f, Screen.height * 0.07f), b_txt, button) && idle){
 				idle = false;
 				delay_over = false;
 				b_txt = "initiating...";
 			}
 		}
 		else if (TargetInfiltrated[clicked_AS] == 1){
-			font2.fontSize = (int)((Screen.width * 0.025f));
-			GUI.Label(new Rect(((Screen.width * 0.61f)), ((Screen.height * 0.45f)), ((Screen.width * 0.1f)), ((Screen.height * 0.2f))), "Target has already been hacked", font2);
+			font2.fontSize = (int)(Screen.width * 0.025f);
+			GUI.Label(new Rect(Screen.width * 0.61f, Screen.height * 0.45f, Screen.width * 0.1f, Screen.height * 0.2f), "Target has already been hacked", font2);
 		}
 		else if (clicked_AS >= 10){
-			font2.fontSize = (int)((Screen.width * 0.022f));
-			GUI.Label(new Rect(((Screen.width * 0.62f)), ((Screen.height * 0.4f)), ((Screen.width * 0.1f)), ((Screen.height * 0.2f))), ((("Protection is to strong \n" + "manual approach is required")))
+			font2.fontSize = (int)(Screen.width * 0.022f);
+			GUI.Label(new Rect(Screen.width * 0.62f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.2f), ("Protection is to strong \n" + "manual approach is required")
 			, font2);
 		}
-		GUI.DrawTexture(new Rect(0, (Screen.height - ((Screen.height * 0.088f))), Screen.width, ((Screen.height * 2))), bot_bar, ScaleMode.StretchToFill);
-		GUI.DrawTexture(new Rect(((Screen.width * 0.02f)), ((Screen.height - ((Screen.height * 0.082f)))), ((Screen.width * 0.05f)), ((Screen.height * 0.085f))), money, ScaleMode.StretchToFill);
-		font3.fontSize = (int)((Screen.width * 0.03f));
+		GUI.DrawTexture(new Rect(0, Screen.height - Screen.height * 0.088f, Screen.width, Screen.height * 2), bot_bar, ScaleMode.StretchToFill);
+		GUI.DrawTexture(new Rect(Screen.width * 0.02f, Screen.height - Screen.height * 0.082f, Screen.width * 0.05f, Screen.height * 0.085f), money, ScaleMode.StretchToFill);
+		font3.fontSize = (int)(Screen.width * 0.03f);
 		// The money shown depends on which character slot is active: money for character 1 and
 		// money1 for character 2.
 		if (GameState.numberofchar == 1){
-			GUI.Label(new Rect(((Screen.width * 0.083f)), ((Screen.height - ((Screen.height * 0.078f)))), ((Screen.width * 0.3f)), ((Screen.height * 0)))
+			GUI.Label(new Rect(Screen.width * 0.083f, Screen.height - Screen.height * 0.078f, Screen.width * 0.3f, Screen.height * 0)
 			, GameState.money + " $", font3);
 		}
 		else if (GameState.numberofchar == 2){
-			GUI.Label(new Rect(((Screen.width * 0.074f)), ((Screen.height - 33)), 400, 100), (GameState.money1 + " $")
+			GUI.Label(new Rect(Screen.width * 0.074f, Screen.height - 33, 400, 100), (GameState.money1 + " $")
 			, font3);
 		}
 		// Cleared on every GUI pass, so any loading bar driven by this value stays off on this
 		// screen.
 		GameState.loadingbar = 0;
-		if (GUI.Button(new Rect(((Screen.width * 0.8f)), ((Screen.height - ((Screen.height * 0.087f)))), ((Screen.width * 0.066f)), ((Screen.height * 0.085f))), b_back, b_back_style)){
+		if (GUI.Button(new Rect(Screen.width * 0.8f, Screen.height - Screen.height * 0.087f, Screen.width * 0.066f, Screen.height * 0.085f), b_back, b_back_style)){
 			GameState.loadingbar1 = 1;
 			StartCoroutine(wait());
 		}
 		if (end){
-			GUI.DrawTexture(new Rect(((Screen.width * 0.15f)), ((Screen.height * 0.15f)), ((Screen.width * 0.7f)), ((Screen.height * 0.7f))), box, ScaleMode.StretchToFill);
-			GUI.DrawTexture(new Rect(((Screen.width * 0.16f)), ((Screen.height * 0.17f)), ((Screen.width * 0.68f)), ((Screen.height * 0.66f))), bg_box, ScaleMode.StretchToFill);
-			pisava2.fontSize = (int)((Screen.width * 0.025f));
-			GUI.TextField(new Rect(((Screen.width * 0.2f)), ((Screen.height * 0.2f)), ((Screen.width * 0.6f)), ((Screen.height * 0.5f))), result_txt, pisava2);
-			if (GUI.Button(new Rect(((Screen.width * 0.18f)), ((Screen.height * 0.725f)), ((Screen.width * 0.2f)), ((Screen.height * 0.075f))), "Ok", button)){
+			GUI.DrawTexture(new Rect(Screen.width * 0.15f, Screen.height * 0.15f, Screen.width * 0.7f, Screen.height * 0.7f), box, ScaleMode.StretchToFill);
+			GUI.DrawTexture(new Rect(Screen.width * 0.16f, Screen.height * 0.17f, Screen.width * 0.68f, Screen.height * 0.66f), bg_box, ScaleMode.StretchToFill);
+			pisava2.fontSize = (int)(Screen.width * 0.025f);
+			GUI.TextField(new Rect(Screen.width * 0.2f, Screen.height * 0.2f, Screen.width * 0.6f, Screen.height * 0.5f), result_txt, pisava2);
+			if (GUI.Button(new Rect(Screen.width * 0.18f, Screen.height * 0.725f, Screen.width * 0.2f, Screen.height * 0.075f), "Ok", button)){
 				// Only a boss win that the player has just acknowledged sets bosslevel. Slot 10
 				// gives 9 and slot 11 gives 10.
 				if ((clicked_AS >= 10) && (rand_chance <= _chance)){
-					GameState.bosslevel = (clicked_AS % 10 + 9);
+					GameState.bosslevel = clicked_AS % 10 + 9;
 				}
 				// Returns the screen to idle so another target can be attacked. The values cleared
 				// here are the same ones the Update guards check.
