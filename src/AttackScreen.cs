@@ -146,8 +146,7 @@ public class AttackScreen : MonoBehaviour {
 		// Each frame, the selected target is enlarged to 0.23 and every other target is reset to
 		// org. The selection marker is then moved onto the selected target's x and y, with its z
 		// kept.
-		int selection = clicked_AS;
-		if (selection == 0){
+		if (clicked_AS == 0){
 			PcTarget0.transform.localScale = new Vector3(0.23f, 0.23f, 1f);
 			PcTarget1.transform.localScale = org;
 			PcTarget2.transform.localScale = org;
@@ -170,7 +169,7 @@ public class AttackScreen : MonoBehaviour {
 			var newY = targetY;
 			selected.transform.position = posY = new Vector3(posY.x, newY, posY.z);
 		}
-		else if (selection == 1){
+		else if (clicked_AS == 1){
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = new Vector3(0.23f, 0.23f, 1f);
 			PcTarget2.transform.localScale = org;
@@ -193,7 +192,7 @@ public class AttackScreen : MonoBehaviour {
 			var newY = targetY;
 			selected.transform.position = posY = new Vector3(posY.x, newY, posY.z);
 		}
-		else if (selection == 2){
+		else if (clicked_AS == 2){
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = org;
 			PcTarget2.transform.localScale = new Vector3(0.23f, 0.23f, 1f);
@@ -216,7 +215,7 @@ public class AttackScreen : MonoBehaviour {
 			var newY = targetY;
 			selected.transform.position = posY = new Vector3(posY.x, newY, posY.z);
 		}
-		else if (selection == 3){
+		else if (clicked_AS == 3){
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = org;
 			PcTarget2.transform.localScale = org;
@@ -239,7 +238,7 @@ public class AttackScreen : MonoBehaviour {
 			var newY = targetY;
 			selected.transform.position = posY = new Vector3(posY.x, newY, posY.z);
 		}
-		else if (selection == 4){
+		else if (clicked_AS == 4){
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = org;
 			PcTarget2.transform.localScale = org;
@@ -262,7 +261,7 @@ public class AttackScreen : MonoBehaviour {
 			var newY = targetY;
 			selected.transform.position = posY = new Vector3(posY.x, newY, posY.z);
 		}
-		else if (selection == 5){
+		else if (clicked_AS == 5){
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = org;
 			PcTarget2.transform.localScale = org;
@@ -285,7 +284,7 @@ public class AttackScreen : MonoBehaviour {
 			var newY = targetY;
 			selected.transform.position = posY = new Vector3(posY.x, newY, posY.z);
 		}
-		else if (selection == 6){
+		else if (clicked_AS == 6){
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = org;
 			PcTarget2.transform.localScale = org;
@@ -308,7 +307,7 @@ public class AttackScreen : MonoBehaviour {
 			var newY = targetY;
 			selected.transform.position = posY = new Vector3(posY.x, newY, posY.z);
 		}
-		else if (selection == 7){
+		else if (clicked_AS == 7){
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = org;
 			PcTarget2.transform.localScale = org;
@@ -331,7 +330,7 @@ public class AttackScreen : MonoBehaviour {
 			var newY = targetY;
 			selected.transform.position = posY = new Vector3(posY.x, newY, posY.z);
 		}
-		else if (selection == 8){
+		else if (clicked_AS == 8){
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = org;
 			PcTarget2.transform.localScale = org;
@@ -354,7 +353,7 @@ public class AttackScreen : MonoBehaviour {
 			var newY = targetY;
 			selected.transform.position = posY = new Vector3(posY.x, newY, posY.z);
 		}
-		else if (selection == 9){
+		else if (clicked_AS == 9){
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = org;
 			PcTarget2.transform.localScale = org;
@@ -377,7 +376,7 @@ public class AttackScreen : MonoBehaviour {
 			var newY = targetY;
 			selected.transform.position = posY = new Vector3(posY.x, newY, posY.z);
 		}
-		else if (selection == 10){
+		else if (clicked_AS == 10){
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = org;
 			PcTarget2.transform.localScale = org;
@@ -402,7 +401,7 @@ public class AttackScreen : MonoBehaviour {
 			var newY = targetY;
 			selected.transform.position = posY = new Vector3(posY.x, newY, posY.z);
 		}
-		else if (selection == 11){
+		else if (clicked_AS == 11){
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = org;
 			PcTarget2.transform.localScale = org;

@@ -86,63 +86,61 @@ public class HackAttack : MonoBehaviour
 	public virtual  void  Update ()
 	{
 		 int index;
-		 int slot;
 		// Hacked targets get their "off" sprite again on every frame. This is how the map stays in
 		// step right after a win without any separate refresh call.
 		for (index = 0; index < TargetInfiltrated.Length; index++)
 		{
 			if (TargetInfiltrated[index] == 1)
 			{
-				slot = index;
-				if (slot == 0)
+				if (index == 0)
 				{
 					PcTarget0.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
-				else if (slot == 1)
+				else if (index == 1)
 				{
 					PcTarget1.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
-				else if (slot == 2)
+				else if (index == 2)
 				{
 					PcTarget2.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
-				else if (slot == 3)
+				else if (index == 3)
 				{
 					PcTarget3.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
-				else if (slot == 4)
+				else if (index == 4)
 				{
 					PcTarget4.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
-				else if (slot == 5)
+				else if (index == 5)
 				{
 					PcTarget5.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
-				else if (slot == 6)
+				else if (index == 6)
 				{
 					PcTarget6.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
-				else if (slot == 7)
+				else if (index == 7)
 				{
 					PcTarget7.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
-				else if (slot == 8)
+				else if (index == 8)
 				{
 					PcTarget8.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
-				else if (slot == 9)
+				else if (index == 9)
 				{
 					PcTarget9.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
-				else if (slot == 10)
+				else if (index == 10)
 				{
 					PcTarget10.GetComponent<SpriteRenderer>().sprite = off_spr;
 				}
-				else if (slot == 11)
+				else if (index == 11)
 				{
 					BossTarget1.GetComponent<SpriteRenderer>().sprite = boss_off;
 				}
-				else if (slot == 12)
+				else if (index == 12)
 				{
 					BossTarget2.GetComponent<SpriteRenderer>().sprite = boss_off;
 				}
@@ -151,8 +149,7 @@ public class HackAttack : MonoBehaviour
 		 // Exactly one target is enlarged to 0.23 and all others are reset to org (0.15), so the
 		 // previous highlight is undone when the selection changes. The selection marker is then
 		 // moved onto the chosen target's x and y.
-		 int selection = clicked_EU;
-		if (selection == 0)
+		if (clicked_EU == 0)
 		{
 			PcTarget0.transform.localScale = new Vector3(0.23f, 0.23f, (int) 1);
 			PcTarget1.transform.localScale = org;
@@ -178,7 +175,7 @@ public class HackAttack : MonoBehaviour
 			posY.y = newY;
 			selected.transform.position = posY;
 		}
-		else if (selection == 1)
+		else if (clicked_EU == 1)
 		{
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = new Vector3(0.23f, 0.23f, (int) 1);
@@ -203,7 +200,7 @@ public class HackAttack : MonoBehaviour
 			posY.y = newY;
 			selected.transform.position = posY;
 		}
-		else if (selection == 2)
+		else if (clicked_EU == 2)
 		{
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = org;
@@ -228,7 +225,7 @@ public class HackAttack : MonoBehaviour
 			posY.y = newY;
 			selected.transform.position = posY;
 		}
-		else if (selection == 3)
+		else if (clicked_EU == 3)
 		{
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = org;
@@ -253,7 +250,7 @@ public class HackAttack : MonoBehaviour
 			posY.y = newY;
 			selected.transform.position = posY;
 		}
-		else if (selection == 4)
+		else if (clicked_EU == 4)
 		{
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = org;
@@ -278,7 +275,7 @@ public class HackAttack : MonoBehaviour
 			posY.y = newY;
 			selected.transform.position = posY;
 		}
-		else if (selection == 5)
+		else if (clicked_EU == 5)
 		{
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = org;
@@ -303,7 +300,7 @@ public class HackAttack : MonoBehaviour
 			posY.y = newY;
 			selected.transform.position = posY;
 		}
-		else if (selection == 6)
+		else if (clicked_EU == 6)
 		{
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = org;
@@ -328,7 +325,7 @@ public class HackAttack : MonoBehaviour
 			posY.y = newY;
 			selected.transform.position = posY;
 		}
-		else if (selection == 7)
+		else if (clicked_EU == 7)
 		{
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = org;
@@ -353,7 +350,7 @@ public class HackAttack : MonoBehaviour
 			posY.y = newY;
 			selected.transform.position = posY;
 		}
-		else if (selection == 8)
+		else if (clicked_EU == 8)
 		{
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = org;
@@ -378,7 +375,7 @@ public class HackAttack : MonoBehaviour
 			posY.y = newY;
 			selected.transform.position = posY;
 		}
-		else if (selection == 9)
+		else if (clicked_EU == 9)
 		{
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = org;
@@ -403,7 +400,7 @@ public class HackAttack : MonoBehaviour
 			posY.y = newY;
 			selected.transform.position = posY;
 		}
-		else if (selection == 10)
+		else if (clicked_EU == 10)
 		{
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = org;
@@ -428,7 +425,7 @@ public class HackAttack : MonoBehaviour
 			posY.y = newY;
 			selected.transform.position = posY;
 		}
-		else if (selection == 11)
+		else if (clicked_EU == 11)
 		{
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = org;
@@ -453,7 +450,7 @@ public class HackAttack : MonoBehaviour
 			posY.y = newY;
 			selected.transform.position = posY;
 		}
-		else if (selection == 12)
+		else if (clicked_EU == 12)
 		{
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = org;

@@ -229,8 +229,7 @@ public class HackMinigame : MonoBehaviour
 		}
 		// The selected target is enlarged and the marker is moved onto it. Boss markers use a
 		// larger scale of 5 against 2.2 for regular targets.
-		int selection = clicked_EU;
-		if (selection == 0)
+		if (clicked_EU == 0)
 		{
 			Pc0.transform.localScale = new Vector3(0.23f, 0.23f, 1f);
 			Pc1.transform.localScale = org;
@@ -251,7 +250,7 @@ public class HackMinigame : MonoBehaviour
 			position.y = Pc0.transform.position.y;
 			selected.transform.position = position;
 		}
-		else if (selection == 1)
+		else if (clicked_EU == 1)
 		{
 			Pc0.transform.localScale = org;
 			Pc1.transform.localScale = new Vector3(0.23f, 0.23f, 1f);
@@ -272,7 +271,7 @@ public class HackMinigame : MonoBehaviour
 			position.y = Pc1.transform.position.y;
 			selected.transform.position = position;
 		}
-		else if (selection == 2)
+		else if (clicked_EU == 2)
 		{
 			Pc0.transform.localScale = org;
 			Pc1.transform.localScale = org;
@@ -293,7 +292,7 @@ public class HackMinigame : MonoBehaviour
 			position.y = Pc2.transform.position.y;
 			selected.transform.position = position;
 		}
-		else if (selection == 3)
+		else if (clicked_EU == 3)
 		{
 			Pc0.transform.localScale = org;
 			Pc1.transform.localScale = org;
@@ -314,7 +313,7 @@ public class HackMinigame : MonoBehaviour
 			position.y = Pc3.transform.position.y;
 			selected.transform.position = position;
 		}
-		else if (selection == 4)
+		else if (clicked_EU == 4)
 		{
 			Pc0.transform.localScale = org;
 			Pc1.transform.localScale = org;
@@ -335,7 +334,7 @@ public class HackMinigame : MonoBehaviour
 			position.y = Pc4.transform.position.y;
 			selected.transform.position = position;
 		}
-		else if (selection == 5)
+		else if (clicked_EU == 5)
 		{
 			Pc0.transform.localScale = org;
 			Pc1.transform.localScale = org;
@@ -356,7 +355,7 @@ public class HackMinigame : MonoBehaviour
 			position.y = Pc5.transform.position.y;
 			selected.transform.position = position;
 		}
-		else if (selection == 6)
+		else if (clicked_EU == 6)
 		{
 			Pc0.transform.localScale = org;
 			Pc1.transform.localScale = org;
@@ -377,7 +376,7 @@ public class HackMinigame : MonoBehaviour
 			position.y = Pc6.transform.position.y;
 			selected.transform.position = position;
 		}
-		else if (selection == 7)
+		else if (clicked_EU == 7)
 		{
 			Pc0.transform.localScale = org;
 			Pc1.transform.localScale = org;
@@ -398,7 +397,7 @@ public class HackMinigame : MonoBehaviour
 			position.y = Pc7.transform.position.y;
 			selected.transform.position = position;
 		}
-		else if (selection == 8)
+		else if (clicked_EU == 8)
 		{
 			Pc0.transform.localScale = org;
 			Pc1.transform.localScale = org;
@@ -419,7 +418,7 @@ public class HackMinigame : MonoBehaviour
 			position.y = Pc8.transform.position.y;
 			selected.transform.position = position;
 		}
-		else if (selection == 9)
+		else if (clicked_EU == 9)
 		{
 			Pc0.transform.localScale = org;
 			Pc1.transform.localScale = org;
@@ -440,7 +439,7 @@ public class HackMinigame : MonoBehaviour
 			position.y = Pc9.transform.position.y;
 			selected.transform.position = position;
 		}
-		else if (selection == 10)
+		else if (clicked_EU == 10)
 		{
 			Pc0.transform.localScale = org;
 			Pc1.transform.localScale = org;
@@ -461,7 +460,7 @@ public class HackMinigame : MonoBehaviour
 			position.y = Pc10.transform.position.y;
 			selected.transform.position = position;
 		}
-		else if (selection == 11)
+		else if (clicked_EU == 11)
 		{
 			Pc0.transform.localScale = org;
 			Pc1.transform.localScale = org;
@@ -482,7 +481,7 @@ public class HackMinigame : MonoBehaviour
 			position.y = Boss1.transform.position.y;
 			selected.transform.position = position;
 		}
-		else if (selection == 12)
+		else if (clicked_EU == 12)
 		{
 			Pc0.transform.localScale = org;
 			Pc1.transform.localScale = org;

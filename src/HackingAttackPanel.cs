@@ -76,46 +76,43 @@ public class HackingAttackPanel : MonoBehaviour {
     void Update() {
         // Once the boss slot is hacked, a saved continent of Australia is switched to Asia.
         if (InfectionStatus[9] == 1 && GameState.kontinent == "Australia") GameState.kontinent = "Asia";
-        int clicked;
-        int index, slot;
+        int index;
         {
             // Every hacked slot gets its "off" sprite each frame. This keeps the map in step after
             // a success or a reload.
             for (index = 0; index < InfectionStatus.Length; index++) if (InfectionStatus[index] == 1) {
-                    slot = index;
-                    if (slot == 0)PcTarget0.GetComponent<SpriteRenderer>().sprite = off_spr;
+                    if (index == 0)PcTarget0.GetComponent<SpriteRenderer>().sprite = off_spr;
                     else
-                        if (slot == 1)
+                        if (index == 1)
                         PcTarget1.GetComponent<SpriteRenderer>().sprite = off_spr;
                     else
-                            if (slot == 2)
+                            if (index == 2)
                         PcTarget2.GetComponent<SpriteRenderer>().sprite = off_spr;
                     else
-                                if (slot == 3)
+                                if (index == 3)
                         PcTarget3.GetComponent<SpriteRenderer>().sprite = off_spr;
                     else
-                                    if (slot == 4)
+                                    if (index == 4)
                         PcTarget4.GetComponent<SpriteRenderer>().sprite = off_spr;
                     else
-                                        if (slot == 5)
+                                        if (index == 5)
                         PcTarget5.GetComponent<SpriteRenderer>().sprite = off_spr;
                     else
-                                            if (slot == 6)
+                                            if (index == 6)
                         PcTarget6.GetComponent<SpriteRenderer>().sprite = off_spr;
                     else
-                                                if (slot == 7)
+                                                if (index == 7)
                         PcTarget7.GetComponent<SpriteRenderer>().sprite = off_spr;
                     else
-                                                    if (slot == 8)
+                                                    if (index == 8)
                         PcTarget8.GetComponent<SpriteRenderer>().sprite = off_spr;
                     else
-                                                        if (slot == 9)BossTarget.GetComponent<SpriteRenderer>().sprite = boss_off;
+                                                        if (index == 9)BossTarget.GetComponent<SpriteRenderer>().sprite = boss_off;
                 }
         };
         // clicked_AU is static, so it is shared with whatever sets the selection. The chosen
         // target grows to 0.23, the rest go back to org, and the marker moves onto it.
-        clicked = clicked_AU;
-        if (clicked == 0) {
+        if (clicked_AU == 0) {
             PcTarget0.transform.localScale = new Vector3(0.23f, 0.23f, 1f);
             PcTarget1.transform.localScale = org;
             PcTarget2.transform.localScale = org;
@@ -135,7 +132,7 @@ public class HackingAttackPanel : MonoBehaviour {
             selected.transform.position = selectedPos;
         }
         else
-            if (clicked == 1) {
+            if (clicked_AU == 1) {
                 PcTarget0.transform.localScale = org;
                 PcTarget1.transform.localScale = new Vector3(0.23f, 0.23f, 1f);
                 PcTarget2.transform.localScale = org;
@@ -155,7 +152,7 @@ public class HackingAttackPanel : MonoBehaviour {
                 selected.transform.position = selectedPos;
             }
             else
-                if (clicked == 2) {
+                if (clicked_AU == 2) {
                     PcTarget0.transform.localScale = org;
                     PcTarget1.transform.localScale = org;
                     PcTarget2.transform.localScale = new Vector3(0.23f, 0.23f, 1f);
@@ -175,7 +172,7 @@ public class HackingAttackPanel : MonoBehaviour {
                     selected.transform.position = selectedPos;
                 }
                 else
-                    if (clicked == 3) {
+                    if (clicked_AU == 3) {
                         PcTarget0.transform.localScale = org;
                         PcTarget1.transform.localScale = org;
                         PcTarget2.transform.localScale = org;
@@ -195,7 +192,7 @@ public class HackingAttackPanel : MonoBehaviour {
                         selected.transform.position = selectedPos;
                     }
                     else
-                        if (clicked == 4) {
+                        if (clicked_AU == 4) {
                             PcTarget0.transform.localScale = org;
                             PcTarget1.transform.localScale = org;
                             PcTarget2.transform.localScale = org;
@@ -215,7 +212,7 @@ public class HackingAttackPanel : MonoBehaviour {
                             selected.transform.position = selectedPos;
                         }
                         else
-                            if (clicked == 5) {
+                            if (clicked_AU == 5) {
                                 PcTarget0.transform.localScale = org;
                                 PcTarget1.transform.localScale = org;
                                 PcTarget2.transform.localScale = org;
@@ -235,7 +232,7 @@ public class HackingAttackPanel : MonoBehaviour {
                                 selected.transform.position = selectedPos;
                             }
                             else
-                                if (clicked == 6) {
+                                if (clicked_AU == 6) {
                                     PcTarget0.transform.localScale = org;
                                     PcTarget1.transform.localScale = org;
                                     PcTarget2.transform.localScale = org;
@@ -255,7 +252,7 @@ public class HackingAttackPanel : MonoBehaviour {
                                     selected.transform.position = selectedPos;
                                 }
                                 else
-                                    if (clicked == 7) {
+                                    if (clicked_AU == 7) {
                                         PcTarget0.transform.localScale = org;
                                         PcTarget1.transform.localScale = org;
                                         PcTarget2.transform.localScale = org;
@@ -275,7 +272,7 @@ public class HackingAttackPanel : MonoBehaviour {
                                         selected.transform.position = selectedPos;
                                     }
                                     else
-                                        if (clicked == 8) {
+                                        if (clicked_AU == 8) {
                                             PcTarget0.transform.localScale = org;
                                             PcTarget1.transform.localScale = org;
                                             PcTarget2.transform.localScale = org;
@@ -295,7 +292,7 @@ public class HackingAttackPanel : MonoBehaviour {
                                             selected.transform.position = selectedPos;
                                         }
                                         else
-                                            if (clicked == 9) {
+                                            if (clicked_AU == 9) {
                                                 PcTarget0.transform.localScale = org;
                                                 PcTarget1.transform.localScale = org;
                                                 PcTarget2.transform.localScale = org;

@@ -150,10 +150,9 @@ public class HackingMinigame2 : MonoBehaviour
 		// The chosen slot is enlarged to 0.23 while every other slot goes back to org. The marker
 		// is moved onto the chosen slot's x and y. Bosses use a larger marker, 5 instead of
 		// 2.204443.
-		int d = clicked_AS;
 
 
-		if (d == 0)
+		if (clicked_AS == 0)
 		{
 			PcSlot0.transform.localScale = new Vector3(0.23f, 0.23f, 1);
 			PcSlot1.transform.localScale = org;
@@ -180,7 +179,7 @@ public class HackingMinigame2 : MonoBehaviour
 
 
 		}
-		else if (d == 1)
+		else if (clicked_AS == 1)
 		{
 			PcSlot0.transform.localScale = org;
 			PcSlot1.transform.localScale = new Vector3(0.23f, 0.23f, 1);
@@ -205,7 +204,7 @@ public class HackingMinigame2 : MonoBehaviour
 			posnuy.y = b_y;
 			selected.transform.position = posnuy;
 		}
-		else if (d == 2)
+		else if (clicked_AS == 2)
 		{
 			PcSlot0.transform.localScale = org;
 			PcSlot1.transform.localScale = org;
@@ -230,7 +229,7 @@ public class HackingMinigame2 : MonoBehaviour
 			posnuy.y = b_y;
 			selected.transform.position = posnuy;
 		}
-		else if (d == 3)
+		else if (clicked_AS == 3)
 		{
 			PcSlot0.transform.localScale = org;
 			PcSlot1.transform.localScale = org;
@@ -254,7 +253,7 @@ public class HackingMinigame2 : MonoBehaviour
 			posnuy.y = b_y;
 			selected.transform.position = posnuy;
 		}
-		else if (d == 4)
+		else if (clicked_AS == 4)
 		{
 			PcSlot0.transform.localScale = org;
 			PcSlot1.transform.localScale = org;
@@ -279,7 +278,7 @@ public class HackingMinigame2 : MonoBehaviour
 			posnuy.y = b_y;
 			selected.transform.position = posnuy;
 		}
-		else if (d == 5)
+		else if (clicked_AS == 5)
 		{
 			PcSlot0.transform.localScale = org;
 			PcSlot1.transform.localScale = org;
@@ -304,7 +303,7 @@ public class HackingMinigame2 : MonoBehaviour
 			posnuy.y = b_y;
 			selected.transform.position = posnuy;
 		}
-		else if (d == 6)
+		else if (clicked_AS == 6)
 		{
 			PcSlot0.transform.localScale = org;
 			PcSlot1.transform.localScale = org;
@@ -329,7 +328,7 @@ public class HackingMinigame2 : MonoBehaviour
 			posnuy.y = b_y;
 			selected.transform.position = posnuy;
 		}
-		else if (d == 7)
+		else if (clicked_AS == 7)
 		{
 			PcSlot0.transform.localScale = org;
 			PcSlot1.transform.localScale = org;
@@ -354,7 +353,7 @@ public class HackingMinigame2 : MonoBehaviour
 			posnuy.y = b_y;
 			selected.transform.position = posnuy;
 		}
-		else if (d == 8)
+		else if (clicked_AS == 8)
 		{
 			PcSlot0.transform.localScale = org;
 			PcSlot1.transform.localScale = org;
@@ -379,7 +378,7 @@ public class HackingMinigame2 : MonoBehaviour
 			posnuy.y = b_y;
 			selected.transform.position = posnuy;
 		}
-		else if (d == 9)
+		else if (clicked_AS == 9)
 		{
 			PcSlot0.transform.localScale = org;
 			PcSlot1.transform.localScale = org;
@@ -403,7 +402,7 @@ public class HackingMinigame2 : MonoBehaviour
 			posnuy.y = b_y;
 			selected.transform.position = posnuy;
 		}
-		else if (d == 10)
+		else if (clicked_AS == 10)
 		{
 			PcSlot0.transform.localScale = org;
 			PcSlot1.transform.localScale = org;
@@ -428,7 +427,7 @@ public class HackingMinigame2 : MonoBehaviour
 			posnuy.y = b_y;
 			selected.transform.position = posnuy;
 		}
-		else if (d == 11)
+		else if (clicked_AS == 11)
 		{
 			PcSlot0.transform.localScale = org;
 			PcSlot1.transform.localScale = org;
