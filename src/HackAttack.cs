@@ -67,7 +67,7 @@ public class HackAttack : MonoBehaviour
 	/// <summary>
 	/// This is the resting scale for unselected targets. The highlighted one uses 0.23.
 	/// </summary>
-	public  Vector3 org = new Vector3(0.15f, 0.15f, (int) 1);
+	public  Vector3 org = new Vector3(0.15f, 0.15f, 1);
 	public  Texture2D bot_bar;
 	public  Texture2D money;
 	[System.NonSerializedAttribute()]
@@ -151,7 +151,7 @@ public class HackAttack : MonoBehaviour
 		 // moved onto the chosen target's x and y.
 		if (clicked_EU == 0)
 		{
-			PcTarget0.transform.localScale = new Vector3(0.23f, 0.23f, (int) 1);
+			PcTarget0.transform.localScale = new Vector3(0.23f, 0.23f, 1);
 			PcTarget1.transform.localScale = org;
 			PcTarget2.transform.localScale = org;
 			PcTarget3.transform.localScale = org;
@@ -165,7 +165,7 @@ public class HackAttack : MonoBehaviour
 			BossTarget1.transform.localScale = org;
 			BossTarget2.transform.localScale = org;
 			// PCs use a marker scale of about 2.2; the boss branches use 5.
-			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, (int) 1);
+			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1);
 			 float newX = PcTarget0.transform.position.x;
 			 Vector3 posX = selected.transform.position;
 			posX.x = newX;
@@ -178,7 +178,7 @@ public class HackAttack : MonoBehaviour
 		else if (clicked_EU == 1)
 		{
 			PcTarget0.transform.localScale = org;
-			PcTarget1.transform.localScale = new Vector3(0.23f, 0.23f, (int) 1);
+			PcTarget1.transform.localScale = new Vector3(0.23f, 0.23f, 1);
 			PcTarget2.transform.localScale = org;
 			PcTarget3.transform.localScale = org;
 			PcTarget4.transform.localScale = org;
@@ -190,7 +190,7 @@ public class HackAttack : MonoBehaviour
 			PcTarget10.transform.localScale = org;
 			BossTarget1.transform.localScale = org;
 			BossTarget2.transform.localScale = org;
-			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, (int) 1);
+			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1);
 			 float newX = PcTarget1.transform.position.x;
 			 Vector3 posX = selected.transform.position;
 			posX.x = newX;
@@ -204,7 +204,7 @@ public class HackAttack : MonoBehaviour
 		{
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = org;
-			PcTarget2.transform.localScale = new Vector3(0.23f, 0.23f, (int) 1);
+			PcTarget2.transform.localScale = new Vector3(0.23f, 0.23f, 1);
 			PcTarget3.transform.localScale = org;
 			PcTarget4.transform.localScale = org;
 			PcTarget5.transform.localScale = org;
@@ -215,7 +215,7 @@ public class HackAttack : MonoBehaviour
 			PcTarget10.transform.localScale = org;
 			BossTarget1.transform.localScale = org;
 			BossTarget2.transform.localScale = org;
-			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, (int) 1);
+			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1);
 			 float newX = PcTarget2.transform.position.x;
 			 Vector3 posX = selected.transform.position;
 			posX.x = newX;
@@ -230,7 +230,7 @@ public class HackAttack : MonoBehaviour
 			PcTarget0.transform.localScale = org;
 			PcTarget1.transform.localScale = org;
 			PcTarget2.transform.localScale = org;
-			PcTarget3.transform.localScale = new Vector3(0.23f, 0.23f, (int) 1);
+			PcTarget3.transform.localScale = new Vector3(0.23f, 0.23f, 1);
 			PcTarget4.transform.localScale = org;
 			PcTarget5.transform.localScale = org;
 			PcTarget6.transform.localScale = org;
@@ -240,7 +240,7 @@ public class HackAttack : MonoBehaviour
 			PcTarget10.transform.localScale = org;
 			BossTarget1.transform.localScale = org;
 			BossTarget2.transform.localScale = org;
-			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, (int) 1);
+			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1);
 			 float newX = PcTarget3.transform.position.x;
 			 Vector3 posX = selected.transform.position;
 			posX.x = newX;
@@ -256,7 +256,7 @@ public class HackAttack : MonoBehaviour
 			PcTarget1.transform.localScale = org;
 			PcTarget2.transform.localScale = org;
 			PcTarget3.transform.localScale = org;
-			PcTarget4.transform.localScale = new Vector3(0.23f, 0.23f, (int) 1);
+			PcTarget4.transform.localScale = new Vector3(0.23f, 0.23f, 1);
 			PcTarget5.transform.localScale = org;
 			PcTarget6.transform.localScale = org;
 			PcTarget7.transform.localScale = org;
@@ -265,7 +265,7 @@ public class HackAttack : MonoBehaviour
 			PcTarget10.transform.localScale = org;
 			BossTarget1.transform.localScale = org;
 			BossTarget2.transform.localScale = org;
-			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, (int) 1);
+			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1);
 			 float newX = PcTarget4.transform.position.x;
 			 Vector3 posX = selected.transform.position;
 			posX.x = newX;
@@ -282,7 +282,7 @@ public class HackAttack : MonoBehaviour
 			PcTarget2.transform.localScale = org;
 			PcTarget3.transform.localScale = org;
 			PcTarget4.transform.localScale = org;
-			PcTarget5.transform.localScale = new Vector3(0.23f, 0.23f, (int) 1);
+			PcTarget5.transform.localScale = new Vector3(0.23f, 0.23f, 1);
 			PcTarget6.transform.localScale = org;
 			PcTarget7.transform.localScale = org;
 			PcTarget8.transform.localScale = org;
@@ -290,7 +290,7 @@ public class HackAttack : MonoBehaviour
 			PcTarget10.transform.localScale = org;
 			BossTarget1.transform.localScale = org;
 			BossTarget2.transform.localScale = org;
-			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, (int) 1);
+			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1);
 			 float newX = PcTarget5.transform.position.x;
 			 Vector3 posX = selected.transform.position;
 			posX.x = newX;
@@ -308,14 +308,14 @@ public class HackAttack : MonoBehaviour
 			PcTarget3.transform.localScale = org;
 			PcTarget4.transform.localScale = org;
 			PcTarget5.transform.localScale = org;
-			PcTarget6.transform.localScale = new Vector3(0.23f, 0.23f, (int) 1);
+			PcTarget6.transform.localScale = new Vector3(0.23f, 0.23f, 1);
 			PcTarget7.transform.localScale = org;
 			PcTarget8.transform.localScale = org;
 			PcTarget9.transform.localScale = org;
 			PcTarget10.transform.localScale = org;
 			BossTarget1.transform.localScale = org;
 			BossTarget2.transform.localScale = org;
-			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, (int) 1);
+			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1);
 			 float newX = PcTarget6.transform.position.x;
 			 Vector3 posX = selected.transform.position;
 			posX.x = newX;
@@ -334,13 +334,13 @@ public class HackAttack : MonoBehaviour
 			PcTarget4.transform.localScale = org;
 			PcTarget5.transform.localScale = org;
 			PcTarget6.transform.localScale = org;
-			PcTarget7.transform.localScale = new Vector3(0.23f, 0.23f, (int) 1);
+			PcTarget7.transform.localScale = new Vector3(0.23f, 0.23f, 1);
 			PcTarget8.transform.localScale = org;
 			PcTarget9.transform.localScale = org;
 			PcTarget10.transform.localScale = org;
 			BossTarget1.transform.localScale = org;
 			BossTarget2.transform.localScale = org;
-			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, (int) 1);
+			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1);
 			 float newX = PcTarget7.transform.position.x;
 			 Vector3 posX = selected.transform.position;
 			posX.x = newX;
@@ -360,12 +360,12 @@ public class HackAttack : MonoBehaviour
 			PcTarget5.transform.localScale = org;
 			PcTarget6.transform.localScale = org;
 			PcTarget7.transform.localScale = org;
-			PcTarget8.transform.localScale = new Vector3(0.23f, 0.23f, (int) 1);
+			PcTarget8.transform.localScale = new Vector3(0.23f, 0.23f, 1);
 			PcTarget9.transform.localScale = org;
 			PcTarget10.transform.localScale = org;
 			BossTarget1.transform.localScale = org;
 			BossTarget2.transform.localScale = org;
-			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, (int) 1);
+			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1);
 			 float newX = PcTarget8.transform.position.x;
 			 Vector3 posX = selected.transform.position;
 			posX.x = newX;
@@ -386,11 +386,11 @@ public class HackAttack : MonoBehaviour
 			PcTarget6.transform.localScale = org;
 			PcTarget7.transform.localScale = org;
 			PcTarget8.transform.localScale = org;
-			PcTarget9.transform.localScale = new Vector3(0.23f, 0.23f, (int) 1);
+			PcTarget9.transform.localScale = new Vector3(0.23f, 0.23f, 1);
 			PcTarget10.transform.localScale = org;
 			BossTarget1.transform.localScale = org;
 			BossTarget2.transform.localScale = org;
-			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, (int) 1);
+			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1);
 			 float newX = PcTarget9.transform.position.x;
 			 Vector3 posX = selected.transform.position;
 			posX.x = newX;
@@ -412,10 +412,10 @@ public class HackAttack : MonoBehaviour
 			PcTarget7.transform.localScale = org;
 			PcTarget8.transform.localScale = org;
 			PcTarget9.transform.localScale = org;
-			PcTarget10.transform.localScale = new Vector3(0.23f, 0.23f, (int) 1);
+			PcTarget10.transform.localScale = new Vector3(0.23f, 0.23f, 1);
 			BossTarget1.transform.localScale = org;
 			BossTarget2.transform.localScale = org;
-			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, (int) 1);
+			selected.transform.localScale = new Vector3(2.204443f, 2.204443f, 1);
 			 float newX = PcTarget10.transform.position.x;
 			 Vector3 posX = selected.transform.position;
 			posX.x = newX;
@@ -438,9 +438,9 @@ public class HackAttack : MonoBehaviour
 			PcTarget8.transform.localScale = org;
 			PcTarget9.transform.localScale = org;
 			PcTarget10.transform.localScale = org;
-			BossTarget1.transform.localScale = new Vector3(0.23f, 0.23f, (int) 1);
+			BossTarget1.transform.localScale = new Vector3(0.23f, 0.23f, 1);
 			BossTarget2.transform.localScale = org;
-			selected.transform.localScale = new Vector3((int) 5, (int) 5, (int) 1);
+			selected.transform.localScale = new Vector3(5, 5, 1);
 			 float newX = BossTarget1.transform.position.x;
 			 Vector3 posX = selected.transform.position;
 			posX.x = newX;
@@ -464,8 +464,8 @@ public class HackAttack : MonoBehaviour
 			PcTarget9.transform.localScale = org;
 			PcTarget10.transform.localScale = org;
 			BossTarget1.transform.localScale = org;
-			BossTarget2.transform.localScale = new Vector3(0.23f, 0.23f, (int) 1);
-			selected.transform.localScale = new Vector3((int) 5, (int) 5, (int) 1);
+			BossTarget2.transform.localScale = new Vector3(0.23f, 0.23f, 1);
+			selected.transform.localScale = new Vector3(5, 5, 1);
 			 float newX = BossTarget2.transform.position.x;
 			 Vector3 posX = selected.transform.position;
 			posX.x = newX;
@@ -655,7 +655,7 @@ public class HackAttack : MonoBehaviour
 				if (delay_over)
 				{
 					pisava2.fontSize = (int) (Screen.width * 0.012f);
-					GUI.Label(new Rect(Screen.width * 0.625f, Screen.height * 0.57f, (int) (Screen.width * 1), Screen.height * 0.03f), hack_txt, pisava2);
+					GUI.Label(new Rect(Screen.width * 0.625f, Screen.height * 0.57f, Screen.width * 1, Screen.height * 0.03f), hack_txt, pisava2);
 				}
 			}
 			button.fontSize = (int) (Screen.width * 0.02f);
@@ -678,31 +678,31 @@ public class HackAttack : MonoBehaviour
 			font2.fontSize = (int) (Screen.width * 0.022f);
 			GUI.Label(new Rect(Screen.width * 0.57f, Screen.height * 0.4f, Screen.width * 0.1f, Screen.height * 0.2f), "Protection is to strong \nManual approach is required", font2);
 		}
-		GUI.DrawTexture(new Rect((int) 0, (int) (Screen.height - 50), (int) Screen.width, (int) 50), bot_bar);
-		GUI.DrawTexture(new Rect((int) 20, (int) (Screen.height - 50), (int) 50, (int) 50), this.money);
+		GUI.DrawTexture(new Rect(0, Screen.height - 50, Screen.width, 50), bot_bar);
+		GUI.DrawTexture(new Rect(20, Screen.height - 50, 50, 50), this.money);
 		font3.fontSize = (int) (Screen.width * 0.02f);
 		// numberofchar chooses which character's name and money are shown; values other than 1 or
 		// 2 show neither.
 		if (GameState.numberofchar == 1)
 		{
-			GUI.Label(new Rect(Screen.width * 0.3f, (int) (Screen.height - 33), (int) 400, (int) 100), "Character Name : " + GameState.stringToEdit, font3);
+			GUI.Label(new Rect(Screen.width * 0.3f, Screen.height - 33, 400, 100), "Character Name : " + GameState.stringToEdit, font3);
 		}
 		else if (GameState.numberofchar == 2)
 		{
-			GUI.Label(new Rect(Screen.width * 0.3f, (int) (Screen.height - 33), (int) 400, (int) 100), "Character Name : " + GameState.stringToEdit1, font3);
+			GUI.Label(new Rect(Screen.width * 0.3f, Screen.height - 33, 400, 100), "Character Name : " + GameState.stringToEdit1, font3);
 		}
 		if (GameState.numberofchar == 1)
 		{
-			GUI.Label(new Rect(Screen.width * 0.074f, (int) (Screen.height - 33), (int) 400, (int) 100), GameState.money + " $", font3);
+			GUI.Label(new Rect(Screen.width * 0.074f, Screen.height - 33, 400, 100), GameState.money + " $", font3);
 		}
 		else if (GameState.numberofchar == 2)
 		{
-			GUI.Label(new Rect(Screen.width * 0.074f, (int) (Screen.height - 33), (int) 400, (int) 100), GameState.money1 + " $", font3);
+			GUI.Label(new Rect(Screen.width * 0.074f, Screen.height - 33, 400, 100), GameState.money1 + " $", font3);
 		}
 		// This is reset on every GUI pass. The back button below sets the separate loadingbar1
 		// before the scene change.
 		GameState.loadingbar = 0;
-		if (GUI.Button(new Rect(Screen.width * 0.9f, (int) (Screen.height - 50), (int) 50, (int) 50), b_back, b_back_style))
+		if (GUI.Button(new Rect(Screen.width * 0.9f, Screen.height - 50, 50, 50), b_back, b_back_style))
 		{
 			GameState.loadingbar1 = 1;
 			// The one-second wait lets the loading flag take effect before scene index 1 is
